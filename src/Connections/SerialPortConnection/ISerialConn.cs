@@ -1,0 +1,13 @@
+namespace CommunicLib.Connections.SerialPortConnection
+{
+    internal interface ISerialConn
+    {
+        SerialPortSetup ConnSetup { get; set; }
+
+        void ConnectionSetup(SerialPortSetup NewSetup);
+
+        bool ConnectionOpen();
+
+        bool ConnectionClose();
+    }
+}

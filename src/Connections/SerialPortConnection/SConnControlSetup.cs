@@ -1,0 +1,39 @@
+using System;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace CommunicLib.Connections.SerialPortConnection
+{
+    /// <summary>
+    /// base serial port connection setup
+    /// </summary>
+    public partial class SConnControlSetup : UserControl
+    {
+        public SConnControlSetup()
+        {
+            InitializeComponent();
+
+            SerialPortConn.ComboBoxPortNamesUpdate(Cmb_PortName);
+            // This replaces the designer items with enum names such as One, so the StopBits
+            // property parses those names, not digits.
+            Cmb_StopBits.DataSource = Enum.GetValues(typeof(StopBits));
+        }
+
+        //Properties
+        public string PortName { get { return Cmb_PortName.Text; } set { Cmb_PortName.Text = value; } }
+        /// <summary>
+        /// The baud rate and data bits boxes accept typed text; empty or non-numeric text throws
+        /// FormatException here.
+        /// </summary>
+        public int BaudRate { get { int ret = Convert.ToInt32(Cmb_BaudRate.Text); return ret; } set { Cmb_BaudRate.Text = value.ToString(); } }
+        public int DataBits { get { int ret = Convert.ToInt32(Cmb_DataBits.Text); return ret; } set { Cmb_DataBits.Text = value.ToString(); } }
+        public Parity PortParity { get { Parity ret = (Parity)Enum.Parse(typeof(Parity), Cmb_PortParity.Text); return ret; } set { Cmb_PortParity.Text = value.ToString(); } }
+        public StopBits StopBits { get { StopBits ret = (StopBits)Enum.Parse(typeof(StopBits), Cmb_StopBits.Text); return ret; } set { Cmb_StopBits.Text = value.ToString(); } }
+
+        //Design Events
+        private void Btn_Refresh_Click(object sender, EventArgs e)
+        {
+            SerialPortConn.ComboBoxPortNamesUpdate(Cmb_PortName);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CommunicLib.Connections.UdpClientConnection
+{
+    internal interface IUdpClient
+    {
+        UdpClientSetup ConnSetup { get; set; }
+
+        void ConnectionSetup(UdpClientSetup NewSetup);
+    }
+}

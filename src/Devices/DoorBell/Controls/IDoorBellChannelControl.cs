@@ -1,0 +1,8 @@
+namespace CommunicLib.Devices.DoorBell.Controls
+
+{
+    internal interface IDoorBellChannelControl : IDoorBellControl
+    {
+        int Channel { get; set; }
+    }
+}

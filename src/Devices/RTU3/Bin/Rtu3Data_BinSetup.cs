@@ -1,0 +1,14 @@
+using System;
+using CommunicLib.Devices.Data;
+
+namespace CommunicLib.Devices.RTU3.Bin
+{
+    /// <summary>
+    /// Empty record for RTU3 binary input setup; everything it holds comes from DeviceDataGroup.
+    /// </summary>
+    [Serializable()]
+    public class Rtu3Data_BinSetup: DeviceDataGroup
+    {
+
+    }
+}
