@@ -4,14 +4,21 @@ namespace CommunicLib.Connections
 {
     #region ENUMS
 
+    /// <summary>
+    /// Connection type
+    /// </summary>
     public enum LineConnection_Types : int
     {
-        None,
-        SerialPort,
-        TcpClient,
-        UdpClient,
-        UdpServer,
-        UdpClientServer,
+        /// <summary>
+        /// LineConnection_Info is serializable and stores this type, so the numeric values are part
+        /// of stored data. Keep them fixed when adding members.
+        /// </summary>
+        None = 0,
+        SerialPort = 1,
+        TcpClient = 11,
+        UdpClient = 16,
+        UdpServer = 17,
+        UdpClientServer = 18,
     }
 
 

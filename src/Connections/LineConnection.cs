@@ -8,6 +8,7 @@ using MiscLib.FileLogs;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Connections.UdpClientConnection;
+using CommunicLib.Connections.UdpServerConnection;
 
 namespace CommunicLib.Connections
 {
@@ -236,6 +237,7 @@ namespace CommunicLib.Connections
                 case LineConnection_Types.SerialPort: { ret = new SerialPortConn(); } break;
                 case LineConnection_Types.TcpClient: { ret = new TcpClientConn(); } break;
                 case LineConnection_Types.UdpClient: { ret = new UdpClientConn(); } break;
+                case LineConnection_Types.UdpServer: { ret = new UdpServerConn(); } break;
                 case LineConnection_Types.None: { throw new ArgumentException(string.Format("Connection Type {0} is not valid.", NewType)); }
                 default: { throw new NotImplementedException(string.Format("{0}", NewType)); }
             }
@@ -253,5 +255,47 @@ namespace CommunicLib.Connections
             ColorDataRcv = Color.Blue;
             LogLevel = FileLog_Levels.Error_Base;
         }
+    }
+
+    /// <summary>
+    /// Connection info
+    /// </summary>
+    [Serializable]
+    public class LineConnection_Info
+    {
+        /// <summary>
+        /// Connection_Type
+        /// </summary>
+        public LineConnection_Types ConnType { get; set; }
+        /// <summary>
+        /// Connection string
+        /// </summary>
+        public string ConnStr { get; set; }
+        /// <summary>
+        /// Connection State
+        /// </summary>
+        public ConnectionState State { get; set; }
+
+        public override string ToString()
+        {
+            // Example: "T=SerialPort COM1 State=Open".
+            return string.Format("T={0} {1} State={2}", ConnType, ConnStr, State);
+        }
+    }
+
+    /// <summary>
+    /// Tx Rx controll
+    /// </summary>
+    [Serializable]
+    public class LineConnection_TxRxCount
+    {
+        /// <summary>
+        /// Count Send Byte to Connection
+        /// </summary>
+        public UInt64 TxCount { get; set; }
+        /// <summary>
+        /// Count Recive Byte from Connection
+        /// </summary>
+        public UInt64 RxCount { get; set; }
     }
 }

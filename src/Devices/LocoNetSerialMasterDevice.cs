@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Timers;
-using MiscLib.SerialPortStream;
 using CommunicLib.Protocols;
 using CommunicLib.Protocols.LocoNet;
 using CommunicLib.Protocols.LocoNet.LocoNetMaster;
-using CommunicLib.Protocols.DCC_Train;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Connections;
 using MiscLib.PrivateRAM;
@@ -18,12 +16,12 @@ namespace CommunicLib.Devices
     /// LocoNet, Sériová linková komunikace
     /// </summary>
     [Obsolete]
-    public class LocoNetSerialMasterDevice : Base_Device, SerialPortConnection.ISerialConn
+    public class LocoNetSerialMasterDevice : Base_Device, ISerialConn
     {
         /// <summary>
         /// Nastaveni připojení
         /// </summary>
-        public SerialPortConnection.SerialPortSetup ConnSetup { get; set; }
+        public SerialPortSetup ConnSetup { get; set; }
         /// <summary>
         /// Nastaveni připojení
         /// </summary>
@@ -33,7 +31,7 @@ namespace CommunicLib.Devices
             // connection made in the constructor; if the connection is replaced by another type,
             // the cast throws InvalidCastException.
             this.ConnSetup = NewSetup;
-            ((SerialPortConnection.SerialPortConn)LConn).ConnectionSetup(ConnSetup);
+            ((SerialPortConn)LConn).ConnectionSetup(ConnSetup);
         }
         #region Dispose
         private bool _disposed = false;

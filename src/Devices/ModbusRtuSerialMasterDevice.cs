@@ -10,6 +10,7 @@ namespace CommunicLib.Devices
     public class ModbusRtuSerialMasterDevice : Base_Device, Modbus.IModbusMaster, ISerialConn
     {
         public SerialPortSetup ConnSetup { get; set; }
+        public XmodemMaster XMmaster { get; set; }
 
         byte _CommAddr;
         public byte CommAddr

@@ -1,4 +1,3 @@
-using CommunicLib.HartMaster;
 using MiscLib.BinaryBuffer;
 using MiscLib.Terminal;
 using System;

@@ -13,6 +13,7 @@ using MiscLib.BinaryBuffer;
 using MiscLib.Terminal;
 using MiscLib.Encoding;
 using CommunicLib.ModbusMaster;
+using CommunicLib.Protocols.Modbus;
 using CommunicLib.SerialConnection;
 
 namespace CommunicLib.ModbusSerialMaster

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
 using CommunicLib.TcpConnection;
+using CommunicLib.Protocols.Modbus;
 using MiscLib.BinaryBuffer;
 using MiscLib.Conversion;
 using MiscLib.Encoding;

@@ -2,7 +2,6 @@ using System;
 using sc = System.Console;
 using MiscLib;
 using System.Windows.Forms;
-using CommunicLib.Communication;
 
 namespace CommunicLib.Protocols
 {

@@ -25,6 +25,7 @@ namespace CommunicLib.Connections.UdpServerConnection
         private UdpClient Udp_Server;
         private bool Udp_Started = false;
         private bool Udp_Connected = false;
+        private IPEndPoint Udp_LastEP;
 
         public UdpServerSetup ConnSetup { get; set; }
         public event Delegate_UdpServer_EndPointDataRcv Event_EndPointDataRcv;
@@ -117,6 +118,13 @@ namespace CommunicLib.Connections.UdpServerConnection
         }
 
 
+        /// <summary>
+        /// Sends to the end point heard from last.
+        /// </summary>
+        public override bool Send(byte[] SndData)
+        {
+            return Send(Udp_LastEP, SndData);
+        }
         public override bool Send(byte SndByte)
         {
             byte[] SndData = new byte[] { SndByte };
@@ -174,6 +182,7 @@ namespace CommunicLib.Connections.UdpServerConnection
                         OnLog(FileLog_Levels.Debug, $"[UDP.Server] ListenData IPEndPoint={RemoteIpEndPoint} RcvLen={data.Length}\n");
                         RXB += (ulong)data.Length;
                         OnTxRxCount(TXB, RXB);
+                        Udp_LastEP = RemoteIpEndPoint;
                         OnRxBytes(data);
                         // Passes the sender so a reply can go back through Send(IPEndPoint, ...).
                         OnEndPointDataRcv(RemoteIpEndPoint, data);

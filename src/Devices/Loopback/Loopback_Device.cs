@@ -7,7 +7,6 @@
     using System;
 
     using CommunicLib.Connections;
-    using CommunicLib.Connections.BytesConnection.Events;
     using CommunicLib.Connections.SerialPortConnection;
     using CommunicLib.Protocols;
     using MiscLib.BinaryBuffer;

@@ -1,4 +1,5 @@
 using System;
+using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuSlave;
 using CommunicLib.Connections.SerialPortConnection;
 using MiscLib.BinaryBuffer;
@@ -38,7 +39,7 @@ namespace CommunicLib.Devices.ModbusSlave {
             Index = 0;
             Response.SetByte( Index, this.CommAddr );
             Index++;
-            Response.SetByte( Index, (Byte)ModbusRtuFunctionCodes.ReadHoldingRegisters );
+            Response.SetByte( Index, (Byte)Modbus_Functions.ReadMultipleHoldingRegisters );
             Index++;
             // Each register takes two bytes. With Count = 2 that gives 4 data bytes, so 7 bytes
             // precede the CRC.

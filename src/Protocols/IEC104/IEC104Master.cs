@@ -13,5 +13,28 @@ namespace CommunicLib.Protocols.IEC104
 	/// </summary>
 	public class IEC104Master : Protocol
 	{
+		public override void ProtSetup(int BurstCnt, int BurstDly, byte BurstBte, int CommTout, int Retry)
+		{
+			BurstCount = BurstCnt;
+			BurstDelay = BurstDly;
+			BurstByte = BurstBte;
+			CommTimeout = CommTout;
+			RetryCount = Retry;
+		}
+
+		public override bool ProtStart()
+		{
+			return LConn == null;
+		}
+
+		public override bool ProtStop()
+		{
+			return LConn == null;
+		}
+
+		public override void Dispose()
+		{
+			ProtStop();
+		}
 	}
 }

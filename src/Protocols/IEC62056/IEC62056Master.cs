@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using MiscLib.BinaryBuffer;
-using MiscLib.TextFiles;
 using CommunicLib.Protocols;
 using CommunicLib.Connections;
 using MiscLib;

@@ -1,6 +1,5 @@
 using System;
 using sc = System.Console;
-using CommunicLib.Protocols.Parsers;
 
 namespace CommunicLib.Protocols.IEC62056
 {

@@ -20,7 +20,7 @@ namespace CommunicLib.Protocols.Modbus
                 _MBslave = value;
                 if (_MBslave != null)
                     {
-                    ModbusRtuSlave MBm = _MBslave.ProtMaster as ModbusRtuSlave;
+                    ModbusRtuSlave.ModbusRtuSlave MBm = _MBslave.ProtMaster as ModbusRtuSlave.ModbusRtuSlave;
                     if (MBm != null)
                         MBm.Event_FrameReceived += Handler_FrameReceived;
                     }

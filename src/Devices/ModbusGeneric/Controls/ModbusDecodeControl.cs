@@ -1,5 +1,4 @@
 using CommunicLib.Devices.ModbusGeneric;
-using CommunicLib.Protocol;
 using MiscLib.BinaryBuffer;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using CommunicLib.Protocols.Modbus;
-using CommunicLib.Protocols.Modbus.ModbusMaster;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using MiscLib.BinaryBuffer;
 using MiscLib.Conversion;

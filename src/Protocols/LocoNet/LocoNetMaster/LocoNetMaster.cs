@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CommunicLib.Protocols;
-using CommunicLib.UsbDevices;
-using CommunicLib.LocoNet.LocoNetMaster;
 using CommunicLib.Connections;
 
 namespace CommunicLib.Protocols.LocoNet.LocoNetMaster

@@ -275,10 +275,11 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuMaster
                         if (ResponsePacketSizeCheck)
                         {
                             int PackLen = PacketLenComp(Comm_Fnc, Comm_RegStart, Comm_RegCount);
-                            // The size check is skipped when both RegStart and RegCount are 0.
+                            // The size check is skipped when both RegStart and RegCount are 0,
+                            // for functions with no expected length (0) and for exception replies.
                             // When the check fails the buffer is kept (RcvPos is not reset), so
                             // the frame is never answered and the request ends by timeout.
-                            if (RcvPos != PackLen && (Comm_RegStart != 0 || Comm_RegCount != 0))
+                            if (PackLen != 0 && (RcvBuff[1] & (byte)Modbus_Functions.Exception) == 0 && RcvPos != PackLen && (Comm_RegStart != 0 || Comm_RegCount != 0))
                             {
                                 OnLog(FileLog_Levels.Error, string.Format("[MBRM] Parser Error Packet RcvPos={0} LenComp={1}\n", RcvPos, PackLen));
                                 break;

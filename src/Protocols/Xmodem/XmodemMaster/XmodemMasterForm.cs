@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using CommunicLib.Boards.ArduinoTutorial;
 using CommunicLib.Connections;
 using MiscLib.FileLogs;
+using MiscLib.Forms;
 
 
 namespace CommunicLib.Protocols.Xmodem.XmodemMaster
