@@ -16,7 +16,6 @@ using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK;
-using CommunicLib.Devices.EVRIVIK.Data;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuAvrCsr;
 using CommunicLib.Devices.Mcu.McuVersion;

@@ -1,11 +1,7 @@
 #region Using
 
-using CommunicLib.Sets.Agilent;
 using CommunicLib.Devices.EVRIVIK2770.Tester;
-using CommunicLib.Sets.Voltcraft;
-using CommunicLib.Items;
 
-using CommunicLib.Sets;
 using CommunicLib.Devices.EVRIVIK2770.Controls;
 
 #endregion

@@ -2,8 +2,6 @@
 
 using CommunicLib.Devices.EVRIVIK2780.Controls;
 using CommunicLib.Devices.EVRIVIK2780.Data;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using System;
 
 #endregion

@@ -8,6 +8,7 @@ using CommunicLib.Devices.EVRIVIK2780.Data;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Protocols.Xmodem;
+using XmodemMaster = CommunicLib.Protocols.Xmodem.XmodemMaster;
 using MiscLib;
 using MiscLib.BinaryBuffer;
 using MiscLib.Conversion;
@@ -822,7 +823,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
                 TxData.SetRAW(SNraw);
                 // Запись
                 isErr = (ProtMaster as ModbusRtuMaster).RegisterWrite(
-                    CommAddr, Modbus_Functions.WriteUsr66Register, GroupAddr, GroupSizeW, TxData);
+                    CommAddr, Modbus_Functions.WriteUser42Register, GroupAddr, GroupSizeW, TxData);
             }
             if (isErr)
             {   // Вывод ошибки

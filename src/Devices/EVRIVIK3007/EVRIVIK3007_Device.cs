@@ -3,6 +3,7 @@ using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.EVRIVIK;
 using CommunicLib.Devices.EVRIVIK3007.Data;
 using CommunicLib.Protocols.Tag;
+using TagMaster = CommunicLib.Protocols.Tag.TagMaster;
 using MiscLib.BinaryBuffer;
 using MiscLib.Calendars;
 using MiscLib.FileLogs;

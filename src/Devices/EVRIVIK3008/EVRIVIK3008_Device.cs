@@ -8,11 +8,9 @@ using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.Mcu.McuCore;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.Mcu.SerialNumber;
 using CommunicLib.Devices.EVRIVIK;
-using CommunicLib.Devices.EVRIVIK.Build;
 using CommunicLib.Devices.EVRIVIK3008.Data;
 
 namespace CommunicLib.Devices.EVRIVIK3008

@@ -1,4 +1,3 @@
-using CommunicLib.Sets;
 
 namespace CommunicLib.Devices.EVRIVIK3105
 {

@@ -129,7 +129,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
                 // The enum's numeric value is the register value, matching the cast in
                 // CommSpeed_Read.
                 LBuf.SetUInt16(0, (ushort)SpeedID);
-                Res = ((Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleRegisters, Addr, Quantity, LBuf);
+                Res = ((Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, Addr, Quantity, LBuf);
             }
 
             return Res;
@@ -171,7 +171,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
             bool Res = true;
             using (BinaryBuffer LBuf = new BinaryBuffer(2 * Quantity, EndianBitConverter.Big)) {
                 LBuf.SetUInt16(0, 0xFFFF);
-                Res = ((Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleRegisters, Addr, Quantity, LBuf);
+                Res = ((Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, Addr, Quantity, LBuf);
             }            
             return Res;
 	    }

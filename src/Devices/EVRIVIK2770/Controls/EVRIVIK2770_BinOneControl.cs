@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using MiscLib.DataValue.Controls;
-using MiscLib.Event;
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.SBD256N.Controls;
-using CommunicLib.Devices.BinOne.Comm;
 
 namespace CommunicLib.Devices.EVRIVIK2770.Controls
 {

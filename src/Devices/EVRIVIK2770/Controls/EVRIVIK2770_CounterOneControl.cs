@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK2770.Data;
 using MiscLib.FileLogs;
-using MiscLib.Functions;
-using MiscLib.DataValue.Functions;
 
-using CommunicLib.Devices.EVRIVIK2770.Commands;
 namespace CommunicLib.Devices.EVRIVIK2770.Controls
 {
     //==========================================================================

@@ -1,4 +1,3 @@
-using CommunicLib.Devices.Common.Controls;
 using CommunicLib.Devices.EVRIVIK2770.Data;
 using MiscLib.FileLogs;
 using System;

@@ -1,4 +1,3 @@
-using CommunicLib.Devices.Common.Controls;
 using CommunicLib.Devices.Mcu.McuAvrCsr;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuRtt;

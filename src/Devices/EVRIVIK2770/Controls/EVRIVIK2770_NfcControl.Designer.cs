@@ -6,9 +6,6 @@ using System.Resources;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using MiscLib.Event;
-using CommunicLib.Modbus.Comm;
-using MiscLib.Frame;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK2770;
 using CommunicLib.Devices.EVRIVIK2770.Data;

@@ -5,9 +5,6 @@ using System.Resources;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using MiscLib.Event;
-using CommunicLib.Modbus.Comm;
-using MiscLib.Frame;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.EVRIVIK2770;

@@ -1,9 +1,6 @@
 #region Lib Using
 
 using System;
-using CommunicLib.Sets;
-using CommunicLib.Devices.EVRIVIK2761.Mag.Data;
-using CommunicLib.Devices.EVRIVIK2761.Controls;
 
 #endregion
 namespace CommunicLib.Devices.EVRIVIK2770.Data

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using MiscLib;
 using MiscLib.FileLogs;
 using CommunicLib.Devices.EVRIVIK2780.Data;

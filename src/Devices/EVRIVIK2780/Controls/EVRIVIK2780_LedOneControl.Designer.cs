@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace CommunicLib.Devices.EVRIVIK2780.Controls
 {

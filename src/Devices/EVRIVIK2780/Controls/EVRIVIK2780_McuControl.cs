@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.Mcu.McuWorkMode;
-using CommunicLib.Devices.EVRIVIK.EVRIVIK_Cpu;
 using CommunicLib.Devices.EVRIVIK;
 using CommunicLib.Devices.Mcu.McuAvrCsr;
 using static CommunicLib.Devices.EVRIVIK.EVRIVIK_Device;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using CommunicLib.Core;
 using CommunicLib.Devices.EVRIVIK2780.Data;
 using CommunicLib.Devices.BaseData;
 

@@ -1,9 +1,6 @@
 #region Lib Using
 
 using System;
-using CommunicLib.Sets;
-using CommunicLib.Devices.EVRIVIK2761.Controls;
-using CommunicLib.Devices.EVRIVIK2761.Mag.Data;
 
 #endregion
 namespace CommunicLib.Devices.EVRIVIK2780.Data

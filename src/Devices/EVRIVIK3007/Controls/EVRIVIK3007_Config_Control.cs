@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MiscLib.BinaryBuffer;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK3007.Data;
-using CommunicLib.Devices.EVRIVIK3007.Instructions;
 using System.Globalization;
 
 namespace CommunicLib.Devices.EVRIVIK3007.Controls

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MiscLib;
-using CommunicLib.Connection.BaseConnect;
 using System.Threading;
 using CommunicLib.Devices.EVRIVIK3007.Data;
 using CommunicLib.Devices.BaseData;

@@ -1,6 +1,4 @@
-using CommunicLib.St;
 using MiscLib;
-using MiscLib.RegularExpressions;
 using System;
 using System.Drawing;
 using System.Linq;

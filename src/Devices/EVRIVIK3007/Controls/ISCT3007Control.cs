@@ -1,7 +1,5 @@
 using System;
 
-using CommunicLib.Sets;
-using CommunicLib.Items;
 
 using System.IO.Ports;
 

@@ -1,4 +1,3 @@
-using MiscLib.ByteOperations;
 using MiscLib.Conversion;
 using CommunicLib.Devices.BaseData;
 

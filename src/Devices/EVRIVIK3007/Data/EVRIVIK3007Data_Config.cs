@@ -1,6 +1,5 @@
 using System;
 
-using MiscLib.ByteOperations;
 using MiscLib.Conversion;
 using CommunicLib.Devices.BaseData;
 

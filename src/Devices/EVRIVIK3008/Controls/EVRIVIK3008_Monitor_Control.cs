@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK3008.Data;
 using MiscLib;
+using Calendars = MiscLib.Calendars;
 using MiscLib.Components.ToolStripItems;
 using MiscLib.DataValue;
 using MiscLib.DataValue.Controls;

@@ -6,8 +6,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using CommunicLib.Devices.EVRIVIK3008.Controls;
 using CommunicLib.Devices.EVRIVIK3008.Data;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 
 
 #endregion

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.EVRIVIK3105.Controls;
+using CommunicLib.Devices.EVRIVIK3105.Data;
 
 namespace CommunicLib.Devices.EVRIVIK3105.Controls
 {
@@ -75,11 +76,11 @@ namespace CommunicLib.Devices.EVRIVIK3105.Controls
             // whatever the address read returned.
             if(!this.EVRIVIK3105.CommAddr_Read())
             {
-                this.Txb_Addr.Text = this._EVRIVIK3105.Data.PortCommAddr.Addr.ToString();
+                this.Txb_Addr.Text = ((EVRIVIK3105Data)this._EVRIVIK3105.Data).PortCommAddr.Addr.ToString();
             }
             if(!this.EVRIVIK3105.CommSpeed_Read())
             {
-                this.Cmb_CommSpeed.SelectedValue = this._EVRIVIK3105.Data.PortCommSpeed.SpeedID; ;
+                this.Cmb_CommSpeed.SelectedValue = ((EVRIVIK3105Data)this._EVRIVIK3105.Data).PortCommSpeed.SpeedID; ;
             }
         }
 

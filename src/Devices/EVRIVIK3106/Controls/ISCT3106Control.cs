@@ -1,5 +1,3 @@
-using CommunicLib.Sets;
-using CommunicLib.Items;
 
 
 using System.IO.Ports;
