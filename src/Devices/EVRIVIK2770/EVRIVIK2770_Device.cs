@@ -27,6 +27,7 @@ using CommunicLib.Devices.Agilent;
 using CommunicLib.Devices.Agilent.Data;
 using CommunicLib.Devices.Voltcraft;
 using CommunicLib.Devices.Voltcraft.Data;
+using AgilentData = CommunicLib.Devices.Agilent.Data.AgilentData;
 
 namespace CommunicLib.Devices.EVRIVIK2770
 {
@@ -1156,7 +1157,7 @@ namespace CommunicLib.Devices.EVRIVIK2770
             using (BinaryBuffer RegData = new BinaryBuffer(2 * RegCount, EndianBitConverter.Big))
             {
                 RegData.SetRAW(SNraw);
-                Error = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.UserRegister, RegAddr, RegCount, RegData);
+                Error = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteUser42Register, RegAddr, RegCount, RegData);
             }
             if (Error)
             {

@@ -60,9 +60,9 @@ namespace CommunicLib.Devices.EVRIVIK3008
         internal bool StateRead()
         {
             ushort EP = 0x0007;
-            // Two registers are 4 bytes, yet the parse below consumes 5 bytes (1 status byte plus
-            // a 4-byte counter) starting at offset 3.
-            ushort EN = 0x0002;
+            // Three registers hold the 5 bytes parsed below (1 status byte plus a 4-byte counter)
+            // starting at offset 3.
+            ushort EN = 0x0003;
             bool RV=true;
             EVRIVIK3008Data_State Data = ((EVRIVIK3008Data)this.Data).State;
 
@@ -115,14 +115,14 @@ namespace CommunicLib.Devices.EVRIVIK3008
         internal bool BaseRead()
         {
             ushort EP = 0x0009;
-            ushort EN = 0x0005;
+            ushort EN = 0x0007;
             bool RV = true;
             EVRIVIK3008Data_Base Data = ((EVRIVIK3008Data)this.Data).Base;
 
             Data.Stat.SndCount++;
 
-            // Five registers are 10 bytes; the parse below reads three 4-byte floats plus two
-            // bytes, 14 bytes in all.
+            // Seven registers are 14 bytes: the parse below reads three 4-byte floats plus two
+            // bytes.
             RV = ((ModbusRtuMaster)ProtMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, EP, EN);
 
             if (!RV)     // Base - OK
@@ -174,14 +174,14 @@ namespace CommunicLib.Devices.EVRIVIK3008
         internal bool ConfigRead()
         {
             ushort EP = 0x0001;
-            ushort EN = 0x0006;
+            ushort EN = 0x0009;
             bool RV=true;
             EVRIVIK3008Data_Config Data = ((EVRIVIK3008Data)this.Data).Config;
 
             Data.Stat.SndCount++;
 
-            // Six registers are 12 bytes, while the layout below spans 18 bytes (1+1+4+4+4+4), the
-            // same layout ConfigWrite sends.
+            // Nine registers are the 18 bytes of the layout below (1+1+4+4+4+4), the same layout
+            // ConfigWrite sends.
             RV = ((ModbusRtuMaster)ProtMaster).RegisterRead(CommAddr,Modbus_Functions.ReadMultipleHoldingRegisters,EP,EN);
 
             if (!RV)    // Settings - OK
@@ -223,7 +223,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
         internal bool ConfigWrite(EVRIVIK3008Data_Config NewConfig)
         {
             ushort EP = 0x0001;
-            ushort EN = 0x0006;
+            ushort EN = 0x0009;
             bool RV=true;
 
             OnLog(FileLog_Levels.Inf1,$"[Xb] Config(W) V={NewConfig}\n");
@@ -292,7 +292,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
             // The parse below reads a 16-byte serial number and then three version bytes, 19 bytes
             // from offset 3.
             ushort EP = 0x0015;
-            ushort EN = 0x0004;
+            ushort EN = 0x000A;
             bool RV=true;
             EVRIVIK3008Data_VersionSN Data = ((EVRIVIK3008Data)this.Data).VersionSN;
 
@@ -338,7 +338,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
         internal bool SnWrite(string Sn)
         {
             ushort EP = 0x0015;
-            ushort EN = 0x0001;
+            ushort EN = 0x0008;
             bool RV=true;
 
             OnLog(FileLog_Levels.Inf1,"[Xb] Sn(W) Sn=" + Sn + "\n");

@@ -153,7 +153,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 			CommStart(Tls_Monitor);
 			// The version is read only until its group is Readed, so the input handler has a major
 			// version to check.
-			if (Xb.Data.McuVersion.GroupState != DeviceDataGroupStates.Readed)
+			if (((EVRIVIK2770Data)Xb.Data).McuVersion.GroupState != DeviceDataGroupStates.Readed)
 			{
 				if (!Xb.Version_Read())
 				{ }
@@ -196,7 +196,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 				}
 				// Inputs 6 and 7 are shown only when the version's major number is 3 or more.
 				// Otherwise they are disabled and keep whatever value they last had.
-				if (Xb.Data.McuVersion.Major >= 3)
+				if (((EVRIVIK2770Data)Xb.Data).McuVersion.Major >= 3)
 				{
 					BXinput7.Value = Inputs.Bin7;
 					BXinput6.Value = Inputs.Bin6;
@@ -305,38 +305,38 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 			// Starts from the last output word read from the board, so only the chosen bit changes
 			// and the other outputs keep their last-read state. For example, RAW 0x05 with bit 1
 			// set gives 0x07.
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			BOUT |= 0x01;
 			Task.Run(() => OutputsWrite(BOUT));
 		}
 		private void BXoutput0_BoutOffClick(object sender, EventArgs e)
 		{
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			// Clears only bit 0 and keeps the rest. For example, 0x07 becomes 0x06.
 			BOUT &= unchecked((short)~0x01);
 			Task.Run(() => OutputsWrite(BOUT));
 		}
 		private void BXoutput1_BoutOnClick(object sender, EventArgs e)
 		{
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			BOUT |= 0x02;
 			Task.Run(() => OutputsWrite(BOUT));
 		}
 		private void BXoutput1_BoutOffClick(object sender, EventArgs e)
 		{
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			BOUT &= unchecked((short)~0x02);
 			Task.Run(() => OutputsWrite(BOUT));
 		}
 		private void BXoutput2_BoutOnClick(object sender, EventArgs e)
 		{
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			BOUT |= 0x04;
 			Task.Run(() => OutputsWrite(BOUT));
 		}
 		private void BXoutput2_BoutOffClick(object sender, EventArgs e)
 		{
-			short BOUT = Xb.Data.BoutAll.RAW;
+			short BOUT = ((EVRIVIK2770Data)Xb.Data).BoutAll.RAW;
 			BOUT &= unchecked((short)~0x04);
 			Task.Run(() => OutputsWrite(BOUT));
 		}

@@ -55,8 +55,8 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
                 // were.
                 if (value)
                 {
-                    Tsb_NfcOn.Enabled = _Xb.Data.NfcSupported();
-                    Tsb_UID_Clear.Enabled = _Xb.Data.NfcSupported();
+                    Tsb_NfcOn.Enabled = ((EVRIVIK2770Data)_Xb.Data).NfcSupported();
+                    Tsb_UID_Clear.Enabled = ((EVRIVIK2770Data)_Xb.Data).NfcSupported();
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 
             // The version is read only while its group is not Readed. NFC info is read on every
             // refresh.
-            if (_Xb.Data.McuVersion.GroupState != DeviceDataGroupStates.Readed)
+            if (((EVRIVIK2770Data)_Xb.Data).McuVersion.GroupState != DeviceDataGroupStates.Readed)
                 _Xb.Version_Read();
 
             _Xb.NfcInfo_Read();
@@ -91,7 +91,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
                 BeginInvoke(new Delegate_DeviceData_McuVersion(Handler_Data_McuVersion), new object[] { McuVersion });
             else
             {
-                Buttons = _Xb.Data.NfcSupported();
+                Buttons = ((EVRIVIK2770Data)_Xb.Data).NfcSupported();
                 Tssl_UpdateDT.Text = McuVersion.GroupReadDT.ToString("yyyy-MM-dd HH:mm:ss");
             }
         }
