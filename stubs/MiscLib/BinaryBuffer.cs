@@ -78,6 +78,7 @@ namespace MiscLib.BinaryBuffer
         public char GetChar(long index) => (char)Data[index];
         public short GetInt16(long index, EndianBitConverter c = null) => (short)Get(index, 2, c);
         public ushort GetUInt16(long index, EndianBitConverter c = null) => (ushort)Get(index, 2, c);
+        public uint GetUInt24(long index, EndianBitConverter c = null) => (uint)Get(index, 3, c);
         public int GetInt32(long index, EndianBitConverter c = null) => (int)Get(index, 4, c);
         public uint GetUInt32(long index, EndianBitConverter c = null) => (uint)Get(index, 4, c);
         public ulong GetUInt64(long index, EndianBitConverter c = null) => Get(index, 8, c);
