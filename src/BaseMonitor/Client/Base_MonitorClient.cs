@@ -132,6 +132,13 @@ namespace CommunicLib.BaseMonitor.Client
             RcvUdpPort = NewRcvPort;
             SndUdpPort = 11011;
             ServerEP = MiscNetwork.CreateIPEndPoint("127.0.0.1:11000");
+            BMC_RegisterInfo = new BaseMonitorClientRegister
+                               {
+                               LocalDT = DateTime.Now,
+                               RcvUdpPort = NewRcvPort,
+                               ProductName = System.Windows.Forms.Application.ProductName,
+                               ProductVersion = System.Windows.Forms.Application.ProductVersion
+                               };
         }
 
         public override void Dispose()

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using CommunicLib.BaseMonitor;
+using CommunicLib.BaseMonitor.Client;
+using CommunicLib.BaseMonitor.Server;
+using MiscLib.FileLogs;
+using Xunit;
+
+namespace CommunicLib.Tests.Monitor
+{
+    /// <summary>A server and a client on 127.0.0.1, each on a free UDP port.</summary>
+    public sealed class MonitorPair : IDisposable
+    {
+        public readonly Base_MonitorServer Server;
+        public readonly Base_MonitorClient Client;
+        public readonly int ClientPort;
+
+        public static int FreeUdpPort()
+        {
+            using (var U = new UdpClient(0)) return ((IPEndPoint)U.Client.LocalEndPoint).Port;
+        }
+
+        public MonitorPair()
+        {
+            int ServerPort = FreeUdpPort();
+            ClientPort = FreeUdpPort();
+            Server = new Base_MonitorServer(ServerPort);
+            Server.Open();
+            Client = new Base_MonitorClient(ClientPort) { ServerEP = new IPEndPoint(IPAddress.Loopback, ServerPort) };
+            Client.Open();
+            Until(() => Server.IsOpen() && Client.IsOpen());
+        }
+
+        public static bool Until(Func<bool> Condition, int TimeoutMs = 3000)
+        {
+            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
+            while (!Condition() && DateTime.Now < End) Thread.Sleep(20);
+            return Condition();
+        }
+
+        /// <summary>Registers the client and waits for the server's answer.</summary>
+        public BaseMonitorServerInfo Register()
+        {
+            BaseMonitorServerInfo Info = null;
+            Delegate_BaseMonitor_ServerInfo H = I => Info = I;
+            Client.Event_ServerInfo += H;
+            Client.Send_Register();
+            Until(() => Info != null);
+            Client.Event_ServerInfo -= H;
+            return Info;
+        }
+
+        public void Dispose()
+        {
+            Client.Dispose();
+            Server.Dispose();
+        }
+    }
+
+    public class BaseMonitorTests : IClassFixture<MonitorPair>
+    {
+        private readonly MonitorPair P;
+
+        public BaseMonitorTests(MonitorPair Pair)
+        {
+            P = Pair;
+            P.Server.ListClientInfo.Clear();
+        }
+
+        [Fact]
+        public void ClientRegistersAndReceivesInfo()
+        {
+            BaseMonitorClientInfo CI = null;
+            P.Client.Event_CI += I => CI = I;
+            BaseMonitorServerInfo SI = P.Register();
+            Assert.NotNull(SI);
+            Assert.Equal(Environment.MachineName, SI.HostName);
+            Assert.True(MonitorPair.Until(() => CI != null));
+            Assert.Equal(P.ClientPort, CI.RcvUdpPort);
+            Assert.Single(P.Server.ListClientInfo);
+        }
+
+        [Fact]
+        public void LogMessageIsForwardedToClient()
+        {
+            P.Register();
+            FileLogMessage Got = null;
+            P.Client.Event_RemoteMessage += M => Got = M;
+            P.Server.Send_Message(new FileLogMessage { Level = FileLog_Levels.Warning, Text = "Pump 2 stopped" });
+            Assert.True(MonitorPair.Until(() => Got != null));
+            Assert.Equal("Pump 2 stopped", Got.Text);
+        }
+
+        [Fact]
+        public void RequestIsAnsweredByServer()
+        {
+            P.Register();
+            Assert.Single(P.Server.ListClientInfo);
+            P.Client.Send_ClientsClear();
+            Assert.True(MonitorPair.Until(() => P.Server.ListClientInfo.Count == 0));
+        }
+
+        [Fact]
+        public void ClientReRegistersOnlyAfterSilence_AndRefusedTypeIsDropped()
+        {
+            P.Register();
+            int Registered = 0;
+            Delegate_BaseMonitor_ClientInfo_Count H = (I, N) => Registered++;
+            P.Server.Event_CI_Count += H;
+            P.Server.ListClientInfo.Clear();
+
+            // Heard from the server just now: no new registration.
+            P.Client.RxLastDT = DateTime.Now;
+            P.Client.RegisterCheck();
+            Thread.Sleep(300);
+            Assert.Equal(0, Registered);
+
+            // Silent for 20 s: the client registers again.
+            P.Client.RxLastDT = DateTime.Now.AddSeconds(-20);
+            P.Client.RegisterCheck();
+            Assert.True(MonitorPair.Until(() => Registered == 1));
+
+            // A type the server's binder refuses changes nothing, and the server goes on answering.
+            P.Client.Send(new List<int> { (int)BaseMonitor_RequestTypes.Clients_Clear });
+            Thread.Sleep(300);
+            Assert.Single(P.Server.ListClientInfo);
+            P.Client.Send_ClientsClear();
+            Assert.True(MonitorPair.Until(() => P.Server.ListClientInfo.Count == 0));
+            P.Server.Event_CI_Count -= H;
+        }
+    }
+}
