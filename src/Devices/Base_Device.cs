@@ -234,8 +234,8 @@ namespace CommunicLib.Devices
             OnLog(FileLog_Levels.Medium, "[Base.Device] ConnectionClose\n");
             // The protocol is stopped before the line closes, so it does not use a line that is
             // already shut.
-            ProtMaster.ProtStop();
-            return LConn.ConnectionClose();
+            ProtMaster?.ProtStop();
+            return LConn?.ConnectionClose() ?? true;
         }
         /// <summary>
         /// Ověří, zda je připojení otevřeno

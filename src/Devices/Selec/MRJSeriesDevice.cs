@@ -1,9 +1,6 @@
-using CommunicLib.Sets;
-using CommunicLib.Items;
 
 using System.IO.Ports;
 
-using CommunicLib.Devices.Selec.Controls;
 
 namespace CommunicLib.Devices.Selec
 {
