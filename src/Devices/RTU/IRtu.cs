@@ -1,5 +1,4 @@
 using MiscLib;
-using MiscLib.Handlers;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuVersion;
 

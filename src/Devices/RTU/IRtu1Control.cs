@@ -1,7 +1,4 @@
 using MiscLib;
-using MiscLib.GridViewDataList;
-using MiscLib.Handlers;
-using MiscLib.RegularExpressions;
 using System.Windows.Forms;
 
 namespace CommunicLib.Devices.RTU

@@ -5,7 +5,6 @@ using CommunicLib.Devices.Mcu.McuRtt;
 using CommunicLib.Devices.RTU.BusPower;
 using CommunicLib.Devices.RTU.Bout;
 using MiscLib;
-using MiscLib.Handlers;
 using CommunicLib.Devices.RTU;
 
 namespace CommunicLib.Devices.RTU1

@@ -3,7 +3,6 @@ using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuRtt;
 using MiscLib;
-using MiscLib.Handlers;
 
 namespace CommunicLib.Devices.RTU3
 {

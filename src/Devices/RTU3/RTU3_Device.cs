@@ -1,9 +1,5 @@
 using System;
 using MiscLib.FileLogs;
-using MiscLib.Logs;
-using CommunicLib.Comms.RS232;
-using CommunicLib.Comms.TCPIP;
-using CommunicLib.Devices.Mcu.McuState;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Mcu.McuRttCal;
 using CommunicLib.Devices.RTU.Bout;

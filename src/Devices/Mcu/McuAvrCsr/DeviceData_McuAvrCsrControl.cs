@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using MiscLib.Numbers.BitManipulation;
 
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuCsr;

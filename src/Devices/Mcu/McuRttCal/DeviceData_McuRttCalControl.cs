@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using MiscLib.Strings;
 
 using CommunicLib.Devices.Common;
 using CommunicLib.Devices.BaseData;

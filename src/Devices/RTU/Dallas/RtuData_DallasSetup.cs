@@ -1,6 +1,5 @@
 using System;
 using CommunicLib.Devices.BaseData;
-using MiscLib.Forms.Controls;
 
 namespace CommunicLib.Devices.RTU.Dallas
 {

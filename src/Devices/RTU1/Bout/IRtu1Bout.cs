@@ -1,5 +1,4 @@
 using MiscLib;
-using MiscLib.Handlers;
 using System;
 
 namespace CommunicLib.Devices.RTU1.Bout

@@ -1,5 +1,4 @@
 using MiscLib;
-using MiscLib.Handlers;
 using CommunicLib.Devices.RTU.Bout;
 
 namespace CommunicLib.Devices.RTU1.Bout

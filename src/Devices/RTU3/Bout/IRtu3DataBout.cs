@@ -1,6 +1,5 @@
 using CommunicLib.Devices.RTU.Bout;
 using MiscLib;
-using MiscLib.Handlers;
 
 namespace CommunicLib.Devices.RTU3.Bout
 {

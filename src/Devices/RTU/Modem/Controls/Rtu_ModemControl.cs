@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CommunicLib.CommunicDevice;
-using MiscLib.CommunicDevice;
 using MiscLib.Components.StatusStripItems;
 using CommunicLib.Devices.RTU3;
 using CommunicLib.Devices.RTU1;
