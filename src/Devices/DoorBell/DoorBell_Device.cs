@@ -128,7 +128,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis WorkMode
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -167,7 +167,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -254,7 +254,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis Real-time 
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -337,7 +337,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis kalibrace
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -476,7 +476,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis Setup
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -515,7 +515,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis výstupu
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -554,7 +554,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis celkového času
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -593,7 +593,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis počtu sepnutí
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -802,7 +802,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis AutoMode
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -1019,7 +1019,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -1060,7 +1060,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -1102,7 +1102,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -1144,7 +1144,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             }
 
             if (_Error == false)
@@ -1429,7 +1429,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, dva registry
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             if (_Error == false)
@@ -1485,7 +1485,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, jeden registr
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";
@@ -1522,7 +1522,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, jeden registr
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";
@@ -1558,7 +1558,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, jeden registr
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";
@@ -1592,7 +1592,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, jeden registr
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";
@@ -1628,7 +1628,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, jeden registr
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";
@@ -1665,7 +1665,7 @@ namespace CommunicLib.Devices.DoorBell
 
                 // Zápis hodnoty, dva registry
                 _Error = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterWrite(CommAddr,
-                         Protocols.Modbus.Modbus_Functions.WriteToMultipleHoldingRegisters, _ADR, _LEN, _BB);
+                         Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, _ADR, _LEN, _BB);
             } // End using (MiscLib.BinaryBuffer.BinaryBuffer _BB =
 
             string _OK = (_Error == true) ? "Error" : "OK";

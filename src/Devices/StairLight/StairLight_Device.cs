@@ -2,41 +2,29 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 
-using MiscLib.Exceptions;
 using MiscLib.BinaryBuffer;
 using MiscLib.Calendars;
 using MiscLib.Conversion;
 using MiscLib.FileLogs;
-using MiscLib.Protocols.LinkQuality;
-using MiscLib.Timers.StopWatch;
 using MiscLib.Utils;
-using MiscLib.Queues;
 
 using CommunicLib;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
 
 using CommunicLib.Protocols.Modbus;
-using CommunicLib.Protocols.Modbus.Helpers;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 
 using CommunicLib.Protocols.Xmodem;
 using CommunicLib.Protocols.Xmodem.XmodemMaster;
-using CommunicLib.Protocols.Xmodem.Conn.SerialPort;
 
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.EVRIVIK.Peripherals.SPIBus;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Mcu.McuRtt;
-using CommunicLib.Devices.Mcu.McuPld;
 using CommunicLib.Devices.RTU1.Data;
-using CommunicLib.Devices.RTU1.Rtu1Settings.Rtu1AO;
-using CommunicLib.Devices.RTU1.Rtu1Settings.Rtu1RS485;
-using CommunicLib.Devices.Sources.SourcesCom;
-using CommunicLib.Devices.Sources.Source;
 using CommunicLib.Devices.StairLight.Data;
 
 namespace CommunicLib.Devices.StairLight

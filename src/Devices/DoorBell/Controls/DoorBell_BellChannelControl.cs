@@ -7,7 +7,6 @@ using CommunicLib.Devices.Common;
 using CommunicLib.Devices.DoorBell.Data;
 using CommunicLib.Devices.RTU.Bout;
 using CommunicLib.Devices.RTU1.Bout;
-using CommunicLib.Devices.Ver4.Controls;
 
 
 namespace CommunicLib.Devices.DoorBell.Controls

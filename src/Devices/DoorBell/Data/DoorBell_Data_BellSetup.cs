@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using CommunicLib.Serial;
-using CommunicLib.Devices.Interface;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.RTU1.Data;
 

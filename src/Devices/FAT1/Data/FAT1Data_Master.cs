@@ -1,5 +1,4 @@
 using System;
-using MiscLib.Components.ListViews.StatusDatas;
 using CommunicLib.Devices.BaseData;
 
 namespace CommunicLib.Devices.FAT1.Data {

@@ -140,10 +140,10 @@ namespace CommunicLib.Devices.FAT5.Controls
       // handlers start from its NeedOutput; index 0 is the vertical axis, 1 the horizontal. With
       // no device, the buttons keep their current state.
       if (FAT5 != null) {
-        Btn_TrackerDn.Enabled    = (FAT5.Data.BoutAll[0].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
-        Btn_TrackerUp.Enabled    = (FAT5.Data.BoutAll[0].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
-        Btn_TrackerLeft.Enabled  = (FAT5.Data.BoutAll[1].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
-        Btn_TrackerRight.Enabled = (FAT5.Data.BoutAll[1].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
+        Btn_TrackerDn.Enabled    = (((FAT5Data)FAT5.Data).BoutAll[0].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
+        Btn_TrackerUp.Enabled    = (((FAT5Data)FAT5.Data).BoutAll[0].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
+        Btn_TrackerLeft.Enabled  = (((FAT5Data)FAT5.Data).BoutAll[1].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
+        Btn_TrackerRight.Enabled = (((FAT5Data)FAT5.Data).BoutAll[1].SetupOutput.GroupState == DeviceDataGroupStates.Readed) && Buttons;
         }
       }
     /// <summary>
@@ -228,7 +228,7 @@ namespace CommunicLib.Devices.FAT5.Controls
       FAT5.AutomaticEnabled = Tsb_Automatic.Checked;
       }
     private void Btn_TrackerDn_Click(object sender, EventArgs e) {
-      ushort Output = FAT5.Data.BoutAll[0].SetupOutput.NeedOutput;
+      ushort Output = ((FAT5Data)FAT5.Data).BoutAll[0].SetupOutput.NeedOutput;
       // A stored value above 100 is first held to 100, so 250 becomes 99; at 0 the value stays 0
       // and is written again unchanged.
       if (Output > 100) Output = 100;
@@ -240,7 +240,7 @@ namespace CommunicLib.Devices.FAT5.Controls
         }
       }
     private void Btn_TrackerUp_Click(object sender, EventArgs e) {
-      ushort Output = FAT5.Data.BoutAll[0].SetupOutput.NeedOutput;
+      ushort Output = ((FAT5Data)FAT5.Data).BoutAll[0].SetupOutput.NeedOutput;
       // A stored value above 100 restarts from 0 before the step, so 250 becomes 1; at exactly 100
       // the value stays 100 and is written again unchanged.
       if (Output > 100) Output = 0;
@@ -250,7 +250,7 @@ namespace CommunicLib.Devices.FAT5.Controls
         }
       }
     private void Btn_TrackerLeft_Click(object sender, EventArgs e) {
-      ushort Output = FAT5.Data.BoutAll[1].SetupOutput.NeedOutput;
+      ushort Output = ((FAT5Data)FAT5.Data).BoutAll[1].SetupOutput.NeedOutput;
       // Same rule as the Dn button on channel 1: 250 becomes 99, and 0 stays 0.
       if (Output > 100) Output = 100;
       if (Output > 0) Output--;
@@ -259,7 +259,7 @@ namespace CommunicLib.Devices.FAT5.Controls
         }
       }
     private void Btn_TrackerRight_Click(object sender, EventArgs e) {
-      ushort Output = FAT5.Data.BoutAll[1].SetupOutput.NeedOutput;
+      ushort Output = ((FAT5Data)FAT5.Data).BoutAll[1].SetupOutput.NeedOutput;
       // Same rule as the Up button on channel 1: 250 becomes 1, and 100 stays 100.
       if (Output > 100) Output = 0;
       if (Output < 100) Output++;

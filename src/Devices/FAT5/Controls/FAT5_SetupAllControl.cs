@@ -1,4 +1,3 @@
-using CommunicLib.Libs;
 using CommunicLib.Devices.FAT5.Data;
 using CommunicLib.Devices.Mcu.McuSetup;
 

@@ -6,8 +6,6 @@ using System.Xml; // XML Document
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using CommunicLib.Devices.FAT5.UI;
-using CommunicLib.Libs;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.Mcu.McuSetup;
 

@@ -1,9 +1,6 @@
-using CommunicLib.Server;
-using CommunicLib.Communication;
 using System.Runtime.CompilerServices;
 using MiscLib;
 using MiscLib.BinaryBuffer;
-using MiscLib.Display;
 
 namespace CommunicLib.Devices.StairLight.Data
 {

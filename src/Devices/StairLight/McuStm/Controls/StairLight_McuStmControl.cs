@@ -4,24 +4,17 @@ using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Common;
-using CommunicLib.Devices.Common.RadioDriverData;
 using CommunicLib.Devices.Mcu.McuRtt;
 using CommunicLib.Devices.Mcu.McuRttCal;
-using CommunicLib.Devices.Mcu.McuStat;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.RTU1;
 using CommunicLib.Devices.RTU;
 using CommunicLib.Devices.RTU.BusPower;
-using CommunicLib.Devices.RTU.Config;
-using CommunicLib.Devices.RTU.Current;
 using CommunicLib.Protocols.Xmodem.XmodemMaster;
 using MiscLib.DataChart;
-using MiscLib.Drawings;
-using MiscLib.Functions;
 
 namespace CommunicLib.Devices.StairLight.McuStm.Controls
 {
