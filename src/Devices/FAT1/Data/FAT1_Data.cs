@@ -1,4 +1,4 @@
-using CommunicLib.Devices.Data;
+using CommunicLib.Devices.BaseData;
 
 
 namespace CommunicLib.Devices.FAT1.Data

@@ -1,5 +1,5 @@
 using System;
-using CommunicLib.Devices.Data;
+using CommunicLib.Devices.BaseData;
 
 namespace CommunicLib.Devices.FAT1.Data
 {
