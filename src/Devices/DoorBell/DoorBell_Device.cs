@@ -1805,7 +1805,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, "[DoorBell.Device] AutoThread Start ...\n");
 
             // Povolení Thread
-            AutomaticThreadEnabled = true;
+            ThreadAutomaticExit = false;
 
             // One pass either tries to open the line or runs the reads whose groups report a need,
             // then always waits 200 ms.
@@ -1940,7 +1940,7 @@ namespace CommunicLib.Devices.DoorBell
                 System.Threading.Thread.Sleep(200);
             }
             // Zacyklím se sám, na předem smluvenou proměnou
-            while (AutomaticThreadEnabled == true);
+            while (ThreadAutomaticExit == false);
 
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, "[DoorBell.Device] AutoThread end ...\n");
 
