@@ -1,0 +1,92 @@
+// Stand-in for a SCPI laboratory power supply on a serial line: it takes the device end of a
+// pseudo-terminal pair (socat, see stubs/serial) or any stream, reads command lines and answers
+// queries with one CR LF line, from its own state: set voltage and current, output on/off and a
+// load resistance that gives the measured values (constant voltage, or constant current at the
+// limit).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+namespace StandIns
+{
+    public class ScpiInstrumentStandIn : IDisposable
+    {
+        public string Ident = "STANDIN,PSU-3005,0001,1.0";
+        public float VoltageSet, CurrentSet;
+        public bool Output, Remote;
+        public float LoadOhm = 10f;
+        /// <summary>Command lines received, in order.</summary>
+        public readonly List<string> Commands = new List<string>();
+        private readonly Stream Line;
+
+        public ScpiInstrumentStandIn(string devicePath) : this(new FileStream(devicePath, FileMode.Open, FileAccess.ReadWrite)) { }
+
+        public ScpiInstrumentStandIn(Stream line)
+        {
+            Line = line;
+            new Thread(ReadLoop) { IsBackground = true }.Start();
+        }
+
+        private void ReadLoop()
+        {
+            var sb = new StringBuilder();
+            var rd = new byte[256];
+            try
+            {
+                int n;
+                while ((n = Line.Read(rd, 0, rd.Length)) > 0)
+                    for (int i = 0; i < n; i++)
+                    {
+                        if (rd[i] != '\n') { if (rd[i] != '\r') sb.Append((char)rd[i]); continue; }
+                        string answer = Execute(sb.ToString().Trim());
+                        sb.Clear();
+                        if (answer == null) continue;
+                        byte[] b = Encoding.ASCII.GetBytes(answer + "\r\n");
+                        Line.Write(b, 0, b.Length);
+                        Line.Flush();
+                    }
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>Carries out one command; a query gives its answer, anything else null.</summary>
+        public string Execute(string cmd)
+        {
+            lock (Commands) Commands.Add(cmd);
+            string[] p = cmd.Split(new[] { ' ' }, 2);
+            string head = p[0].ToUpperInvariant(), arg = p.Length > 1 ? p[1].Trim() : "";
+            CultureInfo ci = CultureInfo.InvariantCulture;
+            switch (head)
+            {
+                case "*RST": VoltageSet = CurrentSet = 0; Output = false; return null;
+                case "*CLS": return null;
+                case "SYST:REM": Remote = true; return null;
+                case "*IDN?": return Ident;
+                case "OUTPUT": case "OUTP": Output = arg == "1" || arg.ToUpperInvariant() == "ON"; return null;
+                case "VOLT": VoltageSet = float.Parse(arg, ci); return null;
+                case "CURR": CurrentSet = float.Parse(arg, ci); return null;
+                case "VOLT?": return VoltageSet.ToString(ci);
+                case "CURR?": return CurrentSet.ToString(ci);
+                case "MEAS:ALL:INFO?":
+                    {
+                        float v = 0, i = 0;
+                        int mode = 0;
+                        if (Output)
+                        {
+                            mode = VoltageSet / LoadOhm <= CurrentSet ? 1 : 2;
+                            i = mode == 1 ? VoltageSet / LoadOhm : CurrentSet;
+                            v = mode == 1 ? VoltageSet : CurrentSet * LoadOhm;
+                        }
+                        return string.Join(",", v.ToString(ci), i.ToString(ci), (v * i).ToString(ci),
+                            VoltageSet.ToString(ci), CurrentSet.ToString(ci), "0", mode.ToString(ci));
+                    }
+                default: return null;
+            }
+        }
+
+        public void Dispose() { Line.Dispose(); }
+    }
+}
