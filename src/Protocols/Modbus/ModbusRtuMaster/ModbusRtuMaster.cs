@@ -580,6 +580,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuMaster
                     case Modbus_Functions.ReadUser41Register:
                     case Modbus_Functions.ReadUser44Register:
                     case Modbus_Functions.ReadUser48Register:
+                    case Modbus_Functions.ReadUser4ARegister:
                         // Read requests always take 8 bytes: address, function, start, count and
                         // CRC.
                         SendBuffer.Size = 2 + 2 + 2 + 2; //Addr + CommandByte + RegStartBE + RegCountBE + Crc2B
