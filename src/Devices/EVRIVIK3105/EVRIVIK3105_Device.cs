@@ -183,6 +183,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 OnLog(FileLog_Levels.Misc, string.Format("[EVRIVIK3105] VersionFW(R) Dump:{0}\n", dataBuffer));
                 int index = 3 + 0;
                 versionFW.RAW = dataBuffer.GetUInt32(index, EndianBitConverter.Big);
+                versionFW.GroupStateNow(DeviceDataGroupStates.Readed);
                 OnLog(FileLog_Levels.Init, string.Format("[EVRIVIK3105] VersionFW(R) V{0}\n", versionFW));
             }
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using MiscLib.BinaryBuffer;
-using MiscLib.Conversion;
 using MiscLib.FileLogs;
 using CommunicLib.Protocols.Modbus;
 
@@ -13,7 +12,7 @@ namespace CommunicLib.Protocols.Tag.TagMaster
     /// which reads the reply payload from offset 4: sync 0xAA, function, payload length (UInt16,
     /// little-endian), payload, CRC-16 (Modbus polynom, low byte first) over all bytes before it.
     /// The slave answers with the same layout and the same function, or with function | 0x80 on
-    /// error. Multi-byte payload fields are little-endian.
+    /// error. Payload fields keep the BinaryBuffer default order, as the device writes them.
     /// </summary>
     public class TagMaster : Protocol
     {
@@ -29,7 +28,7 @@ namespace CommunicLib.Protocols.Tag.TagMaster
         public TagMaster()
         {
             ProtocolType = Protocol_Types.Tag;
-            Read_Data = new BinaryBuffer(EndianBitConverter.Little);
+            Read_Data = new BinaryBuffer();
         }
 
         /// <summary>
@@ -62,7 +61,7 @@ namespace CommunicLib.Protocols.Tag.TagMaster
             if ((RcvBuff[1] & 0x7F) != Comm_Fnc) return;
             byte[] Frame = new byte[FrameLen - 2];
             Array.Copy(RcvBuff, Frame, Frame.Length);
-            Read_Data = new BinaryBuffer(Frame, EndianBitConverter.Little);
+            Read_Data = new BinaryBuffer(Frame);
             Statistics.Rcv++;
             Comm_Error = (RcvBuff[1] & 0x80) != 0;
             Comm_Done.Set();
