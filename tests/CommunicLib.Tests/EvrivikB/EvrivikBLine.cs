@@ -45,6 +45,20 @@ namespace CommunicLib.Tests.EvrivikB
             return (T)Ctl.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Ctl);
         }
 
+        /// <summary>Bytes as a device packs them into consecutive registers (high byte first).</summary>
+        public static void Regs(ushort[] Store, int Start, byte[] Bytes)
+        {
+            for (int i = 0; i < Bytes.Length; i++)
+                Store[Start + i / 2] = (ushort)(i % 2 == 0 ? (Bytes[i] << 8) | (Store[Start + i / 2] & 0xFF) : (Store[Start + i / 2] & 0xFF00) | Bytes[i]);
+        }
+
+        public static byte[] Bytes(ushort[] Store, int Start, int Count)
+        {
+            var B = new byte[Count];
+            for (int i = 0; i < Count; i++) B[i] = (byte)(i % 2 == 0 ? Store[Start + i / 2] >> 8 : Store[Start + i / 2]);
+            return B;
+        }
+
         /// <summary>Pumps the UI messages until the condition holds.</summary>
         public static bool Until(Func<bool> Condition, int TimeoutMs = 4000)
         {
