@@ -72,7 +72,9 @@ namespace StandIns
                         if (frame[len - 2] != (crc & 0xFF) || frame[len - 1] != (crc >> 8)) continue;
                         byte[] payload = new byte[len - 6];
                         Array.Copy(frame, 4, payload, 0, payload.Length);
-                        byte[] reply = Frame(Process(frame[1], payload));
+                        byte[] answer = Process(frame[1], payload);
+                        if (answer == null) continue;
+                        byte[] reply = Frame(frame[1], answer);
                         stream.Write(reply, 0, reply.Length);
                     }
                 }
@@ -81,8 +83,8 @@ namespace StandIns
             client.Close();
         }
 
-        /// <summary>Carries out one request; gives the reply's function and payload.</summary>
-        public KeyValuePair<byte, byte[]> Process(byte fnc, byte[] payload)
+        /// <summary>Carries out one request; gives the reply's payload, or null (no reply) when it cannot.</summary>
+        public byte[] Process(byte fnc, byte[] payload)
         {
             var r = new List<byte>();
             lock (Requests)
@@ -94,7 +96,7 @@ namespace StandIns
                 switch (fnc)
                 {
                     case 0x00:
-                        if (payload.Length != Config.Length) return new KeyValuePair<byte, byte[]>((byte)(fnc | 0x80), r.ToArray());
+                        if (payload.Length != Config.Length) return null;
                         Config = payload;
                         break;
                     case 0x01:
@@ -122,10 +124,10 @@ namespace StandIns
                         r.Add(Build);
                         break;
                     default:
-                        return new KeyValuePair<byte, byte[]>((byte)(fnc | 0x80), r.ToArray());
+                        return null;
                 }
             }
-            return new KeyValuePair<byte, byte[]>(fnc, r.ToArray());
+            return r.ToArray();
         }
 
         private static byte[] Be(byte[] b)
@@ -134,12 +136,11 @@ namespace StandIns
             return b;
         }
 
-        private static byte[] Frame(KeyValuePair<byte, byte[]> answer)
+        private static byte[] Frame(byte fnc, byte[] p)
         {
-            byte[] p = answer.Value;
             byte[] f = new byte[p.Length + 6];
             f[0] = 0xAA;
-            f[1] = answer.Key;
+            f[1] = fnc;
             f[2] = (byte)(p.Length & 0xFF);
             f[3] = (byte)(p.Length >> 8);
             p.CopyTo(f, 4);

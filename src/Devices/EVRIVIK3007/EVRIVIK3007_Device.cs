@@ -252,6 +252,7 @@ namespace CommunicLib.Devices.EVRIVIK3007
                 VersionSnD.McuVersion.Major = ((TagMaster.TagMaster)ProtMaster).Read_Data.GetByte(OSA); OSA ++;
                 VersionSnD.McuVersion.Minor = ((TagMaster.TagMaster)ProtMaster).Read_Data.GetByte(OSA); OSA ++;
                 VersionSnD.McuVersion.Build = ((TagMaster.TagMaster)ProtMaster).Read_Data.GetByte(OSA); OSA ++;
+                VersionSnD.McuVersion.GroupStateNow(BaseData.DeviceDataGroupStates.Readed);
 
 
                 VersionSnD.GroupStateNow(BaseData.DeviceDataGroupStates.Readed);

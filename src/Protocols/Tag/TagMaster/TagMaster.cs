@@ -11,8 +11,8 @@ namespace CommunicLib.Protocols.Tag.TagMaster
     /// Master of the Tag protocol (EVRIVIK3007). The frame layout is inferred from the device code,
     /// which reads the reply payload from offset 4: sync 0xAA, function, payload length (UInt16,
     /// little-endian), payload, CRC-16 (Modbus polynom, low byte first) over all bytes before it.
-    /// The slave answers with the same layout and the same function, or with function | 0x80 on
-    /// error. Payload fields keep the BinaryBuffer default order, as the device writes them.
+    /// The slave answers with the same layout and the same function; a request it cannot carry out
+    /// gets no answer. Payload fields keep the BinaryBuffer default order, as the device writes them.
     /// </summary>
     public class TagMaster : Protocol
     {
@@ -23,7 +23,6 @@ namespace CommunicLib.Protocols.Tag.TagMaster
         private int RcvPos;
         private byte Comm_Fnc;
         private readonly ManualResetEvent Comm_Done = new ManualResetEvent(false);
-        private bool Comm_Error;
 
         public TagMaster()
         {
@@ -58,19 +57,18 @@ namespace CommunicLib.Protocols.Tag.TagMaster
                 OnLog(FileLog_Levels.Error, string.Format("[TAGM] Parser Error CRC, CRCc={0:X4}, CRCr={1:X4}\n", CRCc, CRCr));
                 return;
             }
-            if ((RcvBuff[1] & 0x7F) != Comm_Fnc) return;
+            if (RcvBuff[1] != Comm_Fnc) return;
             byte[] Frame = new byte[FrameLen - 2];
             Array.Copy(RcvBuff, Frame, Frame.Length);
             Read_Data = new BinaryBuffer(Frame);
             Statistics.Rcv++;
-            Comm_Error = (RcvBuff[1] & 0x80) != 0;
             Comm_Done.Set();
         }
 
         /// <summary>
         /// Sends one request and waits up to CommTimeout for its reply, which is then in Read_Data.
         /// </summary>
-        /// <returns>Error flag: no line, timeout or an error reply</returns>
+        /// <returns>Error flag: no line or no reply within CommTimeout</returns>
         public bool CommData(Tag_Functions Fnc, BinaryBuffer Payload)
         {
             byte[] Data = Payload == null ? new byte[0] : Payload.GetRAW();
@@ -90,7 +88,6 @@ namespace CommunicLib.Protocols.Tag.TagMaster
                 return true;
             }
             Comm_Fnc = (byte)Fnc;
-            Comm_Error = true;
             RcvPos = 0;
             Comm_Done.Reset();
             OnLog(FileLog_Levels.Debug, string.Format("[TAGM] Snd: Fnc={0} Len={1}\n", Fnc, Data.Length));
@@ -101,7 +98,7 @@ namespace CommunicLib.Protocols.Tag.TagMaster
                 OnLog(FileLog_Levels.Error, string.Format("[TAGM] CommData Timeout Fnc={0}\n", Fnc));
                 return true;
             }
-            return Comm_Error;
+            return false;
         }
 
         public override void ProtSetup(int BurstCnt, int BurstDly, byte BurstBte, int CommTout, int Retry)
