@@ -261,7 +261,7 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
                 }
 
             // The text is taken from Xa.Data, not from the event argument.
-            txb_SensorType.Text = ((EVRIVIK2780Data)(object)Xa.Data).SensorType.ToString();
+            txb_SensorType.Text = ((EVRIVIK2780Data)(object)Xa.Data).SensorType.Type.ToString();
             }
 
         #endregion

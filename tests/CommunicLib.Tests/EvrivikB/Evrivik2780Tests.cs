@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using CommunicLib.Connections.SerialPortConnection;
+using CommunicLib.Devices.EVRIVIK2780;
+using CommunicLib.Devices.EVRIVIK2780.Controls;
+using MiscLib.DataValue.Controls;
+using StandIns;
+using Xunit;
+using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
+
+namespace CommunicLib.Tests.EvrivikB
+{
+    public class Evrivik2780Tests
+    {
+        private static byte[] Be(byte[] B) { Array.Reverse(B); return B; }
+
+        [Fact]
+        public void MonitorShowsInputsAndWritesOutputsAndRunMode()
+        {
+            using (var Slave = new ModbusSlaveStandIn { Address = 3 })
+            {
+                Regs(Slave.Holding, 0x50, Enumerable.Range(0, 8).SelectMany(i => Be(BitConverter.GetBytes(1.25f * i - 2))).ToArray());
+                Regs(Slave.Holding, 0x200, Enumerable.Range(0, 8).SelectMany(i => Be(BitConverter.GetBytes(-1000 * i))).ToArray());
+                Slave.Holding[31] = 1;
+                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Mon = Bind(new EVRIVIK2780_MonitorControl(), "Xa", Dev);
+                try
+                {
+                    Click(Mon, "Tsb_MonitorRead_Click");
+                    var In5 = Field<EVRIVIK2780_AinOneControl>(Mon, "Input5");
+                    Assert.Equal(4.25, Field<DataValueText2Control>(In5, "Dvt_ValueCalib").Value);
+                    Assert.Equal(-5000, Field<DataValueSmallTextControl>(In5, "Dvsv_ValueRaw").Value);
+                    Click(Mon, "Btn_BUOT1OnWrite_Click");
+                    Assert.Equal(2, Slave.Holding[0x30]);
+                    Slave.Holding[0x30] = 1;
+                    Click(Mon, "Btn_BOUTRead_Click");
+                    Assert.True(Field<CheckBox>(Mon, "chb_BOUT0").Checked);
+                    Assert.False(Field<CheckBox>(Mon, "chb_BOUT1").Checked);
+                    Click(Mon, "Btn_RunModeRead_Click");
+                    Assert.Equal("BAT (1)", Field<Label>(Mon, "lbl_RunMode").Text);
+                    Click(Mon, "Btn_RunModeTestWrite_Click");
+                    Assert.Equal(0xAA, Slave.Holding[31]);
+                }
+                finally { Dev.ConnectionClose(); }
+            }
+        }
+
+        [Fact]
+        public void SetupReadsAllAndWritesSerialNumberAndSpeed()
+        {
+            using (var Slave = new ModbusSlaveStandIn { Address = 3 })
+            {
+                Slave.Holding[1] = 3;
+                Slave.Holding[2] = (ushort)SerialPortConn_Speeds.Speed19200;
+                Slave.Holding[3] = 1;
+                Slave.Holding[30] = 2;
+                Encoding.ASCII.GetBytes("   AX2780-000017").CopyTo(Slave.User[0x41], 0x13 * 4);
+                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Setup = Bind(new EVRIVIK2780_SetupControl(), "Xa", Dev);
+                try
+                {
+                    Click(Setup, "Tsb_AllRead_Click");
+                    Assert.True(Until(() => Field<TextBox>(Setup, "txb_SensorType").Text == "2"));
+                    Assert.Equal("3", Field<TextBox>(Setup, "Txb_Adress").Text);
+                    Assert.Equal(SerialPortConn_SpeedID.Speed_19200Bd, Field<ComboBox>(Setup, "Cmb_SpeedID").SelectedValue);
+                    Assert.Equal(SerialPortConn_ParityID.Parity8Even1, Field<ComboBox>(Setup, "Cmb_Parity").SelectedValue);
+                    Assert.Equal("   AX2780-000017", Field<TextBox>(Setup, "Txb_SN").Text);
+
+                    Field<TextBox>(Setup, "Txb_SN").Text = "AX2780-000018";
+                    Click(Setup, "Btn_SerialNumberWrite_Click");
+                    Assert.True(Until(() => Encoding.ASCII.GetString(Slave.User[0x41], 0x13 * 4, 16) == "   AX2780-000018"));
+                    Field<ComboBox>(Setup, "Cmb_SpeedID").SelectedValue = SerialPortConn_SpeedID.Speed_9600Bd;
+                    Click(Setup, "Btn_SpeedWrite_Click");
+                    Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[2]);
+                }
+                finally { Dev.ConnectionClose(); }
+            }
+        }
+    }
+}
