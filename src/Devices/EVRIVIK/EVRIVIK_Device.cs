@@ -11,16 +11,12 @@ using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuVersion;
-using CommunicLib.Devices.EVRIVIK.Peripherals.SPIBus;
-using CommunicLib.Devices.EVRIVIK.Peripherals.Rtu1Settings.Rtu1HM;
 
 
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Xmodem;
 
-using CommunicLib.Devices.RTU1.Data;
 
-using CommunicLib.Devices.EVRIVIK.Peripherals.SPIBus.VsMeasure;
 
 namespace CommunicLib.Devices.EVRIVIK
 {

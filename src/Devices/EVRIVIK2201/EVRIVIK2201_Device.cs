@@ -189,7 +189,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
                 MyCommAddr.SetUInt16(0, NewCommAddr);
                 // Sent to the current CommAddr. That property is not changed here, so later calls
                 // keep using the old address until it is reassigned.
-                res = ((ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleRegisters, StartAddr, RegsCount, MyCommAddr);
+                res = ((ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, StartAddr, RegsCount, MyCommAddr);
             }
 
             if (!res)
@@ -256,7 +256,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
             {
                 MyTx.SetRAW(SNraw);
 
-                res = ((ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleRegisters, StartAddr, RegsCount, MyTx);
+                res = ((ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, StartAddr, RegsCount, MyTx);
             }
 
             if (res)

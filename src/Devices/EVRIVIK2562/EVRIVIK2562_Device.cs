@@ -9,24 +9,14 @@ using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuCsr;
 using CommunicLib.Devices.Mcu.McuVersion;
-using CommunicLib.Devices.Mcu.McuStmApp;
-using CommunicLib.Devices.Mcu.McuRtt;
-using CommunicLib.Devices.Sources.SourcesCom;
-using CommunicLib.Devices.EVRIVIK.Peripherals.SPIBus;
-using CommunicLib.Devices.RTU1.Data;
-using CommunicLib.Devices.RTU1.Rtu1Settings.Rtu1HM;
-using CommunicLib.Devices.RTU1.Rtu1Settings.Rtu1Lighting;
 
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Xmodem;
 
-using CommunicLib.Devices.EVRIVIK.Peripherals.SPIBus.VsMeasure;
 using System.Diagnostics.CodeAnalysis;
 
 using CommunicLib.Devices.EVRIVIK2562.Data;
 
-using CommunicLib.Devices.EVRIVIK2562.Rtu1SPIBus;
-using CommunicLib.Devices.EVRIVIK2562.Rtu1Settings;
 
 
 namespace CommunicLib.Devices.EVRIVIK2562

@@ -9,7 +9,6 @@ using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using MiscLib.BinaryBuffer;
 using MiscLib.Conversion;
 using MiscLib.FileLogs;
-using MiscLib.Results;
 using System;
 using System.IO;
 using System.Xml.Serialization;

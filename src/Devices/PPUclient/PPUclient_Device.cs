@@ -44,7 +44,7 @@ namespace CommunicLib.Devices.PPUclient
     {
       this.OnLog(FileLog_Levels.Device, "[PPUclient] Constructor ...\n");
       this.LConn = LineConnection.Create(LineConnection_Types.SerialPort);
-      this.ProtMaster = (IProtMaster) new ModbusRtuMaster()
+      this.ProtMaster = new ModbusRtuMaster()
       {
         LogLevel = FileLog_Levels.Prot,
         LConn = this.LConn,

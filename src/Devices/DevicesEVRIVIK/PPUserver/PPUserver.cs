@@ -9,7 +9,6 @@ using MiscLib.FileLogs;
 using System;
 using System.IO.Ports;
 
-using static CommunicLib.Protocols.Modbus.ModbusFunctionDescriptions;
 
 
 namespace CommunicLib.Devices.DevicesEVRIVIK.PPUserver

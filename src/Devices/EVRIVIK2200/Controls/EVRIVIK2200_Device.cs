@@ -2,8 +2,6 @@
 
 using CommunicLib.Devices.EVRIVIK2200.Controls;
 using CommunicLib.Devices.EVRIVIK2200.Data;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using System;
 using System.Threading;
 using System.Windows.Forms;

@@ -2,8 +2,6 @@
 
 using CommunicLib.Devices.EVRIVIK2201.Controls;
 using CommunicLib.Devices.EVRIVIK2201.Data;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using System;
 using System.IO.Ports;
 

@@ -1,5 +1,4 @@
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.Mcu.Data;
 using CommunicLib.Devices.Mcu.SerialNumber;
 
 using System;

@@ -3,8 +3,6 @@
 using System;
 using CommunicLib.Devices;
 using CommunicLib.Devices.EVRIVIK2210.Controls;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using CommunicLib.Devices.EVRIVIK2210.Data;
 
 #endregion

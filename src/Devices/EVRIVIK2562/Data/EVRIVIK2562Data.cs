@@ -1,7 +1,5 @@
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.Mcu.McuPld;
 using CommunicLib.Devices.Mcu.McuVersion;
-using CommunicLib.Devices.EVRIVIK.EvrivikSettings;
 
 namespace CommunicLib.Devices.EVRIVIK2562.Data
 {

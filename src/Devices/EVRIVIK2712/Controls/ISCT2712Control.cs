@@ -1,8 +1,6 @@
 #region Using
 
 using CommunicLib.Devices;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using CommunicLib.Devices.EVRIVIK2712.Controls;
 using CommunicLib.Devices.EVRIVIK2712.Data;
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using CommunicLib;
 using CommunicLib.Devices.EVRIVIK2714.Data;
-using MiscControls.Forms;
-using CommunicLib.Devices.EVRIVIK2714.Setup;
 using MiscLib.Calendars;
 
 

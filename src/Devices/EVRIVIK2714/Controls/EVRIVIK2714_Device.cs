@@ -2,8 +2,6 @@
 
 using CommunicLib.Devices.EVRIVIK2714.Controls;
 using CommunicLib.Devices.EVRIVIK2714.Data;
-using CommunicLib.Items;
-using CommunicLib.Sets;
 using System;
 using System.Data.Common;
 

@@ -141,7 +141,7 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls {
         {
             // The configuration is requested first whenever its group is not in the Readed state,
             // so that request is sent before the monitor read.
-            if (_EVRIVIK2714.Data.Config.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
+            if (((EVRIVIK2714Data)_EVRIVIK2714.Data).Config.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
             {
                 EVRIVIK2714.Config2_Read();
             }

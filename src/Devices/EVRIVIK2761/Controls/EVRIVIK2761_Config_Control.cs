@@ -1,5 +1,4 @@
 using CommunicLib.Devices.EVRIVIK2761.Mag.Data;
-using MiscLib.Components.PeriodicEvent;
 using MiscLib.Conversion;
 using MiscLib.FileLogs;
 using System;

@@ -1,7 +1,5 @@
 #region Using
 
-using CommunicLib.Sets;
-using CommunicLib.Items;
 
 using System;
 

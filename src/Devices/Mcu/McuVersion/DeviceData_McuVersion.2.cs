@@ -1,4 +1,3 @@
-using MiscLib.Components.ListViews.StatusDatas;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

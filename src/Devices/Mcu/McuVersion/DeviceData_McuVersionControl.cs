@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using MiscLib.Components.ListViews.StatusDatas;
 
 namespace CommunicLib.Devices.Mcu.McuVersion {
     [DefaultEvent( "ReadClick" )]

@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using MiscLib.Components.Communic.Controls;
-using MiscLib.Components.Communic.Modbus.Data;
-using MiscLib.Components.Dialogs;
-using MiscLib.Components.OpenFile.Controls;
 using CommunicLib.Devices.PPUclient;
-using CommunicLib.Devices.PPUclient.Protocol;
 using CommunicLib.Devices.PPUclient.Controls;
 using CommunicLib.Devices.PPUclient.Data;
 
