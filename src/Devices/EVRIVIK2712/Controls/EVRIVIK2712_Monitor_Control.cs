@@ -79,7 +79,7 @@ namespace CommunicLib.Devices.EVRIVIK2712.Controls
             // False means success, so the text box is updated only on a good read.
             if (!EVRIVIK2712.Monitor_Read())
             {
-                Txb_MeasureValue.Text = ((EVRIVIK2712Data)_EVRIVIK2712.Data).MeasureValue.ToString();
+                Txb_MeasureValue.Text = ((EVRIVIK2712Data)_EVRIVIK2712.Data).MeasureValue.MeasureValue.ToString();
             }
             Btn_PrimaryRead.Enabled = true;
         }
