@@ -155,9 +155,9 @@ namespace CommunicLib.Devices.EVRIVIK2714
 
         public bool Config2_Read()
         {
-            // This reads the same range as ConfigBase_Read, but only logs the dump and marks the
-            // Config group as read. No fields are decoded.
-            ushort StartAddress = 8, Count = 3;
+            // Five registers from address 19: P3 B-constant, two reserved words, sensor type and
+            // state, in the order of the Config group's fields.
+            ushort StartAddress = 19, Count = 5;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_Config dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).Config;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -166,6 +166,13 @@ namespace CommunicLib.Devices.EVRIVIK2714
             {
                 MiscLib.BinaryBuffer.BinaryBuffer bData = ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).RegisterReadData(MiscLib.Conversion.EndianBitConverter.Big);
                 OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, String.Format("[EVRIVIK2714] Config(R) Dump:{0}\n", bData));
+
+                int pos = 3;
+                dataCfg.ConfigP3_B = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 2;
+                dataCfg.Data5 = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 2;
+                dataCfg.Data6 = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 2;
+                dataCfg.SensorType = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 2;
+                dataCfg.StateReset = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big);
 
                 dataCfg.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.Readed);
                 OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, String.Format("[EVRIVIK2714] Config(R) {0} Stat {1}\n", dataCfg, dataCfg.Stat));
@@ -204,8 +211,8 @@ namespace CommunicLib.Devices.EVRIVIK2714
                 dataCfg.QT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KP3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.QP3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
-                dataCfg.KT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
-                dataCfg.QT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
+                dataCfg.KT2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
+                dataCfg.QT2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KH2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.QH2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KT1 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
@@ -242,8 +249,8 @@ namespace CommunicLib.Devices.EVRIVIK2714
                 dataCfg.QT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KP3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.QP3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
-                dataCfg.KT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
-                dataCfg.QT3 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
+                dataCfg.KT2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
+                dataCfg.QT2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KH2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.QH2 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
                 dataCfg.KT1 = bData.GetSingle(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 4;
@@ -258,7 +265,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
 
         public bool CalibUser_Write(DateTime DT, float KT1, float QT1)
         {
-            ushort StartAddress = 40, Count = 30;
+            ushort StartAddress = 40, Count = 15;
             bool TransErr = true;
             using (var bData = new MiscLib.BinaryBuffer.BinaryBuffer(Count, MiscLib.Conversion.EndianBitConverter.Big))
             {
@@ -329,7 +336,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
                 // H2a,H2b tx.8315
                 switch (((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).Config.SensorTypeH2)
                 {
-                    case "HYT271":
+                    case ", HYT271":
                         // T1 is a signed 16-bit value. The left shift by 3 drops the top three
                         // bits and moves bit 12 into the sign position, and the division by 128
                         // then gives 1/16 degree steps. For example, raw 0x0190 (400) becomes
