@@ -630,6 +630,7 @@ public class PPUclient_Main_Control : BaseUserControl, PPUclientControlInterface
       this.Tstb_Automatic.Name = "Tstb_Automatic";
       this.Tstb_Automatic.Size = new System.Drawing.Size(92, 22);
       this.Tstb_Automatic.Text = "Automatic";
+      this.Tstb_Automatic.Tick += new System.EventHandler(this.Tmr_Automatic_Tick);
       // 
       // Sts_Main
       // 
