@@ -267,7 +267,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         {
             ushort StartAddress = 40, Count = 15;
             bool TransErr = true;
-            using (var bData = new MiscLib.BinaryBuffer.BinaryBuffer(Count, MiscLib.Conversion.EndianBitConverter.Big))
+            using (var bData = new MiscLib.BinaryBuffer.BinaryBuffer(2 * Count, MiscLib.Conversion.EndianBitConverter.Big))
             {
                 // The date is converted by NSF2K to a 32-bit value and stored after the two-byte
                 // CRC slot, followed by the KT1 and QT1 floats, all big-endian.

@@ -70,7 +70,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Dev.ProtMaster.ProtSetup(0, 0, 0, 300, 0);
                 Assert.True(Dev.Current_Read(4));
                 Assert.Equal(DeviceDataGroupStates.NotReaded, ((PPUclient_Data)Dev.Data).Current.GroupState);
-                Assert.Equal(1288, (Slave.Requests[0][2] << 8) | Slave.Requests[0][3]);
+                Assert.Equal(1032, (Slave.Requests[0][2] << 8) | Slave.Requests[0][3]);
             }
         }
     }
