@@ -170,6 +170,26 @@ namespace CommunicLib.Tests.EvrivikA
         }
 
         [Fact]
+        public void EVRIVIK2714_ConfigAndCalibScreensShowReadValues()
+        {
+            using (var Slave = new ModbusSlaveStandIn())
+            using (var Dev = Open(new EVRIVIK2714_Device(), Slave.Port))
+            using (var Ctl = new EVRIVIK2714_Main_Control())
+            {
+                Slave.Holding[8] = 3;
+                SetFloat(Slave.Holding, 116, 4f);
+                var H = Ctl.Handle;
+                Ctl.EVRIVIK2714 = Dev;
+                Ctl.Buttons = true;
+                Click(Ctl, "Tls_Setup", "Tsb_ConfigBaseRead");
+                Assert.True(Pump(() => Find(Ctl, "Txb_Addr").Text == "3"));
+                ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 2;
+                ((Button)Find(Ctl, "Btn_CalibManufaturerRead")).PerformClick();
+                Assert.Equal(4f.ToString("0.000000"), Find(Ctl, "Txb_Manufacturer_KT2").Text);
+            }
+        }
+
+        [Fact]
         public void EVRIVIK2761_MasterAndAddressRead()
         {
             using (var Slave = new ModbusSlaveStandIn())
