@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using CommunicLib.BaseMonitor;
 using CommunicLib.BaseMonitor.Client;
 using CommunicLib.BaseMonitor.Server;
@@ -81,6 +82,26 @@ namespace CommunicLib.Tests.Monitor
             Assert.True(MonitorPair.Until(() => CI != null));
             Assert.Equal(P.ClientPort, CI.RcvUdpPort);
             Assert.Single(P.Server.ListClientInfo);
+        }
+
+        [Fact]
+        public void ClientControlShowsServerAndClients()
+        {
+            // Its own pair: the control keeps its handlers on the client after the form is gone.
+            using (var Own = new MonitorPair())
+            using (var F = new Form())
+            {
+                var Ctl = new BaseMonitorClientControl();
+                F.Controls.Add(Ctl);
+                F.Show();
+                Ctl.BMClient = Own.Client;
+                Own.Register();
+                var Host = (TextBox)Ctl.Controls.Find("Txb_RemoteHostName", true)[0];
+                var Grid = (DataGridView)Ctl.Controls.Find("Dgv_ClientInfo", true)[0];
+                MonitorPair.Until(() => { Application.DoEvents(); return Host.Text != "" && Grid.Rows.Count > 0; });
+                Assert.Equal(Environment.MachineName, Host.Text);
+                Assert.Equal(Own.ClientPort, Grid.Rows[0].Cells["RcvUdpPort"].Value);
+            }
         }
 
         [Fact]
