@@ -154,7 +154,6 @@ namespace CommunicLib.Devices.EVRIVIK2201
 
             CommAddr_Data.Stat.SndCount++;
             Boolean RdRes = ((ModbusRtuMaster)ProtMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, StartAddr, RegsCount);
-            CommAddr_Data.Stat.SndCount++;
             if (!RdRes)
             {
                 BinaryBuffer RdData = ((ModbusRtuMaster)ProtMaster).RegisterReadData(EndianBitConverter.Big);
