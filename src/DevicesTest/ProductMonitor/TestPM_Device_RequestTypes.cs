@@ -1,6 +1,4 @@
 using sc = System.Console;
-using CommunicLib.Communication;
-using CommunicLib.Server;
 
 namespace CommunicLib.DevicesTest.ProductMonitor
 {
