@@ -78,5 +78,37 @@ namespace CommunicLib.Tests.EvrivikB
                 finally { Dev.ConnectionClose(); }
             }
         }
+        [Fact]
+        public void LedCalibrationAndMcuScreensReadAndWrite()
+        {
+            using (var Slave = new ModbusSlaveStandIn { Address = 3 })
+            {
+                Slave.Holding[0x106] = 2;
+                Regs(Slave.Holding, 0x240 + 6 * 2, new[] { 1.5f, -0.25f, 8f }.SelectMany(V => Be(BitConverter.GetBytes(V))).ToArray());
+                Slave.Holding[12] = 1; Slave.Holding[13] = 3; Slave.Holding[14] = 16;
+                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Leds = Bind(new EVRIVIK2780_LedAllControl(), "Xa", Dev);
+                var Calib = Bind(new EVRIVIK2780_AinOneCalibControl(), "Xa", Dev);
+                var Mcu = Bind(new EVRIVIK2780_McuControl(), "CommDev", Dev);
+                try
+                {
+                    Click(Leds, "Tsb_AllRead_Click");
+                    Assert.Equal("2", Field<TextBox>(Field<EVRIVIK2780_LedOneControl>(Leds, "LedG"), "Txb_Mode").Text);
+                    Click(Leds, "Tsb_AllOnWrite_Click");
+                    Assert.All(Enumerable.Range(0x100, 14), R => Assert.Equal(1, Slave.Holding[R]));
+
+                    Field<ToolStripComboBox>(Calib, "Tscb_Channel").Text = "2";
+                    Calib.Channel = 2;
+                    Click(Calib, "Tsb_CalibRead_Click");
+                    Assert.Equal("1.5", Field<TextBox>(Calib, "Txb_ChannelCalibK").Text);
+                    Assert.Equal("8", Field<TextBox>(Calib, "Txb_ChannelCalibF").Text);
+
+                    Click(Mcu, "Tsb_VersionRead_Click");
+                    var View = Field<CommunicLib.Devices.Mcu.McuVersion.DeviceData_McuVersionControl>(Mcu, "McuVersionView");
+                    Assert.True(Until(() => Field<TextBox>(View, "Txb_McuVersion").Text.StartsWith("V1.03.0016")));
+                }
+                finally { Dev.ConnectionClose(); }
+            }
+        }
     }
 }
