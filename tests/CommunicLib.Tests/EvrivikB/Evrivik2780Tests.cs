@@ -71,6 +71,7 @@ namespace CommunicLib.Tests.EvrivikB
                     Field<TextBox>(Setup, "Txb_SN").Text = "AX2780-000018";
                     Click(Setup, "Btn_SerialNumberWrite_Click");
                     Assert.True(Until(() => Encoding.ASCII.GetString(Slave.User[0x41], 0x13 * 4, 16) == "   AX2780-000018"));
+                    Assert.True(Until(() => Field<TextBox>(Setup, "Txb_SN").Text == "   AX2780-000018"));
                     Field<ComboBox>(Setup, "Cmb_SpeedID").SelectedValue = SerialPortConn_SpeedID.Speed_9600Bd;
                     Click(Setup, "Btn_SpeedWrite_Click");
                     Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[2]);

@@ -3,7 +3,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CommunicLib.Devices.EVRIVIK3008;
+using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.EVRIVIK3008.Controls;
+using CommunicLib.Devices.EVRIVIK3008.Data;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
@@ -72,6 +74,7 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.Equal(new DateTime(2026, 3, 1, 10, 0, 0), new DateTime(2000, 1, 1).AddSeconds(BitConverter.ToUInt32(C, 2)));
                     Assert.Equal(4f, BitConverter.ToSingle(C, 10));
                     Assert.Equal(1.5f, BitConverter.ToSingle(C, 14));
+                    Assert.True(Until(() => ((EVRIVIK3008Data)Dev.Data).Config.GroupState == DeviceDataGroupStates.Readed));
 
                     // Pulsing ON: a logging window from the unit's clock + 5 s to + 360 s. The state
                     // registers (7..9) overlap the config's tail, so the clock is put there now.
