@@ -884,10 +884,10 @@ namespace CommunicLib.Devices.FAT5
                 switch (Setup.RegType)
                 {
                     case Mcu.McuSetup.DeviceData_SetupTypes.Int16:
-                        TX.SetInt16(0, Setup.RAW);
+                        TX.SetInt16(0, (short)Setup.RAW);
                         break;
                     default:
-                        TX.SetInt16(0, Setup.RAW);
+                        TX.SetInt16(0, (short)Setup.RAW);
                         break;
                 }
 

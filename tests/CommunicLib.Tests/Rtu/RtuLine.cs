@@ -16,7 +16,7 @@ namespace CommunicLib.Tests.Rtu
         public readonly ModbusSlaveStandIn Slave = new ModbusSlaveStandIn();
         public readonly RTU_Device Device;
 
-        public RtuLine(RTU_Device Device, byte Address)
+        public RtuLine(RTU_Device Device, byte? Address)
         {
             this.Device = Device;
             Slave.Address = Address;
@@ -69,10 +69,10 @@ namespace CommunicLib.Tests.Rtu
         }
 
         /// <summary>A control made and shown (handle created) with its buttons on.</summary>
-        public static T Open<T>(T Control) where T : CommunicLib.Devices.BaseUserControl
+        public static T Open<T>(T Control) where T : Control
         {
             var H = Control.Handle;
-            Control.Buttons = true;
+            ((dynamic)Control).Buttons = true;
             return Control;
         }
     }

@@ -272,6 +272,7 @@ namespace CommunicLib.Devices.FAT5.Controls
       UInt32 DTSnsf2k           = NSF2K.DateTime2NSF2K(DateTime.Now);
       BinaryBuffer DTSbuff      = new BinaryBuffer(4);
       DTSbuff.SetUInt32(0, DTSnsf2k, EndianBitConverter.Big);
+      FAT5.McuRtt_Write(NSF2K.NSF2K2DateTime(DTSnsf2k));
       btn_DateTimeSync.Enabled  = true;
       }
     private void Btn_Version_Click(object sender, EventArgs e) {
