@@ -58,7 +58,7 @@ namespace CommunicLib.Devices.DoorBell
                     o += 2;
 
                     // Versions
-                    _Data.Version.RAW = _binarybuffer.GetUInt16(o);
+                    _Data.Version.RAW = CommunicLib.Devices.Mcu.McuVersion.DeviceData_McuVersion.McuVersionBuild(_binarybuffer.GetUInt16(o));
                     o += 2;
 
                     // McuSR
