@@ -1,10 +1,17 @@
 using System;
+using System.Linq;
 using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.StairLight;
 using CommunicLib.Devices.StairLight.Controls;
 using CommunicLib.Devices.StairLight.Data;
 using CommunicLib.Devices.StairLight.McuStm.Controls;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
+using CommunicLib.Connections;
+using CommunicLib.Connections.TcpClientConnection;
+using CommunicLib.Devices.Mcu.McuVersion;
+using StandIns;
 using Xunit;
 
 namespace CommunicLib.Tests.Rtu
@@ -66,6 +73,35 @@ namespace CommunicLib.Tests.Rtu
                 Assert.False(Dev.McuWorkMode_Write(DeviceData_McuWorkModes.Loader));
                 Assert.Equal(0, L.Slave.Holding[0x400]);
             }
+        }
+
+        [Fact]
+        public void FirmwareUpdateSwitchesToTheLoaderAndSendsTheChosenFile()
+        {
+            string Fw = Path.GetTempFileName();
+            var Image = new byte[300];
+            new Random(5).NextBytes(Image);
+            File.WriteAllBytes(Fw, Image);
+            using (var L = new RtuLine(new StairLight_Device(), 84))
+            using (var Loader = new XmodemReceiverStandIn(null))
+            {
+                var Dev = (StairLight_Device)L.Device;
+                L.Slave.Holding[0x400] = 4;
+                var View = RtuLine.Open(new StairLight_McuStmControl { Rtu1Device = Dev });
+                RtuLine.Part<DeviceData_McuVersionControl>(View, "McuVersionView").FilePathName = Fw;
+
+                RtuLine.Click(View, "McuVersionView_UpdateClick");
+                Assert.True(RtuLine.Until(() => L.Slave.Holding[0x400] == 0));
+                // The device restarts into its boot loader, which answers on the same line.
+                var LoaderLine = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
+                LoaderLine.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Loader.Port) });
+                LoaderLine.ConnectionOpen();
+                Dev.XMmaster.LConn = LoaderLine;
+                Assert.True(RtuLine.Until(() => Loader.Done.WaitOne(0), 15000));
+                Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
+                LoaderLine.ConnectionClose();
+            }
+            File.Delete(Fw);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace CommunicLib.Devices.StairLight.McuStm.Controls
 
                 var f = new XmodemMasterForm();
                 f.XMmaster = _Rtu1Device.XMmaster;
-                f.FilePathName = _Rtu1Device.XMmaster.FilePathName;
+                f.FilePathName = McuVersionView.FilePathName;
                 f.AutoStart = true;
                 f.ShowDialog();
 
