@@ -27,7 +27,6 @@ using CommunicLib.Devices.Agilent;
 using CommunicLib.Devices.Agilent.Data;
 using CommunicLib.Devices.Voltcraft;
 using CommunicLib.Devices.Voltcraft.Data;
-using AgilentData = CommunicLib.Devices.Agilent.Data.AgilentData;
 
 namespace CommunicLib.Devices.EVRIVIK2770
 {
