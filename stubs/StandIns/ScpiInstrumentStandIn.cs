@@ -1,18 +1,16 @@
-// Stand-in for a SCPI laboratory power supply on a serial line: it takes the device end of a
-// pseudo-terminal pair (socat, see stubs/serial) or any stream, reads command lines and answers
+// Stand-in for a SCPI laboratory power supply over TCP on 127.0.0.1 (tests put a serial line in
+// front of it: socat joins a pseudo-terminal to this port). It reads command lines and answers
 // queries with one CR LF line, from its own state: set voltage and current, output on/off and a
 // load resistance that gives the measured values (constant voltage, or constant current at the
 // limit).
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using System.Threading;
 
 namespace StandIns
 {
-    public class ScpiInstrumentStandIn : IDisposable
+    public class ScpiInstrumentStandIn : TcpStandIn
     {
         public string Ident = "STANDIN,PSU-3005,0001,1.0";
         public float VoltageSet, CurrentSet;
@@ -20,36 +18,19 @@ namespace StandIns
         public float LoadOhm = 10f;
         /// <summary>Command lines received, in order.</summary>
         public readonly List<string> Commands = new List<string>();
-        private readonly Stream Line;
+        private readonly StringBuilder Line = new StringBuilder();
 
-        public ScpiInstrumentStandIn(string devicePath) : this(new FileStream(devicePath, FileMode.Open, FileAccess.ReadWrite)) { }
+        public ScpiInstrumentStandIn(int port = 0) : base(port) { }
 
-        public ScpiInstrumentStandIn(Stream line)
+        protected override void Received(Stream client, byte[] data, int count)
         {
-            Line = line;
-            new Thread(ReadLoop) { IsBackground = true }.Start();
-        }
-
-        private void ReadLoop()
-        {
-            var sb = new StringBuilder();
-            var rd = new byte[256];
-            try
+            for (int i = 0; i < count; i++)
             {
-                int n;
-                while ((n = Line.Read(rd, 0, rd.Length)) > 0)
-                    for (int i = 0; i < n; i++)
-                    {
-                        if (rd[i] != '\n') { if (rd[i] != '\r') sb.Append((char)rd[i]); continue; }
-                        string answer = Execute(sb.ToString().Trim());
-                        sb.Clear();
-                        if (answer == null) continue;
-                        byte[] b = Encoding.ASCII.GetBytes(answer + "\r\n");
-                        Line.Write(b, 0, b.Length);
-                        Line.Flush();
-                    }
+                if (data[i] != '\n') { if (data[i] != '\r') Line.Append((char)data[i]); continue; }
+                string answer = Execute(Line.ToString().Trim());
+                Line.Clear();
+                if (answer != null) Write(client, Encoding.ASCII.GetBytes(answer + "\r\n"));
             }
-            catch (Exception) { }
         }
 
         /// <summary>Carries out one command; a query gives its answer, anything else null.</summary>
@@ -86,7 +67,5 @@ namespace StandIns
                 default: return null;
             }
         }
-
-        public void Dispose() { Line.Dispose(); }
     }
 }
