@@ -24,7 +24,10 @@ namespace CommunicLib.ModbusSerialMaster
 
 		public ModbusSerialMasterDevice()
 		{
-
+			// The line is handed to the master and its parser subscribed, as HartSerialMaster does.
+			SConn = new SerialConnect();
+			MBmaster.SConn = SConn;
+			MBmaster.Start();
 		}
 
 

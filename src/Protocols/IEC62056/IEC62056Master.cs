@@ -179,9 +179,9 @@ namespace CommunicLib.Protocols.IEC62056
 						// Konec souvislé linky identifikace {13}{10}
 						if (BB == 10)
 						{
-							// Stops at RcvBuffPos - 1 so the CR before the LF is left out of the
+							// Stops before RcvBuffPos - 2 so the CR before the LF is left out of the
 							// identification text.
-							for (int ii = 0; ii < RcvBuffPos - 1; ii++)
+							for (int ii = 0; ii < RcvBuffPos - 2; ii++)
 								IdentSB.Append((Char)RcvBuff[ii]);
 							OnIdentify(IdentSB.ToString());
 							RcvBuffPos = 0;
@@ -215,7 +215,7 @@ namespace CommunicLib.Protocols.IEC62056
 						if (BB == 10)
 						{
 							StringBuilder tmpsb = new StringBuilder();
-							for (int ii = RowBuffPos; ii < RcvBuffPos - 1; ii++)
+							for (int ii = RowBuffPos; ii < RcvBuffPos - 2; ii++)
 								tmpsb.Append((Char)RcvBuff[ii]);
 							OnDataRow(tmpsb.ToString());
 							// Each complete row restarts the timeout, so a long readout is not cut

@@ -19,10 +19,17 @@ namespace CommunicLib.Tests.Core
             return true;
         }
 
-        public static TcpClientConn Tcp(int port)
+        /// <summary>A TCP line set up for the port, not yet open (a device opens it).</summary>
+        public static TcpClientConn TcpSetUp(int port)
         {
             var line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
             line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, port) });
+            return line;
+        }
+
+        public static TcpClientConn Tcp(int port)
+        {
+            var line = TcpSetUp(port);
             line.ConnectionOpen();
             WaitFor(line.ConnectionIsOpen);
             return line;
