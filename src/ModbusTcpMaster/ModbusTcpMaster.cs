@@ -106,9 +106,8 @@ namespace CommunicLib.ModbusTcpMaster
 				//---------
 				if (Write_Need)
 				{
-					// Write_Begin is set only after the packet is sent, unlike the read path; the
-					// caller has already set it, so the wait loop in RegisterWrite sees it from
-					// the start.
+					// Write_Begin is set before the packet is sent, as on the read path, so a reply
+					// that arrives at once can clear it without racing this pass.
 					Write_Need = false;
 					//----
 					PacketSnd++;
@@ -116,8 +115,8 @@ namespace CommunicLib.ModbusTcpMaster
 					Write_StartDT = DateTime.Now;
 					Write_SW.Restart();
 					string SndData = Modbus.MakePacket10(Write_Addr, Write_RegStart, Write_RegCount, Write_Data);
-					TConn.SendImmediate(SndData);
 					Write_Begin = true;
+					TConn.SendImmediate(SndData);
 				}
 				if (Write_Begin)
 				{
