@@ -11,12 +11,11 @@ using CommunicLib.Devices.Dalretra3.Data;
 using CommunicLib.Protocols;
 using CommunicLib.Protocols.Modbus;
 
-using MiscLib.Bytes;
 
 namespace CommunicLib.Devices.Dalretra3 {
     public partial class Dalretra3_Device : RTU3.RTU3_Device,
                                   IModbusMaster, 
-                                  TcpClientConnection.ITcpClient,
+                                  Connections.TcpClientConnection.ITcpClient,
                                   IMcuStmAppInfo,
                                   IRtu3Bout, IRtu3Bin, IRtu3Ain {
   

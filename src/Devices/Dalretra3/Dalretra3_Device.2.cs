@@ -8,7 +8,6 @@ using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusAsciiMaster;
 
 
-using CommunicLib.Devices.RTU2;
 using CommunicLib.Devices.RTU3;
 using CommunicLib.Devices.BaseData;
 using MiscLib;

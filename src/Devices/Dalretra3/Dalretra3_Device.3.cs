@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Threading;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Connections.TcpClientConnection;
-using CommunicLib.Connections.SerialConnection;
-using CommunicLib.Connections.FtdiConnection;
 using CommunicLib.Devices.Mcu.McuSetup;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Dalretra3.Data;

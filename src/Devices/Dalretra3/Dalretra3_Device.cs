@@ -6,8 +6,6 @@ using MiscLib.BinaryBuffer;
 using MiscLib.Encoding;
 using MiscLib.FileLogs;
 
-using CommunicLib.Physics;
-using CommunicLib.Physics.SerialPort;
 
 using CommunicLib.Connections.TcpClientConnection;
 
@@ -16,7 +14,6 @@ using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Protocols.Modbus.ModbusAsciiMaster;
 
-using CommunicLib.Modems;
 using CommunicLib.Devices;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuStmApp;
@@ -24,7 +21,6 @@ using CommunicLib.Devices.RTU;
 using CommunicLib.Devices.RTU.Bout;
 using CommunicLib.Devices.RTU.Bin;
 using CommunicLib.Devices.RTU.Ain;
-using CommunicLib.Devices.RTU.Aout;
 using CommunicLib.Devices.RTU.Dallas;
 using CommunicLib.Devices.RTU.Hart;
 using CommunicLib.Devices.RTU3;

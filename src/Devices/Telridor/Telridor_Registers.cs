@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MiscLib;
-using MiscLib.Logger;
 
 namespace CommunicLib.Devices.Telridor
 {

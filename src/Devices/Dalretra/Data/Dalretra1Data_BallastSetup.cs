@@ -1,6 +1,5 @@
 using System;
 using CommunicLib.Devices.BaseData;
-using MiscLib.ObjLog;
 
 namespace CommunicLib.Devices.Dalretra.Data
 {

@@ -24,7 +24,7 @@ namespace CommunicLib.Devices.Dalretra1.Monitor
     /// <summary>
     /// Hodnota v poziadavke
     /// </summary>
-    public object RequestValue { get; set; }
+    public dynamic RequestValue { get; set; }
 
     public override string ToString()
     {

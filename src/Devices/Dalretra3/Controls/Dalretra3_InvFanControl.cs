@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MiscLib.DataValueGauge;
-using MiscLib.DataValueGauge.Classes;
 using CommunicLib.Devices.RTU.Dallas;
 using CommunicLib.Devices.Dalretra3.Data;
 using CommunicLib.Devices.RTU.Bout;

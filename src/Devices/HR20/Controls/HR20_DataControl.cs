@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
 
-using MiscLib.Strings;
 
 using CommunicLib.Devices.Common;
 using CommunicLib.Devices.HR20.Data;

@@ -23,8 +23,8 @@ namespace CommunicLib.Devices.Mcu.McuSetup
 
         public UInt16 RegCount { get; set; }
 
-        object _RAW;
-        public object RAW
+        dynamic _RAW;
+        public dynamic RAW
         {
             get { return _RAW; }
             set

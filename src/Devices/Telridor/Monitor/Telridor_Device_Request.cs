@@ -11,7 +11,7 @@ namespace CommunicLib.Devices.Telridor.Monitor
 		/// <summary>
 		/// The value is untyped; its meaning and its type depend on RequestType.
 		/// </summary>
-		public object RequestValue { get; set; }
+		public dynamic RequestValue { get; set; }
 
 		public Telridor_Device_Request()
 		{

@@ -1,5 +1,4 @@
 using CommunicLib.Connections;
-using CommunicLib.Devices.Interfaces;
 using CommunicLib.Devices.Telridor.HR20;
 using CommunicLib.Devices.Telridor.Master;
 using CommunicLib.Devices.Telridor.Monitor;

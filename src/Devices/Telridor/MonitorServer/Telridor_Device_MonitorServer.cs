@@ -1,5 +1,4 @@
 using CommunicLib.Connections;
-using CommunicLib.Devices.Interfaces;
 using CommunicLib.Devices.Telridor.HR20;
 using CommunicLib.Devices.Telridor.Master;
 using CommunicLib.Devices.Telridor.Monitor;
@@ -227,9 +226,9 @@ namespace CommunicLib.Devices.Telridor.MonitorServer
                         BinaryFormatter Decoder = new BinaryFormatter();
                         Decoder.Binder = new Telridor_Device_MonitorBinder();
                         Obj = Decoder.Deserialize(MemStream);
-                        if (Obj.GetType() == typeof(TcpClientConnection.TcpSetup))
+                        if (Obj.GetType() == typeof(Connections.TcpClientConnection.TcpSetup))
                         {
-                            TelridorDev.ConnectionSetup((TcpClientConnection.TcpSetup)Obj);
+                            TelridorDev.ConnectionSetup((Connections.TcpClientConnection.TcpSetup)Obj);
                             OK = true;
                         }
                         if (Obj.GetType() == typeof(Telridor_Device_Request))
