@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using CommunicLib.Connections.TcpClientConnection;
+using CommunicLib.Devices;
+using CommunicLib.Devices.BaseData;
+using CommunicLib.Devices.Telridor;
+using CommunicLib.Devices.Telridor.Controls;
+using CommunicLib.Devices.Telridor.Data;
+using MiscLib.Calendars;
+using StandIns;
+using Xunit;
+
+namespace CommunicLib.Tests.Telridor
+{
+    /// <summary>A Modbus ASCII stand-in on 127.0.0.1 that answers every address, and helpers for the devices' lines.</summary>
+    public static class Rig
+    {
+        public static ModbusSlaveStandIn Slave() { return new ModbusSlaveStandIn() { Ascii = true, Address = null }; }
+
+        public static TcpSetup Setup(ModbusSlaveStandIn S) { return new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, S.Port) }; }
+
+        public static void U32(ushort[] R, int At, uint V) { R[At] = (ushort)(V >> 16); R[At + 1] = (ushort)V; }
+
+        public static void F32(ushort[] R, int At, float V) { U32(R, At, BitConverter.ToUInt32(BitConverter.GetBytes(V), 0)); }
+
+        public static bool Until(Func<bool> Condition, int TimeoutMs = 8000)
+        {
+            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
+            while (!Condition() && DateTime.Now < End) { Application.DoEvents(); Thread.Sleep(20); }
+            return Condition();
+        }
+
+        public static T Find<T>(Control Parent, string Name) where T : Control { return (T)Parent.Controls.Find(Name, true).First(); }
+    }
+
+    public class TelridorTests
+    {
+        private static Telridor_Device Open(ModbusSlaveStandIn S)
+        {
+            var D = new Telridor_Device();
+            D.ConnectionSetup(Rig.Setup(S));
+            Assert.False(D.ConnectionOpen());
+            return D;
+        }
+
+        [Fact]
+        public void PollingThreadReadsTheGroupsAndWritesGoToCommAddr()
+        {
+            using (var S = Rig.Slave())
+            {
+                Rig.U32(S.Holding, 0, NSF2K.DateTime2NSF2K(DateTime.Now));
+                S.Holding[2] = 5;                  // MasterState
+                S.Holding[8] = 0xFF38;             // Temp[0] = -200
+                S.Holding[2048] = 7;               // HR20 terminal
+                S.Holding[1200] = 24000;           // bus Vdd
+                var D = Open(S);
+                var Data = (TelridorData)D.Data;
+                try
+                {
+                    D.AutomaticEnabled = true;
+                    D.ThreadAutomaticStart();
+                    Assert.True(Rig.Until(() => Data.Master.GroupState == DeviceDataGroupStates.Readed
+                                             && Data.HR20Setup.GroupState == DeviceDataGroupStates.Readed
+                                             && Data.BusPower.GroupState == DeviceDataGroupStates.Readed));
+                    D.ThreadAutomaticStop();
+                    Assert.Equal(5, Data.Master.MasterState);
+                    Assert.Equal(-200, Data.Master.Temp[0].RAW);
+                    Assert.Equal(7, Data.HR20Setup.Terminal);
+                    Assert.Equal(24000, Data.BusPower.Bus_Vdd);
+                    Assert.All(S.Requests.Where(R => R[1] == 3), R => Assert.Equal(0, R[0]));
+
+                    D.CommAddr = 9;
+                    Assert.False(D.HR20One_TempWanted_Write(3, 21.5));
+                    Assert.Equal(43, S.Holding[2571 + 32 * 3]);
+                    Assert.Equal(9, S.Requests.Last()[0]);
+                }
+                finally { D.ThreadAutomaticStop(); D.ConnectionClose(); }
+            }
+        }
+
+        [Fact]
+        public void HR20ScreenShowsTheValveThatWasRead()
+        {
+            using (var S = Rig.Slave())
+            {
+                int B = 2560 + 32 * 2;
+                S.Holding[B] = 2;                  // State OK
+                S.Holding[B + 7] = 1234;           // ID
+                S.Holding[B + 11] = 2150;          // TempWanted 21.50 °C
+                S.Holding[B + 13] = 40;            // Valve
+                var D = Open(S);
+                using (var C = new Telridor_HR20Control())
+                {
+                    C.Telridor = D;
+                    Assert.False(D.HR20OneMonitor_Read(2));
+                    var One = Rig.Find<Telridor_HR20OneControl>(C, "HR20One02");
+                    Assert.Equal("1234", Rig.Find<TextBox>(One, "Txb_ID").Text);
+                    Assert.Equal(21.5, ((TelridorData)D.Data).HR20All[2].OneMonitor.Master.TempWanted);
+                }
+                D.ConnectionClose();
+            }
+        }
+    }
+}
