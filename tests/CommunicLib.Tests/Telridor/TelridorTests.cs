@@ -103,5 +103,22 @@ namespace CommunicLib.Tests.Telridor
                 D.ConnectionClose();
             }
         }
+            [Fact]
+        public void HR20ModeButtonWritesTheModeOfItsOwnValve()
+        {
+            using (var S = Rig.Slave())
+            {
+                var D = Open(S);
+                using (var C = new Telridor_HR20Control())
+                {
+                    C.Telridor = D;
+                    var View = Rig.Find<CommunicLib.Devices.HR20.Controls.HR20_DataControl>(Rig.Find<Telridor_HR20OneControl>(C, "HR20One02"), "SystemView");
+                    View.GetType().GetMethod("Btn_ModeAuto_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(View, new object[] { View, EventArgs.Empty });
+                    Assert.Equal(1, S.Holding[2570 + 32 * 2]);
+                    Assert.Equal(0, S.Holding[2570 - 32]);
+                }
+                D.ConnectionClose();
+            }
+        }
     }
 }

@@ -130,8 +130,10 @@ namespace CommunicLib.Devices.Telridor.Controls
 
     private void SystemView_Mode_Click(object sender,EventArgs e)
     {
-      // The args are passed through unchanged, so Channel is not set here.
-      if(ModeWriteClick!=null) ModeWriteClick(this,e);
+      Int16EventArgs e1= (Int16EventArgs)e;
+
+      e1.Channel = Channel;
+      if(ModeWriteClick!=null) ModeWriteClick(this,e1);
     }
 
     private void SystemView_McuCsr_Click(object sender,EventArgs e)
