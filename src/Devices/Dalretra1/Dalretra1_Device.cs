@@ -317,9 +317,7 @@ namespace CommunicLib.Devices.Dalretra1
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
    {
-    // The DTS argument is only logged; the value written is the current local time, converted to
-    // NSF2K.
-    RRBin.SetUInt32(0, NSF2K.DateTime2NSF2K(DateTime.Now));
+    RRBin.SetUInt32(0, NSF2K.DateTime2NSF2K(DTS));
     Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Protocols.Modbus.Modbus_Functions.WriteMultipleHoldingRegisters, RegAddr, RegLen, RRBin);
    }
    if (!Err) OnLog(FileLog_Levels.Info, $"[Dalretra.Device] McuRtt(W) OK\n");

@@ -804,7 +804,7 @@ namespace CommunicLib.Devices.Telridor
 				//Кодирование секунд в NSF-2000 - секунд с 01-01-2000
 				Buff.SetUInt32(
 					0,
-					NSF2K.DateTime2NSF2K(DateTime.Now));
+					NSF2K.DateTime2NSF2K(DTS));
 
 				Res = ((ModbusAsciiMaster)ProtMaster).RegisterWrite(
 					CommAddr,

@@ -95,5 +95,21 @@ namespace CommunicLib.Tests.Telridor
                 D.ConnectionClose();
             }
         }
+            [Fact]
+        public void ClockWriteSetsTheTimeItIsGiven()
+        {
+            using (var S = Rig.Slave())
+            {
+                var T = new Telridor_Device(); var D1 = new Dalretra1_Device();
+                T.ConnectionSetup(Rig.Setup(S)); D1.ConnectionSetup(Rig.Setup(S));
+                Assert.False(T.ConnectionOpen()); Assert.False(D1.ConnectionOpen());
+                var When = new DateTime(2025, 3, 4, 5, 6, 7);
+                Assert.False(T.McuRtt_Write(When));
+                Assert.Equal(When, NSF2K.NSF2K2DateTime((uint)(S.Holding[0] << 16 | S.Holding[1])));
+                Assert.False(D1.McuRtt_Write(When.AddDays(1)));
+                Assert.Equal(When.AddDays(1), NSF2K.NSF2K2DateTime((uint)(S.Holding[0] << 16 | S.Holding[1])));
+                T.ConnectionClose(); D1.ConnectionClose();
+            }
+        }
     }
 }
