@@ -1,0 +1,108 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommunicLib.Devices.Dalretra1;
+using CommunicLib.Devices.Dalretra1.Controls;
+using CommunicLib.Devices.Dalretra1.Data;
+using CommunicLib.Devices.Dalretra3;
+using CommunicLib.Devices.Dalretra3.Controls;
+using CommunicLib.Devices.Dalretra3.Data;
+using CommunicLib.Devices.Mcu.McuSetup;
+using CommunicLib.Devices.RTU1.Test;
+using CommunicLib.Devices.RTU3.Bout.Controls;
+using CommunicLib.Devices.Telridor;
+using CommunicLib.Devices.Telridor.Controls;
+using CommunicLib.Devices.Telridor.Data;
+using Xunit;
+
+namespace CommunicLib.Tests.Telridor
+{
+    /// <summary>The other screens of the jobs, bound as the code binds them, show what their device read.</summary>
+    public class ScreensTests
+    {
+        private static string SetupRow(Control Screen, DeviceData_Setup Setup)
+        {
+            var Row = Screen.Controls.Find("PanelSetup", true).Concat(Screen.Controls.Find("Pnl_Setup", true)).Concat(Screen.Controls.Find("Pnl_Params", true))
+                .SelectMany(P => P.Controls.OfType<DeviceData_SetupOneControl>()).First(R => R.Setup == Setup);
+            return Rig.Find<TextBox>(Row, "Txb_Value").Text;
+        }
+
+        private static string StatusText(Control Screen, string Item)
+        {
+            return ((ToolStripItem)Screen.GetType().GetField(Item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Screen)).Text;
+        }
+
+        [Fact]
+        public void TelridorSetupAndTestScreens()
+        {
+            using (var S = Rig.Slave())
+            {
+                S.Holding[33] = 215;                                   // TEMP_CONST_WANTED
+                var D = new Telridor_Device();
+                D.ConnectionSetup(Rig.Setup(S));
+                using (var Setup = new Telridor_SetupAllControl())
+                using (var Test = new Rtu1_TestControl())
+                {
+                    Setup.Telridor = D; Test.Telridor = D;
+                    Assert.False(D.ConnectionOpen());
+                    Assert.True(Rig.Until(() => Rig.Find<Button>(Test, "Btn_Send").Enabled));
+                    var Row = ((TelridorData)D.Data).ListSetup.First(X => X.RegStart == 33);
+                    Assert.False(D.Setup_Read(Row));
+                    Assert.Equal("215", SetupRow(Setup, Row));
+                }
+                D.ConnectionClose();
+            }
+        }
+
+        [Fact]
+        public void Dalretra1FanAndSetupScreens()
+        {
+            using (var S = Rig.Slave())
+            {
+                Rig.U32(S.Holding, 512, 3000);                         // Fan PID Ts
+                S.Holding[33] = 65;                                    // BALLAST_TEMP_MAX
+                var D = new Dalretra1_Device();
+                D.ConnectionSetup(Rig.Setup(S));
+                Assert.False(D.ConnectionOpen());
+                using (var Fan = new Dalretra_InvFanControl())
+                using (var Setup = new Dalretra_SetupAllControl())
+                {
+                    Fan.Dalretra = D; Setup.Dalretra = D;
+                    Assert.False(D.InvFan_PID_Read());
+                    Assert.Equal("3000", Rig.Find<TextBox>(Fan, "Txb_Ts").Text);
+                    var Row = ((Dalretra1Data)D.Data).ListSetup.First(X => X.RegStart == 33);
+                    Assert.False(D.Setup_Read(Row));
+                    Assert.Equal("65", SetupRow(Setup, Row));
+                }
+                D.ConnectionClose();
+            }
+        }
+
+        [Fact]
+        public void Dalretra3BallastSetupAndOutputScreens()
+        {
+            using (var S = Rig.Slave())
+            {
+                S.Holding[0x0E85] = 3;                                 // Ballast TaskState
+                S.Holding[0x0E86] = 60;                                // Ballast TempMax
+                var D = new Dalretra3_Device();
+                D.ConnectionSetup(Rig.Setup(S));
+                Assert.False(D.ConnectionOpen());
+                using (var Ballast = new Dalretra3_BallastControl())
+                using (var Setup = new Dalretra3_SetupAllControl())
+                using (var Bout = new Rtu3_BoutAllControl())
+                {
+                    Ballast.Dalretra = D; Setup.Dalretra = D; Bout.RtuDevice = D;
+                    Assert.False(D.Ballast_Setup_Read());
+                    Assert.Equal("3", Rig.Find<TextBox>(Ballast, "Txb_TaskState").Text);
+                    var Row = ((Dalretra3Data)D.Data).ListSetup.First(X => X.Name == "BALLAST_TEMP_MAX");
+                    Assert.False(D.Setup_Read(Row));
+                    Assert.Equal("60", SetupRow(Setup, Row));
+                    Assert.False(D.BoutOne_AutoSetup_Read(1));
+                    Assert.Equal("AutoSetup #1", StatusText(Bout, "Tssl_BoutAutoSetup"));
+                }
+                D.ConnectionClose();
+            }
+        }
+    }
+}
