@@ -8,6 +8,7 @@ using CommunicLib.Devices.Dalretra3;
 using CommunicLib.Devices.Dalretra3.Controls;
 using CommunicLib.Devices.Dalretra3.Data;
 using CommunicLib.Devices.Mcu.McuSetup;
+using CommunicLib.Devices.RTU.Dallas.Controls;
 using CommunicLib.Devices.RTU1.Test;
 using CommunicLib.Devices.RTU3.Bout.Controls;
 using CommunicLib.Devices.Telridor;
@@ -38,17 +39,21 @@ namespace CommunicLib.Tests.Telridor
             using (var S = Rig.Slave())
             {
                 S.Holding[33] = 215;                                   // TEMP_CONST_WANTED
+                S.Holding[65] = 30;                                    // Dallas interval
                 var D = new Telridor_Device();
                 D.ConnectionSetup(Rig.Setup(S));
                 using (var Setup = new Telridor_SetupAllControl())
                 using (var Test = new Rtu1_TestControl())
+                using (var Dallas = new Rtu_DallasAllControl())
                 {
-                    Setup.Telridor = D; Test.Telridor = D;
+                    Setup.Telridor = D; Test.Telridor = D; Dallas.RtuDevice = D;
                     Assert.False(D.ConnectionOpen());
                     Assert.True(Rig.Until(() => Rig.Find<Button>(Test, "Btn_Send").Enabled));
                     var Row = ((TelridorData)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));
                     Assert.Equal("215", SetupRow(Setup, Row));
+                    Assert.False(D.DallasSetup_Read());
+                    Assert.Equal("30", Rig.Find<TextBox>(Dallas, "Txb_SensInterval").Text);
                 }
                 D.ConnectionClose();
             }
