@@ -66,8 +66,8 @@ namespace CommunicLib.Devices.Dalretra3
     internal void OnInvFan_PID(DeviceData_McuPID PID) { Event_Data_InvFanPID?.Invoke(PID); }
     internal void OnSwitchFan_PID(DeviceData_McuPID PID) { Event_Data_SwitchFanPID?.Invoke(PID); }
 
-    /// <summary> Чтение блока настроек: Terminal, ChannelMeasure, ChannelOutput, Mode, State, TaskState (+ TempWanted, OutputLimit) </summary>
-    BinaryBuffer SetupBlock_Read(string Name, ushort RegAddr, ushort RegLen, DeviceDataGroup G)
+    /// <summary> Чтение регистров группы (адрес 0); null = ошибка, группа NotReaded </summary>
+    BinaryBuffer Regs_Read(string Name, ushort RegAddr, ushort RegLen, DeviceDataGroup G)
     {
       G.Stat.SndCount++;
       bool Err = (ProtMaster as ModbusAsciiMaster).RegisterRead(0, Modbus_Functions.ReadMultipleHoldingRegisters, RegAddr, RegLen);
@@ -85,7 +85,7 @@ namespace CommunicLib.Devices.Dalretra3
     public virtual bool Ballast_Setup_Read()
     {
       Dalretra3Data_BallastSetup B = ((Dalretra3Data)Data).Ballast_Setup;
-      using (BinaryBuffer RRBin = SetupBlock_Read("Ballast_Setup", (ushort)Dalretra3_Registers.Ballast_Setup, 8, B))
+      using (BinaryBuffer RRBin = Regs_Read("Ballast_Setup", (ushort)Dalretra3_Registers.Ballast_Setup, 8, B))
       {
         if (RRBin != null)
         {
@@ -108,7 +108,7 @@ namespace CommunicLib.Devices.Dalretra3
     public virtual bool InvFan_Setup_Read()
     {
       Dalretra3Data_InvFanSetup F = ((Dalretra3Data)Data).InvFan_Setup;
-      using (BinaryBuffer RRBin = SetupBlock_Read("InvFan_Setup", (ushort)Dalretra3_Registers.InvFan_Setup, 6, F))
+      using (BinaryBuffer RRBin = Regs_Read("InvFan_Setup", (ushort)Dalretra3_Registers.InvFan_Setup, 6, F))
       {
         if (RRBin != null)
         {
@@ -129,7 +129,7 @@ namespace CommunicLib.Devices.Dalretra3
     public virtual bool SwitchFan_Setup_Read()
     {
       Dalretra3Data_SwitchFanSetup F = ((Dalretra3Data)Data).SwitchFan_Setup;
-      using (BinaryBuffer RRBin = SetupBlock_Read("SwitchFan_Setup", (ushort)Dalretra3_Registers.SwitchFan_Setup, 6, F))
+      using (BinaryBuffer RRBin = Regs_Read("SwitchFan_Setup", (ushort)Dalretra3_Registers.SwitchFan_Setup, 6, F))
       {
         if (RRBin != null)
         {
@@ -150,7 +150,7 @@ namespace CommunicLib.Devices.Dalretra3
     /// <summary> Чтение PID регулятора: 30 регистров, как у Dalretra1 (Ts, Kp, Ki, Kd, ... ISumMax на +0x14) </summary>
     bool PID_Read(string Name, ushort RegAddr, DeviceData_McuPID PID)
     {
-      using (BinaryBuffer RRBin = SetupBlock_Read(Name, RegAddr, 30, PID))
+      using (BinaryBuffer RRBin = Regs_Read(Name, RegAddr, 30, PID))
       {
         if (RRBin != null)
         {
@@ -196,6 +196,83 @@ namespace CommunicLib.Devices.Dalretra3
       bool Err = PID_Read("SwitchFan_PID", (ushort)Dalretra3_Registers.SwitchFan_PID_Ts, ((Dalretra3Data)Data).SwitchFan_PID);
       OnSwitchFan_PID(((Dalretra3Data)Data).SwitchFan_PID);
       return Err;
+    }
+      /// <summary> Чтение данных MCU: WorkMode, Version, SR, Vdd, Temp, FreeMem, Heap, ResetCount, RunTime (0x400, как у Dalretra1) </summary>
+    public override bool McuStmApp_Read()
+    {
+      DeviceData_McuStmAppInfo M = ((Dalretra3Data)Data).McuStmApp;
+      using (BinaryBuffer RRBin = Regs_Read("McuStmApp", (ushort)Dalretra3_Registers.MCU_WorkMode, 10, M))
+      {
+        if (RRBin != null)
+        {
+          int RP = 3;
+          M.WorkMode = (Mcu.McuWorkMode.DeviceData_McuWorkModes)RRBin.GetUInt16(RP); RP += 2;
+          M.Version.RAW = Mcu.McuVersion.DeviceData_McuVersion.McuVersionBuild(RRBin.GetUInt16(RP)); RP += 2;
+          M.McuSR.RawSR = RRBin.GetUInt16(RP); RP += 2;
+          M.Vdd = RRBin.GetInt16(RP); RP += 2;
+          M.Temperature = RRBin.GetInt16(RP); RP += 2;
+          M.FreeMemory = RRBin.GetUInt16(RP); RP += 2;
+          M.Heap = RRBin.GetUInt16(RP); RP += 2;
+          M.ResetCount = RRBin.GetUInt16(RP); RP += 2;
+          M.RunTime = RRBin.GetUInt32(RP);
+          M.GroupStateNow(DeviceDataGroupStates.Readed);
+          M.Version.GroupStateNow(DeviceDataGroupStates.Readed);
+          M.McuSR.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] McuStmApp(R) OK, {M} Stat={M.Stat}\n");
+        }
+      }
+      OnMcuStmApp(M);
+      return M.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Чтение часов: год, месяц, день, час, минута, секунда (0x41A) </summary>
+    public override bool McuRtt_Read()
+    {
+      var Rtt = ((Dalretra3Data)Data).McuRtt;
+      using (BinaryBuffer RRBin = Regs_Read("McuRtt", (ushort)Dalretra3_Registers.DateTime, 6, Rtt))
+      {
+        if (RRBin != null)
+        {
+          Rtt.DTS = new DateTime(RRBin.GetUInt16(3), RRBin.GetUInt16(5), RRBin.GetUInt16(7), RRBin.GetUInt16(9), RRBin.GetUInt16(11), RRBin.GetUInt16(13));
+          Rtt.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] McuRtt(R) DT={Rtt.DeviceNow:s} Stat {Rtt.Stat}\n");
+        }
+      }
+      OnData_McuRtt(Rtt);
+      return Rtt.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Чтение калибровки RTC (0x418) </summary>
+    public override bool McuRtcCalib_Read()
+    {
+      var RtcCal = ((Dalretra3Data)Data).McuRtcCalib;
+      using (BinaryBuffer RRBin = Regs_Read("McuRtcCalib", (ushort)Dalretra3_Registers.MCU_RtcCal, 1, RtcCal))
+      {
+        if (RRBin != null)
+        {
+          RtcCal.RTC_Cal = RRBin.GetInt16(3);
+          RtcCal.GroupStateNow(DeviceDataGroupStates.Readed);
+        }
+      }
+      OnMcuRtcCalib(RtcCal);
+      return RtcCal.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Чтение питания шины: Vdd, Idd (0x4B0) </summary>
+    public override bool BusPower_Read()
+    {
+      var Bus = ((Dalretra3Data)Data).BusPower;
+      using (BinaryBuffer RRBin = Regs_Read("BusPower", (ushort)Dalretra3_Registers.Bus_Vdd, 2, Bus))
+      {
+        if (RRBin != null)
+        {
+          Bus.Bus_Vdd = RRBin.GetInt16(3);
+          Bus.Bus_Idd = RRBin.GetInt16(5);
+          Bus.GroupStateNow(DeviceDataGroupStates.Readed);
+        }
+      }
+      OnBusPower(Bus);
+      return Bus.GroupState != DeviceDataGroupStates.Readed;
     }
   }
 }

@@ -52,6 +52,9 @@ namespace CommunicLib.Tests.Telridor
                 Ballast.CopyTo(S.Holding, 0x0E80);
                 S.Holding[0x0E03] = 2; S.Holding[0x0E44] = 40;             // InvFan Mode Auto, SwitchFan State Max
                 Rig.F32(S.Holding, 0x0E92, 2.5f);                          // Ballast PID Kp
+                S.Holding[0x403] = 3300;                                   // MCU Vdd
+                new ushort[] { 2026, 5, 6, 7, 8, 9 }.CopyTo(S.Holding, 0x41A);  // clock
+                S.Holding[0x4B0] = 12000;                                  // bus Vdd
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
                 Assert.False(D.ConnectionOpen());
@@ -61,13 +64,16 @@ namespace CommunicLib.Tests.Telridor
                     C.Dalretra = D;
                     D.AutomaticEnabled = true;
                     D.ThreadAutomaticStart();
-                    Assert.True(Rig.Until(() => Data.Ballast_PID.GroupState == DeviceDataGroupStates.Readed));
+                    Assert.True(Rig.Until(() => Data.Ballast_PID.GroupState == DeviceDataGroupStates.Readed && Data.BusPower.GroupState == DeviceDataGroupStates.Readed));
                     D.ThreadAutomaticStop();
                     Assert.Equal(-3, Data.Ballast_Setup.TempWanted);
                     Assert.Equal(70, Data.Ballast_Setup.OutputLimit);
                     Assert.Equal(Dalretra3Data_Ballast_States.Output_Active, Data.Ballast_Setup.State);
                     Assert.Equal(Dalretra3Data_SwitchFan_States.Output_Max, Data.SwitchFan_Setup.State);
                     Assert.Equal(2.5f, Data.Ballast_PID.Kp);
+                    Assert.Equal(3300, Data.McuStmApp.Vdd);
+                    Assert.Equal(new System.DateTime(2026, 5, 6, 7, 8, 9), Data.McuRtt.DTS);
+                    Assert.Equal(12000, Data.BusPower.Bus_Vdd);
                     Assert.Equal("Auto", Rig.Find<TextBox>(C, "Txb_Mode").Text);
                 }
                 Assert.False(D.Ballast_Setup_Limit_Write(80));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CommunicLib.Devices.Mcu.McuPID;
 using CommunicLib.Devices.Mcu.McuSetup;
 using CommunicLib.Devices.Mcu.McuStmApp;
-using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.RTU.Bin;
 using CommunicLib.Devices.RTU.BusPower;
 using CommunicLib.Devices.RTU.Dallas;
@@ -50,10 +49,11 @@ namespace CommunicLib.Devices.Dalretra3.Data
 
     public Dalretra3Data()
     {
-      McuStmApp = new DeviceData_McuStmAppInfo();
-      McuStmApp.Version.MinRAW = DeviceData_McuVersion.McuVersionBuild(2, 14);
+      McuStmApp = new DeviceData_McuStmAppInfo() { GroupReadInterval = new TimeSpan(0, 1, 0) };
       McuRtt.MaxDiff = 60;
-      BusPower = new RtuData_BusPower();
+      McuRtt.GroupReadInterval = new TimeSpan(0, 0, 15);
+      McuRtcCalib.GroupReadInterval = new TimeSpan(0, 5, 0);
+      BusPower = new RtuData_BusPower() { GroupReadInterval = new TimeSpan(0, 1, 0) };
 
       for (int i = 0; i < Bout_ChannelCount; i++)
       {
