@@ -64,8 +64,8 @@ namespace CommunicLib.BaseMonitor.Server
             var SWSend = Stopwatch.StartNew();
             var SWEvent = Stopwatch.StartNew();
             var SWInfo = Stopwatch.StartNew();
-            Thread.Sleep(4000);
             ThreadMonitorExit = false;
+            Thread.Sleep(4000);
             do
             {
                 if (SWSend.ElapsedMilliseconds >= BMS_ProductInfoInterval)
