@@ -17,6 +17,8 @@ namespace StandIns
 
         public int Port => ((IPEndPoint)Listener.LocalEndpoint).Port;
 
+        public int ClientCount { get { lock (Clients) return Clients.Count; } }
+
         protected TcpStandIn(int port)
         {
             Listener = new TcpListener(IPAddress.Loopback, port);

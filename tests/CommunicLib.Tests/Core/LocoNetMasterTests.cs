@@ -27,7 +27,7 @@ namespace CommunicLib.Tests.Core
                 master.Event_InputReport += r => inputs.Add(r);
                 master.Event_SlotInfo += s => slots.Add(s);
                 Assert.False(device.ConnectionOpen());
-                Assert.True(Lines.WaitFor(device.ConnectionIsOpen));
+                Assert.True(Lines.WaitFor(() => device.ConnectionIsOpen() && peer.ClientCount == 1));
                 try
                 {
                     peer.PowerSet(true);
