@@ -141,9 +141,14 @@ namespace MiscLib.DataValueGauge.Controls
                 if (ScaleMinAuto) Min = Math.Min(Min, v);
                 if (ScaleMaxAuto) Max = Math.Max(Max, v);
             }
-            int TextH = Font.Height + 2;
-            RectangleF Area = new RectangleF(4, 4 + (TextPosition == TextPositions.Top ? TextH : 0), Width - 8, Height - 8 - TextH);
-            GaugeDraw.Fit(Area, BaseArcStart, BaseArcSweep, out PointF C, out float R);
+            Font F = ValueFont ?? Font;
+            bool OwnFont = ValueFontAutosize;
+            if (OwnFont) F = new Font(F.FontFamily, Math.Max(6f, Math.Min(Width, Height) / 10f), F.Style);
+            // Lines for the caption (top or bottom) and the value (below the arc); the arc fits between them.
+            int TextH = Font.Height + 2, ValueH = ValueView ? F.Height + 2 : 0;
+            float Top = 2 + (TextPosition == TextPositions.Top ? TextH : 0);
+            float Bottom = Height - 2 - ValueH - (TextPosition == TextPositions.Bottom ? TextH : 0);
+            GaugeDraw.Fit(new RectangleF(4, Top, Width - 8, Math.Max(1, Bottom - Top)), BaseArcStart, BaseArcSweep, out PointF C, out float R);
             R -= BaseArcWidth * 3;
             int Start = BaseArcStart, Sweep = BaseArcSweep;
 
@@ -161,18 +166,16 @@ namespace MiscLib.DataValueGauge.Controls
                 if (!float.IsNaN(V[i]))
                     GaugeDraw.Line(G, _Error || !Enabled ? Color.Gray : NeedleColors[i % NeedleColors.Length], 2, C, 0, R * 0.9f, GaugeDraw.Angle(V[i], Min, Max, Start, Sweep));
 
-            if (ValueView)
+            using (StringFormat SF = new StringFormat { Alignment = StringAlignment.Center })
             {
-                Font F = ValueFont ?? Font;
-                bool Own = ValueFontAutosize;
-                if (Own) F = new Font(F.FontFamily, Math.Max(6f, Math.Min(Width, Height) / 10f), F.Style);
-                using (Brush B = new SolidBrush(_Error ? Color.Red : ForeColor))
-                    G.DrawString(ValueText(V), F, B, new RectangleF(0, C.Y + 4, Width, F.Height + 2), new StringFormat { Alignment = StringAlignment.Center });
-                if (Own) F.Dispose();
+                if (ValueView)
+                    using (Brush B = new SolidBrush(_Error ? Color.Red : ForeColor))
+                        G.DrawString(ValueText(V), F, B, new RectangleF(0, Bottom, Width, ValueH), SF);
+                float TextY = TextPosition == TextPositions.Top ? 2 : TextPosition == TextPositions.Middle ? C.Y - R / 2 : Height - 2 - TextH;
+                using (Brush B = new SolidBrush(ForeColor))
+                    G.DrawString(Text, Font, B, new RectangleF(0, TextY, Width, TextH), SF);
             }
-            float TextY = TextPosition == TextPositions.Top ? 2 : TextPosition == TextPositions.Middle ? C.Y - R / 2 : Height - TextH;
-            using (Brush B = new SolidBrush(ForeColor))
-                G.DrawString(Text, Font, B, new RectangleF(0, TextY, Width, TextH), new StringFormat { Alignment = StringAlignment.Center });
+            if (OwnFont) F.Dispose();
         }
     }
 
