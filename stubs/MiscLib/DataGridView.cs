@@ -84,7 +84,6 @@ namespace MiscLib.DataGridView
 
         protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
         {
-            List<T> Items = (List<T>)this.Items;
             Comparison<T> Compare = (a, b) =>
             {
                 object x = prop.GetValue(a), y = prop.GetValue(b);
@@ -96,8 +95,7 @@ namespace MiscLib.DataGridView
             List<T> Sorted = direction == ListSortDirection.Ascending
                 ? Items.OrderBy(x => x, Comparer<T>.Create(Compare)).ToList()
                 : Items.OrderByDescending(x => x, Comparer<T>.Create(Compare)).ToList();
-            Items.Clear();
-            Items.AddRange(Sorted);
+            for (int i = 0; i < Sorted.Count; i++) Items[i] = Sorted[i];
             _IsSorted = true;
             _SortProperty = prop;
             _SortDirection = direction;

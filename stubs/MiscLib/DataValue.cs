@@ -178,6 +178,12 @@ namespace MiscLib.DataValue.Controls
         /// <summary>TimeSpan view: the age of the value.</summary>
         void ShowState() => State.Text = _ValueDateTime.Ticks == 0 ? "" : (DateTime.Now - _ValueDateTime).ToString(@"hh\:mm\:ss");
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) StateTimer.Dispose();
+            base.Dispose(disposing);
+        }
+
         void Led_Paint(object sender, PaintEventArgs e)
         {
             int D = Math.Max(4, Math.Min(Led.Width, Led.Height) - 6);
