@@ -62,6 +62,7 @@ namespace MiscLib.BinaryBuffer
         public ushort GetUInt16(long index, EndianBitConverter c = null) { return 0; }
         public int GetInt32(long index, EndianBitConverter c = null) { return 0; }
         public uint GetUInt32(long index, EndianBitConverter c = null) { return 0; }
+        public uint GetUInt24(long index, EndianBitConverter c = null) { return 0; }
         public ulong GetUInt64(long index, EndianBitConverter c = null) { return 0; }
         public float GetSingle(long index, EndianBitConverter c = null) { return 0; }
         public float GetSingle2(long index) { return 0; }

@@ -8,7 +8,6 @@
 
     using CommunicLib.Connections;
     using CommunicLib.Connections.SerialPortConnection;
-    using CommunicLib.Connections.BytesConnection.Events;
     using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
     using CommunicLib.Protocols.Modbus;
     using CommunicLib.Devices.DPS.Data;

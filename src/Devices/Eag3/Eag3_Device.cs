@@ -1,9 +1,7 @@
 using CommunicLib.Connections;
-using CommunicLib.Connections.LineConnectionNS;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Protocols.Eag;
 using CommunicLib.Protocols.Eag.Eag3Master;
-using CommunicLib.Protocols.Prot;
 using MiscLib.FileLogs;
 
 

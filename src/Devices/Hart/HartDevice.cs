@@ -4,7 +4,6 @@ using MiscLib.FileLogs;
 
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
-using CommunicLib.Protocols.BDprotocol;
 using CommunicLib.Protocols.Hart.HartMaster;
 using CommunicLib.Protocols.Hart;
 using CommunicLib.Devices.BaseData;

@@ -1,12 +1,8 @@
 using System;
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Processors.MasterSlave;
 using CommunicLib.Connections;
-using CommunicLib.Connections.LineConnection;
 using CommunicLib.Connections.SerialPortConnection;
-using CommunicLib.Protocols.SerialProtocols;
 using MiscLib.FileLogs;
-using CommunicLib.Processors.SimpleProcessor;
 using CommunicLib.Protocols.SCPI;
 using CommunicLib.Devices.Voltcraft.Data;
 using System.Globalization;
@@ -73,7 +69,7 @@ namespace CommunicLib.Devices.Voltcraft
 
 		public void CommandRst()
 		{
-			ProtMaster.Send("*RST");
+			((ScpiMaster)ProtMaster).Send("*RST");
 		}
 
 		public event Delegate_VoltcraftData_Identification Event_Data_Identification;
@@ -83,15 +79,15 @@ namespace CommunicLib.Devices.Voltcraft
 		}
 		public bool CommandIdent()
 		{
-			VoltcraftData_Identification Ident = Data.Identification;
+			VoltcraftData_Identification Ident = ((VoltcraftData)Data).Identification;
 			Ident.Stat.SndCount++;
 
 			// The reply is read only when SendReceive returns false, and that same value is
 			// returned to the caller.
-			bool Res = ProtMaster.SendReceive("*IDN?");
+			bool Res = ((ScpiMaster)ProtMaster).SendReceive("*IDN?");
 			if (!Res)
 			{
-				Ident.Text = ProtMaster.ReadString;
+				Ident.Text = ((ScpiMaster)ProtMaster).ReadString;
 				
 				Ident.GroupStateNow(DeviceDataGroupStates.Readed);
 				OnLog(FileLog_Levels.Info, $"[Voltcraft] Ident {Ident}\n");
@@ -114,10 +110,10 @@ namespace CommunicLib.Devices.Voltcraft
 		}
 		public bool CommandRead()
 		{
-			VoltcraftData_Meas Meas = Data.Meas;
+			VoltcraftData_Meas Meas = ((VoltcraftData)Data).Meas;
 			Meas.Stat.SndCount++;
 
-			bool Res = ProtMaster.SendReceive("MEAS:ALL:INFO?");
+			bool Res = ((ScpiMaster)ProtMaster).SendReceive("MEAS:ALL:INFO?");
 			if (!Res)
 			{
 				if (ProtMaster is ScpiMaster ScpiM)
@@ -155,8 +151,8 @@ namespace CommunicLib.Devices.Voltcraft
 							OnLog(FileLog_Levels.Info, $"[Voltcraft] Read Items={Vals.Length} {Meas}\n");
 
 							// Histories grow only after every field has parsed.
-							Data.VoltHistory.Insert(Meas.Voltage);
-							Data.CurrHistory.Insert(Meas.Current);
+							((VoltcraftData)Data).VoltHistory.Insert(Meas.Voltage);
+							((VoltcraftData)Data).CurrHistory.Insert(Meas.Current);
 						}
 						catch (Exception ex)
 						{
@@ -186,7 +182,7 @@ namespace CommunicLib.Devices.Voltcraft
 		{
 			// Sends "OUTPUT 1" to switch on and "OUTPUT 0" to switch off.
 			string OO = Out ? "1" : "0";
-			bool Res = ProtMaster.Send("OUTPUT " + OO);
+			bool Res = ((ScpiMaster)ProtMaster).Send("OUTPUT " + OO);
 
 			return Res;
 		}
@@ -195,14 +191,14 @@ namespace CommunicLib.Devices.Voltcraft
 		{
 			// Invariant culture keeps a dot as decimal separator, e.g. 12.5f is sent as "VOLT
 			// 12.5" on any locale.
-			bool Res = ProtMaster.Send("VOLT " + Voltage.ToString(CultureInfo.InvariantCulture));
+			bool Res = ((ScpiMaster)ProtMaster).Send("VOLT " + Voltage.ToString(CultureInfo.InvariantCulture));
 
 			return Res;
 		}
 
 		public bool CommandCurrentWrite(float Current)
 		{
-			bool Res = ProtMaster.Send("CURR " + Current.ToString(CultureInfo.InvariantCulture));
+			bool Res = ((ScpiMaster)ProtMaster).Send("CURR " + Current.ToString(CultureInfo.InvariantCulture));
 
 			return Res;
 		}
@@ -213,7 +209,7 @@ namespace CommunicLib.Devices.Voltcraft
 
 		public void XX()
 		{
-			string ReadStr = ProtMaster.ReadString;
+			string ReadStr = ((ScpiMaster)ProtMaster).ReadString;
 			double X; 
 			try
 			{

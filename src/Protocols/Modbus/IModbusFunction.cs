@@ -27,6 +27,7 @@ namespace CommunicLib.Protocols.Modbus
 		ReadUser48Register =					0x48,
 		ReadUser4ARegister =					0x4A,
 		WriteMultipleHoldingRegisters =			0x10,
+		WriteMultipleRegisters =				WriteMultipleHoldingRegisters,
 		ExceptionReadMultipleHoldingRegisters = ReadMultipleHoldingRegisters + 0x80,
 		ExceptionReadInputRegisters =          	ReadInputRegisters + 0x80,
 		ExceptionWriteSingleCoil =             	WriteSingleCoil + 0x80,

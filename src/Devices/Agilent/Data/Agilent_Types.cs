@@ -9,8 +9,4 @@ namespace CommunicLib.Devices.Agilent.Data
     }
 
     #endregion ENUMS
-
-    #region DELEGATES
-    public delegate void Delegate_Agilent_ValueRead(AgilentData Data);
-    #endregion DELEGATES
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MiscLib;
 using MiscLib.FileLogs;
 
-using CommunicLib.BaseClasses.ToolStripStatusLabels;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.Voltcraft.Data;
@@ -48,7 +47,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
                     value.LConn.Event_TxRxCount += Handler_LConn_TxRxCount;
                     value.Event_Data_Measure += Handler_Data_Measure;
 
-                    Tsb_CcSound.Checked = value.Data.BeepEnabled;
+                    Tsb_CcSound.Checked = ((VoltcraftData)value.Data).BeepEnabled;
 
                     //Init
                     Handler_LConn_ConnState(LineConnection_Types.None, "", System.Data.ConnectionState.Closed);
@@ -215,7 +214,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
         {
             if (Voltcraft.ConnectionIsOpen())
             {
-                if (Voltcraft.Data.Identification.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
+                if (((VoltcraftData)Voltcraft.Data).Identification.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
                 {
                     VoltcraftIdent();
                 }
@@ -512,7 +511,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
             //Sound
             if (Meas.OutputChange)
             {
-                if (Voltcraft.Data.BeepEnabled)
+                if (((VoltcraftData)Voltcraft.Data).BeepEnabled)
                 {
                     if (Meas.Output == VoltcraftData_OutputTypes.CV || Meas.Output == VoltcraftData_OutputTypes.CC)
                         TonePlayer.PlayToneOn();
@@ -525,7 +524,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
             // repeats at the read rate. On entering CC both tones play.
             if (Meas.Output == VoltcraftData_OutputTypes.CC)
             {
-                if (Voltcraft.Data.BeepEnabled)
+                if (((VoltcraftData)Voltcraft.Data).BeepEnabled)
                 {
                     TonePlayer.PlayTone(2000, 100);
                 }
@@ -537,18 +536,18 @@ namespace CommunicLib.Devices.Voltcraft.Controls
 
             // These statistics come from the device's history, not from Meas. They are stamped
             // with the local time of this update.
-            Dvt_VoltageAvg.Value = Voltcraft.Data.VoltHistory.ValueAvg;
+            Dvt_VoltageAvg.Value = ((VoltcraftData)Voltcraft.Data).VoltHistory.ValueAvg;
             Dvt_VoltageAvg.ValueDateTime = DateTime.Now;
-            Dvt_VoltageMin.Value = Voltcraft.Data.VoltHistory.ValueMin;
+            Dvt_VoltageMin.Value = ((VoltcraftData)Voltcraft.Data).VoltHistory.ValueMin;
             Dvt_VoltageMin.ValueDateTime = DateTime.Now;
-            Dvt_VoltageMax.Value = Voltcraft.Data.VoltHistory.ValueMax;
+            Dvt_VoltageMax.Value = ((VoltcraftData)Voltcraft.Data).VoltHistory.ValueMax;
             Dvt_VoltageMax.ValueDateTime = DateTime.Now;
 
-            Dvt_CurrentAvg.Value = Voltcraft.Data.CurrHistory.ValueAvg;
+            Dvt_CurrentAvg.Value = ((VoltcraftData)Voltcraft.Data).CurrHistory.ValueAvg;
             Dvt_CurrentAvg.ValueDateTime = DateTime.Now;
-            Dvt_CurrentMin.Value = Voltcraft.Data.CurrHistory.ValueMin;
+            Dvt_CurrentMin.Value = ((VoltcraftData)Voltcraft.Data).CurrHistory.ValueMin;
             Dvt_CurrentMin.ValueDateTime = DateTime.Now;
-            Dvt_CurrentMax.Value = Voltcraft.Data.CurrHistory.ValueMax;
+            Dvt_CurrentMax.Value = ((VoltcraftData)Voltcraft.Data).CurrHistory.ValueMax;
             Dvt_CurrentMax.ValueDateTime = DateTime.Now;
         }
         #endregion
@@ -635,7 +634,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
         /// </summary>
         private void Tsb_CcSound_Click(object sender, EventArgs e)
         {
-            Voltcraft.Data.BeepEnabled = Tsb_CcSound.Checked;
+            ((VoltcraftData)Voltcraft.Data).BeepEnabled = Tsb_CcSound.Checked;
         }
 
         /// <summary>

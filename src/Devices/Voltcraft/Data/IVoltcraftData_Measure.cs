@@ -1,7 +1,6 @@
 using System;
 using sc = System.Console;
 using MiscLib.BinaryBuffer;
-using CommunicLib.Communication;
 
 namespace CommunicLib.Devices.Voltcraft.Data
 {

@@ -469,7 +469,7 @@ namespace CommunicLib.Protocols.Hart.HartMaster
         /// Blocks the caller until the comm thread has sent the frame and the exchange has ended
         /// with a reply, a check error or a timeout. Returns true on error.
         /// </summary>
-        public bool ShortPacketRead(byte ShortAddr, HartCommand Fnc, byte[] Data)
+        public bool ShortPacketRead(byte ShortAddr, HartCommand Fnc, byte[] Data = null)
         {
             Comm_ShortAddr = ShortAddr;
             Comm_LongAddr = null;
@@ -541,7 +541,7 @@ namespace CommunicLib.Protocols.Hart.HartMaster
         /// This works like ShortPacketRead, but a non-null LongAddr makes the comm thread send the
         /// long frame.
         /// </summary>
-        public bool LongPacketRead(byte[] LongAddr, HartCommand Fnc, byte[] Data)
+        public bool LongPacketRead(byte[] LongAddr, HartCommand Fnc, byte[] Data = null)
         {
             Comm_LongAddr = LongAddr;
             Comm_Fnc = Fnc;
