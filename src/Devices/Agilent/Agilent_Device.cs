@@ -142,6 +142,7 @@ namespace CommunicLib.Devices.Agilent
 		{
 			OnLog (MiscLib.FileLogs.FileLog_Levels.Info, "[Agilent] AutoThread Start ...\n");
 	    	Stopwatch SW = Stopwatch.StartNew (); 
+          	ThreadAutomaticExit=false;
           	AutomaticEnabled=true;
           	do {
               	if (SW.ElapsedMilliseconds >= AutomaticInterval)

@@ -98,10 +98,11 @@ namespace CommunicLib.Devices.Agilent.Data
         }
        		    
         /// <summary>
-        /// Factor is not set here and starts at 0.
+        /// Factor starts at 1, so readings keep the instrument's unit.
         /// </summary>
         public AgilentData()
         {	HistCount  = 10;
+        	Factor     = 1.0;
         	ValueLast  = new Agilent_Data_Value();	
         	ValueHist  = new List<Agilent_Data_Value>();	
         }

@@ -70,6 +70,7 @@ namespace CommunicLib.Devices.DPS.Controls
             this.Btn_Uset100PWrite.TabIndex = 12;
             this.Btn_Uset100PWrite.Text = "+1.00";
             this.Btn_Uset100PWrite.UseVisualStyleBackColor = true;
+            this.Btn_Uset100PWrite.Click += new System.EventHandler(this.Btn_Uset100PWrite_Click);
             // 
             // Btn_Uset010PWrite
             // 
@@ -79,6 +80,7 @@ namespace CommunicLib.Devices.DPS.Controls
             this.Btn_Uset010PWrite.TabIndex = 11;
             this.Btn_Uset010PWrite.Text = "+0.10";
             this.Btn_Uset010PWrite.UseVisualStyleBackColor = true;
+            this.Btn_Uset010PWrite.Click += new System.EventHandler(this.Btn_Uset010PWrite_Click);
             // 
             // Btn_Uset001PWrite
             // 
@@ -88,6 +90,7 @@ namespace CommunicLib.Devices.DPS.Controls
             this.Btn_Uset001PWrite.TabIndex = 10;
             this.Btn_Uset001PWrite.Text = "+0.01";
             this.Btn_Uset001PWrite.UseVisualStyleBackColor = true;
+            this.Btn_Uset001PWrite.Click += new System.EventHandler(this.Btn_Uset001PWrite_Click);
             // 
             // Lbl_CVCC
             // 
@@ -213,6 +216,7 @@ namespace CommunicLib.Devices.DPS.Controls
             this.Btn_IsetWrite.TabIndex = 4;
             this.Btn_IsetWrite.Text = "W";
             this.Btn_IsetWrite.UseVisualStyleBackColor = true;
+            this.Btn_IsetWrite.Click += new System.EventHandler(this.Btn_IsetWrite_Click);
             // 
             // Btn_UsetWrite
             // 
@@ -222,6 +226,7 @@ namespace CommunicLib.Devices.DPS.Controls
             this.Btn_UsetWrite.TabIndex = 3;
             this.Btn_UsetWrite.Text = "W";
             this.Btn_UsetWrite.UseVisualStyleBackColor = true;
+            this.Btn_UsetWrite.Click += new System.EventHandler(this.Btn_UsetWrite_Click);
             // 
             // Txb_Iset
             // 

@@ -98,5 +98,12 @@ namespace CommunicLib.Devices.DPS.Controls
             double uset = Convert.ToDouble(Txb_Uset.Text);
             DPS.Uset_Write((int)(uset * 1000.0 + 1000.0));
         }
+
+        private void Btn_IsetWrite_Click(object sender, EventArgs e)
+        {
+            // Iset is shown in A and written in thousandths: 1.5 sends 1500.
+            double iset = Convert.ToDouble(Txb_Iset.Text);
+            DPS.Iset_Write((int)(iset * 1000.0));
+        }
     }
 }
