@@ -1,4 +1,4 @@
-// Stand-in for a HART field device (a pressure sensor of the kind HartDevice drives) on 127.0.0.1 (TCP).
+// Stand-in for a HART field device (the BD/LANBEREX pressure sensor that HartDevice drives) on 127.0.0.1 (TCP).
 // It takes short (02 addr ...) and long (82 a0..a4 ...) request frames with an XOR check byte and answers
 // 06/86 frames computed from its state; nothing is canned. Commands: 0 identify, 3 read variables and loop
 // current, 6 write polling address, 14 read primary variable information, 44 write PV unit, 115 make a
@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace StandIns
 {
-    public class HartDeviceStandIn : IDisposable
+    public class BDdeviceHartStandIn : IDisposable
     {
         public byte Manufacturer = 185;
         public byte DeviceType = 1;
@@ -34,7 +34,7 @@ namespace StandIns
         private volatile bool Running = true;
         public int Port => ((IPEndPoint)Listener.LocalEndpoint).Port;
 
-        public HartDeviceStandIn(int port = 0)
+        public BDdeviceHartStandIn(int port = 0)
         {
             Listener = new TcpListener(IPAddress.Loopback, port);
             Listener.Start();

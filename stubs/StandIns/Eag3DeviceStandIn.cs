@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace StandIns
 {
-    public class Eag3StandIn : IDisposable
+    public class Eag3DeviceStandIn : IDisposable
     {
         public int Setpoint = -1;
         public int Reads;
@@ -21,7 +21,7 @@ namespace StandIns
         private volatile bool Running = true;
         public int Port => ((IPEndPoint)Listener.LocalEndpoint).Port;
 
-        public Eag3StandIn(int port = 0)
+        public Eag3DeviceStandIn(int port = 0)
         {
             Listener = new TcpListener(IPAddress.Loopback, port);
             Listener.Start();
