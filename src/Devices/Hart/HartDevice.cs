@@ -128,13 +128,13 @@ namespace CommunicLib.Devices.Hart
 
          if (result == false)
          {
-            // The serial number is three big-endian bytes at offsets 3 to 5, so its range is 0 to
-            // 16777215.
-            info.SN = ((HartMaster)ProtMaster).Read_Data.GetUInt24(3, MiscLib.Conversion.EndianBitConverter.Big);
-            info.Unit = ((HartMaster)ProtMaster).Read_Data.GetByte(6);
-            info.UpperSensorLimit = ((HartMaster)ProtMaster).Read_Data.GetSingle(7, MiscLib.Conversion.EndianBitConverter.Big);
-            info.LowerSensorLimit = ((HartMaster)ProtMaster).Read_Data.GetSingle(11, MiscLib.Conversion.EndianBitConverter.Big);
-            info.MinimumSpan = ((HartMaster)ProtMaster).Read_Data.GetSingle(15, MiscLib.Conversion.EndianBitConverter.Big);
+            // Read_Data is the whole long frame, whose data starts at offset 10: the serial number
+            // is three big-endian bytes at offsets 10 to 12, so its range is 0 to 16777215.
+            info.SN = ((HartMaster)ProtMaster).Read_Data.GetUInt24(10, MiscLib.Conversion.EndianBitConverter.Big);
+            info.Unit = ((HartMaster)ProtMaster).Read_Data.GetByte(13);
+            info.UpperSensorLimit = ((HartMaster)ProtMaster).Read_Data.GetSingle(14, MiscLib.Conversion.EndianBitConverter.Big);
+            info.LowerSensorLimit = ((HartMaster)ProtMaster).Read_Data.GetSingle(18, MiscLib.Conversion.EndianBitConverter.Big);
+            info.MinimumSpan = ((HartMaster)ProtMaster).Read_Data.GetSingle(22, MiscLib.Conversion.EndianBitConverter.Big);
 
             info.GroupStateNow(DeviceDataGroupStates.Readed);
             OnLog(FileLog_Levels.Device, string.Format("Device InformationRead SN={0}\n", info.SN));
