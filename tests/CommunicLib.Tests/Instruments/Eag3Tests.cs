@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using CommunicLib.Devices.Eag3;
+using CommunicLib.Devices.Eag3.Controls;
+using StandIns;
+using Xunit;
+using static CommunicLib.Tests.Instruments.InstrumentLines;
+
+namespace CommunicLib.Tests.Instruments
+{
+    public class Eag3Tests
+    {
+        [Fact]
+        public void ReadsAndSetsTheTemperature()
+        {
+            using (var eag = new Eag3DeviceStandIn())
+            using (var dev = new Eag3_Device())
+            {
+                Connect(dev, eag.Port);
+                Assert.False(dev.MonitorRead());
+                Assert.False(dev.TempWrite(37));
+                WaitFor(() => eag.Commands.Count == 2, 2000);
+                Assert.Equal(new[] { "11", "3 37" }, eag.Commands);
+                Assert.Equal(37, eag.Setpoint);
+            }
+        }
+
+        [Fact]
+        public void MainControlButtonsSend()
+        {
+            using (var eag = new Eag3DeviceStandIn())
+            using (var dev = new Eag3_Device())
+            using (var main = new Eag3_Main_Control { Eag3 = dev, Buttons = true })
+            {
+                Connect(dev, eag.Port);
+                var monitor = Field<Eag3_Monitor_Control>(main, "Eag3_Monitor");
+                Field<ToolStripButton>(monitor, "Tsb_MonitorRead").PerformClick();
+                Field<ToolStripButton>(monitor, "Tsb_TempSet").PerformClick();
+                WaitFor(() => eag.Commands.Count == 2, 2000);
+                Assert.Equal(1, eag.Reads);
+                Assert.Equal(40, eag.Setpoint);
+            }
+        }
+    }
+}
