@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using MiscLib.Components.Communic.Controls;
-using MiscLib.Components.Communic.Modbus.Data;
-using MiscLib.Components.Dialogs;
-using MiscLib.Components.OpenFile.Controls;
 using CommunicLib.Devices.PPUclient;
-using CommunicLib.Devices.PPUclient.Protocol;
 using CommunicLib.Devices.PPUclient.Controls;
 using CommunicLib.Devices.PPUclient.Data;
 
@@ -635,6 +630,7 @@ public class PPUclient_Main_Control : BaseUserControl, PPUclientControlInterface
       this.Tstb_Automatic.Name = "Tstb_Automatic";
       this.Tstb_Automatic.Size = new System.Drawing.Size(92, 22);
       this.Tstb_Automatic.Text = "Automatic";
+      this.Tstb_Automatic.Tick += new System.EventHandler(this.Tmr_Automatic_Tick);
       // 
       // Sts_Main
       // 
