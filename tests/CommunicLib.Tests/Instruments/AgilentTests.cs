@@ -10,6 +10,7 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
+    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class AgilentTests
     {
         static Agilent_Device Open(InstrumentsScpiStandIn dmm, out ScpiLine line)

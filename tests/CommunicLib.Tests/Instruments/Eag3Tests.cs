@@ -7,12 +7,13 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
+    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class Eag3Tests
     {
         [Fact]
         public void ReadsAndSetsTheTemperature()
         {
-            using (var eag = new Eag3DeviceStandIn())
+            using (var eag = new Eag3StandIn())
             using (var dev = new Eag3_Device())
             {
                 Connect(dev, eag.Port);
@@ -20,14 +21,14 @@ namespace CommunicLib.Tests.Instruments
                 Assert.False(dev.TempWrite(37));
                 WaitFor(() => eag.Commands.Count == 2, 2000);
                 Assert.Equal(new[] { "11", "3 37" }, eag.Commands);
-                Assert.Equal(37, eag.Setpoint);
+                Assert.Equal(37, eag.Temperature);
             }
         }
 
         [Fact]
         public void MainControlButtonsSend()
         {
-            using (var eag = new Eag3DeviceStandIn())
+            using (var eag = new Eag3StandIn())
             using (var dev = new Eag3_Device())
             using (var main = new Eag3_Main_Control { Eag3 = dev, Buttons = true })
             {
@@ -37,7 +38,7 @@ namespace CommunicLib.Tests.Instruments
                 Field<ToolStripButton>(monitor, "Tsb_TempSet").PerformClick();
                 WaitFor(() => eag.Commands.Count == 2, 2000);
                 Assert.Equal(1, eag.Reads);
-                Assert.Equal(40, eag.Setpoint);
+                Assert.Equal(40, eag.Temperature);
             }
         }
     }

@@ -12,9 +12,10 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
+    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class HartTests
     {
-        static HartDevice Open(BDdeviceHartStandIn sensor)
+        static HartDevice Open(HartDeviceStandIn sensor)
         {
             var dev = new HartDevice();
             Connect(dev, sensor.Port);
@@ -25,7 +26,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void FindsTheDeviceAndReadsItsInformation()
         {
-            using (var sensor = new BDdeviceHartStandIn { PollingAddress = 2, SerialNumber = 0x012345 })
+            using (var sensor = new HartDeviceStandIn { PollingAddress = 2, SensorSerial = 0x012345 })
             using (var dev = Open(sensor))
             {
                 var data = (HartData)dev.Data;
@@ -40,8 +41,8 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void IdentifiesAndReadsInformation()
         {
-            using (var sensor = new BDdeviceHartStandIn { DeviceType = 7, DeviceId = new byte[] { 1, 2, 3 }, SwRevision = 4, SerialNumber = 777,
-                PvUnit = 0x07, UpperLimit = 16f, LowerLimit = -1f, MinimumSpan = 0.5f })
+            using (var sensor = new HartDeviceStandIn { ManufacturerId = 185, DeviceType = 7, DeviceId = new byte[] { 1, 2, 3 }, SwRev = 4, SensorSerial = 777,
+                Units = new byte[] { 0x07, 0, 0, 0 }, UpperLimit = 16f, LowerLimit = -1f, MinSpan = 0.5f })
             using (var dev = Open(sensor))
             {
                 Assert.False(dev.Identification_Read());
@@ -50,7 +51,7 @@ namespace CommunicLib.Tests.Instruments
                 Assert.Equal(7, data.Ident.DeviceType);
                 Assert.Equal(4, data.Ident.SwRevision);
                 Assert.Equal(new byte[] { 1, 2, 3 }, data.Ident.DeviceID);
-                Assert.Equal(sensor.LongAddress, data.Ident.LongAddr);
+                Assert.Equal(new byte[] { 185 & 0x3F, 7, 1, 2, 3 }, data.Ident.LongAddr);
 
                 Assert.False(dev.Information_Read());
                 Assert.Equal(777u, data.Info.SN);
@@ -64,7 +65,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void MeasuresAndReads()
         {
-            using (var sensor = new BDdeviceHartStandIn { Pressure = 42.5f, Temperature = 21f })
+            using (var sensor = new HartDeviceStandIn { Current = 10.8f, Values = new[] { 42.5f, 21f, 0f, 0f }, Units = new byte[] { 0x0C, 0x20, 0, 0 } })
             using (var dev = Open(sensor))
             {
                 dev.Identification_Read();
@@ -82,21 +83,21 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void WritesPollingAddressAndUnit()
         {
-            using (var sensor = new BDdeviceHartStandIn())
+            using (var sensor = new HartDeviceStandIn())
             using (var dev = Open(sensor))
             {
                 dev.Identification_Read();
                 Assert.False(dev.ShorAddr_Write(5));
                 Assert.False(dev.PrimaryUnitWrite(0x08));
                 Assert.Equal(5, sensor.PollingAddress);
-                Assert.Equal(0x08, sensor.PvUnit);
+                Assert.Equal(0x08, sensor.Units[0]);
             }
         }
 
         [Fact]
         public void ScreensDriveTheDevice()
         {
-            using (var sensor = new BDdeviceHartStandIn { Pressure = 3.5f })
+            using (var sensor = new HartDeviceStandIn { ManufacturerId = 185, Values = new[] { 3.5f, 0f, 0f, 0f }, Units = new byte[] { 0x0C, 0, 0, 0 } })
             using (var dev = Open(sensor))
             using (var ident = new BDdevice_IdentificationControl { BD = dev })
             using (var monitor = new BDdevice_MonitorControl { LANBEREX = dev })
@@ -120,7 +121,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void NoDeviceAtTheAddressClearsTheScreen()
         {
-            using (var sensor = new BDdeviceHartStandIn { PollingAddress = 9 })
+            using (var sensor = new HartDeviceStandIn { PollingAddress = 9 })
             using (var dev = Open(sensor))
             using (var ident = new BDdevice_IdentificationControl { BD = dev })
             {

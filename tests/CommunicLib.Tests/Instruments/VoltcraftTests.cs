@@ -12,6 +12,7 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
+    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class VoltcraftTests
     {
         static Voltcraft_Device Open(InstrumentsScpiStandIn psu, out ScpiLine line)
