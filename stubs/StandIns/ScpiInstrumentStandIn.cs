@@ -17,6 +17,9 @@ namespace StandIns
         public string Ident = "STANDIN,PSU-3005,0001,1.0";
         public float VoltageSet, CurrentSet;
         public bool Output, Remote;
+        /// <summary>As a DC multimeter: the inputs, and the function CONF:VOLT:DC / CONF:CURR:DC chose for READ?.</summary>
+        public double DcVolts, DcAmps;
+        public string Function = "VOLT";
         public float LoadOhm = 10f;
         /// <summary>Command lines received, in order.</summary>
         public readonly List<string> Commands = new List<string>();
@@ -61,7 +64,7 @@ namespace StandIns
             CultureInfo ci = CultureInfo.InvariantCulture;
             switch (head)
             {
-                case "*RST": VoltageSet = CurrentSet = 0; Output = false; return null;
+                case "*RST": VoltageSet = CurrentSet = 0; Output = false; Function = "VOLT"; return null;
                 case "*CLS": return null;
                 case "SYST:REM": Remote = true; return null;
                 case "*IDN?": return Ident;
@@ -70,6 +73,9 @@ namespace StandIns
                 case "CURR": CurrentSet = float.Parse(arg, ci); return null;
                 case "VOLT?": return VoltageSet.ToString(ci);
                 case "CURR?": return CurrentSet.ToString(ci);
+                case "CONF:VOLT:DC": Function = "VOLT"; return null;
+                case "CONF:CURR:DC": Function = "CURR"; return null;
+                case "READ?": return (Function == "CURR" ? DcAmps : DcVolts).ToString("+0.000000E+00;-0.000000E+00", ci);
                 case "MEAS:ALL:INFO?":
                     {
                         float v = 0, i = 0;

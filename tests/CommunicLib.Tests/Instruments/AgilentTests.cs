@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
 using CommunicLib.Devices.Agilent;
 using CommunicLib.Devices.Agilent.Data;
@@ -10,10 +11,9 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
-    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class AgilentTests
     {
-        static Agilent_Device Open(InstrumentsScpiStandIn dmm, out ScpiLine line)
+        static Agilent_Device Open(ScpiInstrumentStandIn dmm, out ScpiLine line)
         {
             var dev = new Agilent_Device();
             line = new ScpiLine(dmm);
@@ -26,7 +26,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void InitVoltageAndRead()
         {
-            var dmm = new InstrumentsScpiStandIn { DcVolts = 1.2345 };
+            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 1.2345 };
             using (var dev = Open(dmm, out _))
             {
                 dev.CommandRst();
@@ -46,7 +46,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void CurrentReadStartsAFreshHistory()
         {
-            var dmm = new InstrumentsScpiStandIn { DcVolts = 5.0, DcAmps = -0.0125 };
+            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 5.0, DcAmps = -0.0125 };
             using (var dev = Open(dmm, out _))
             {
                 dev.ValueRead();
@@ -62,7 +62,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void AutomaticLoopStopsAndStartsAgain()
         {
-            var dmm = new InstrumentsScpiStandIn { DcVolts = 2.5 };
+            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 2.5 };
             using (var dev = Open(dmm, out _))
             {
                 var data = (AgilentData)dev.Data;
@@ -81,7 +81,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void ControlsShowTheReading()
         {
-            var dmm = new InstrumentsScpiStandIn { DcVolts = 3.3 };
+            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 3.3 };
             using (var dev = Open(dmm, out _))
             using (var monitor = new AgilentMonitorControl { Agilent = dev })
             using (var usingCtl = new Agilent_UsingControl { Agilent = dev })
@@ -97,7 +97,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void SilentMeterGivesNotReadedNaN()
         {
-            var dmm = new InstrumentsScpiStandIn { DcVolts = 1.0 };
+            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 1.0 };
             using (var dev = Open(dmm, out var line))
             {
                 dev.ProtMaster.CommTimeout = 200;

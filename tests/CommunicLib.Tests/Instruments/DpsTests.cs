@@ -12,7 +12,6 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
-    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class DpsTests
     {
         static ModbusSlaveStandIn Supply()

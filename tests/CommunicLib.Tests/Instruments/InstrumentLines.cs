@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CommunicLib.Connections;
@@ -15,17 +16,18 @@ namespace CommunicLib.Tests.Instruments
 {
     /// <summary>
     /// The serial line of a SCPI instrument in the tests. ScpiMaster needs a SerialPortConn, Mono's
-    /// SerialPort raises no DataReceived and a pty refuses the DTR/RTS it sets on open: so what the
-    /// device sends goes to the stand-in, and the stand-in's reply comes back through the
+    /// SerialPort raises no DataReceived and a pty refuses the DTR/RTS it sets on open: so each
+    /// CR LF line the device sends goes to the stand-in, and its answer comes back through the
     /// connection's own receive event, byte by byte into ScpiMaster's parser.
     /// </summary>
     class ScpiLine : SerialPortConn
     {
-        public readonly InstrumentsScpiStandIn Instrument;
+        public readonly ScpiInstrumentStandIn Instrument;
         public bool Mute;
         bool Open;
+        readonly StringBuilder Pending = new StringBuilder();
 
-        public ScpiLine(InstrumentsScpiStandIn instrument) { Instrument = instrument; }
+        public ScpiLine(ScpiInstrumentStandIn instrument) { Instrument = instrument; }
 
         public override bool ConnectionOpen()
         {
@@ -43,8 +45,15 @@ namespace CommunicLib.Tests.Instruments
         public override bool Send(byte[] SndData)
         {
             if (!Open) return true;
-            byte[] reply = Instrument.Receive(SndData);
-            if (reply.Length > 0 && !Mute) ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(5); OnRxBytes(reply); });
+            foreach (byte b in SndData)
+            {
+                if (b != '\n') { if (b != '\r') Pending.Append((char)b); continue; }
+                string answer = Instrument.Execute(Pending.ToString().Trim());
+                Pending.Clear();
+                if (answer == null || Mute) continue;
+                byte[] reply = Encoding.ASCII.GetBytes(answer + "\r\n");
+                ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(5); OnRxBytes(reply); });
+            }
             return false;
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
@@ -12,10 +13,9 @@ using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
 {
-    [Collection("Instruments")] // one at a time: ScpiMaster's receive buffer is static, and the lines are timed
     public class VoltcraftTests
     {
-        static Voltcraft_Device Open(InstrumentsScpiStandIn psu, out ScpiLine line)
+        static Voltcraft_Device Open(ScpiInstrumentStandIn psu, out ScpiLine line)
         {
             var dev = new Voltcraft_Device();
             line = new ScpiLine(psu);
@@ -27,7 +27,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void Identify()
         {
-            var psu = new InstrumentsScpiStandIn { Identity = "PSU,1234" };
+            var psu = new ScpiInstrumentStandIn(Stream.Null) { Ident = "PSU,1234" };
             using (var dev = Open(psu, out _))
             {
                 dev.ConnectionOpen();
@@ -41,7 +41,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void SetOutputOnAndMeasure()
         {
-            var psu = new InstrumentsScpiStandIn { LoadOhms = 10 };
+            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 10 };
             using (var dev = Open(psu, out _))
             {
                 dev.ConnectionOpen();
@@ -63,7 +63,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void ModeChangeIsFlaggedOnce()
         {
-            var psu = new InstrumentsScpiStandIn { LoadOhms = 10, VoltageSet = 12, CurrentSet = 0.5, Output = true };
+            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 10, VoltageSet = 12, CurrentSet = 0.5f, Output = true };
             using (var dev = Open(psu, out _))
             {
                 dev.ConnectionOpen();
@@ -80,7 +80,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void PresetButtonWritesAndShowsTheMeasurement()
         {
-            var psu = new InstrumentsScpiStandIn { LoadOhms = 4, Output = true };
+            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 4, Output = true };
             using (var dev = Open(psu, out _))
             using (var ctl = new Voltcraft_UsingControl { Voltcraft = dev })
             {
@@ -102,7 +102,7 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void SilentSupplyLeavesGroupsNotReaded()
         {
-            var psu = new InstrumentsScpiStandIn();
+            var psu = new ScpiInstrumentStandIn(Stream.Null);
             using (var dev = Open(psu, out var line))
             {
                 dev.ProtMaster.CommTimeout = 200;
