@@ -18,9 +18,8 @@ namespace CommunicLib.Tests.Instruments
                 Connect(dev, eag.Port);
                 Assert.False(dev.MonitorRead());
                 Assert.False(dev.TempWrite(37));
-                WaitFor(() => eag.Commands.Count == 2, 2000);
+                WaitFor(() => eag.Temperature == 37, 2000);
                 Assert.Equal(new[] { "11", "3 37" }, eag.Commands);
-                Assert.Equal(37, eag.Temperature);
             }
         }
 
@@ -35,9 +34,8 @@ namespace CommunicLib.Tests.Instruments
                 var monitor = Field<Eag3_Monitor_Control>(main, "Eag3_Monitor");
                 Field<ToolStripButton>(monitor, "Tsb_MonitorRead").PerformClick();
                 Field<ToolStripButton>(monitor, "Tsb_TempSet").PerformClick();
-                WaitFor(() => eag.Commands.Count == 2, 2000);
+                WaitFor(() => eag.Temperature == 40, 2000);
                 Assert.Equal(1, eag.Reads);
-                Assert.Equal(40, eag.Temperature);
             }
         }
     }
