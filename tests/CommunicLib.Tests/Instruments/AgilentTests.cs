@@ -1,9 +1,8 @@
-using System;
-using System.IO;
 using System.Threading.Tasks;
 using CommunicLib.Devices.Agilent;
 using CommunicLib.Devices.Agilent.Data;
 using CommunicLib.Devices.BaseData;
+using CommunicLib.Tests.Core;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
@@ -13,21 +12,12 @@ namespace CommunicLib.Tests.Instruments
 {
     public class AgilentTests
     {
-        static Agilent_Device Open(ScpiInstrumentStandIn dmm, out ScpiLine line)
-        {
-            var dev = new Agilent_Device();
-            line = new ScpiLine(dmm);
-            dev.LConn = line;
-            dev.ProtMaster.LConn = line;
-            dev.ConnectionOpen();
-            return dev;
-        }
-
         [Fact]
         public void InitVoltageAndRead()
         {
-            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 1.2345 };
-            using (var dev = Open(dmm, out _))
+            using (var dmm = new ScpiInstrumentStandIn { DcVolts = 1.2345 })
+            using (var pty = new PtyBridge(dmm.Port))
+            using (var dev = OpenSerial(new Agilent_Device(), pty))
             {
                 dev.CommandRst();
                 dev.CommandCls();
@@ -46,8 +36,9 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void CurrentReadStartsAFreshHistory()
         {
-            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 5.0, DcAmps = -0.0125 };
-            using (var dev = Open(dmm, out _))
+            using (var dmm = new ScpiInstrumentStandIn { DcVolts = 5.0, DcAmps = -0.0125 })
+            using (var pty = new PtyBridge(dmm.Port))
+            using (var dev = OpenSerial(new Agilent_Device(), pty))
             {
                 dev.ValueRead();
                 dev.CurrentSet();
@@ -62,8 +53,9 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void AutomaticLoopStopsAndStartsAgain()
         {
-            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 2.5 };
-            using (var dev = Open(dmm, out _))
+            using (var dmm = new ScpiInstrumentStandIn { DcVolts = 2.5 })
+            using (var pty = new PtyBridge(dmm.Port))
+            using (var dev = OpenSerial(new Agilent_Device(), pty))
             {
                 var data = (AgilentData)dev.Data;
                 dev.AutomaticInterval = 0;
@@ -81,11 +73,13 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void ControlsShowTheReading()
         {
-            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 3.3 };
-            using (var dev = Open(dmm, out _))
+            using (var dmm = new ScpiInstrumentStandIn { DcVolts = 3.3 })
+            using (var pty = new PtyBridge(dmm.Port))
+            using (var dev = new Agilent_Device())
             using (var monitor = new AgilentMonitorControl { Agilent = dev })
             using (var usingCtl = new Agilent_UsingControl { Agilent = dev })
             {
+                OpenSerial(dev, pty);
                 dev.VoltageSet();
                 dev.ValueRead();
                 Assert.Equal(3.3, Field<DataValueText2Control>(monitor, "Dvt_Value").Value, 6);
@@ -95,13 +89,13 @@ namespace CommunicLib.Tests.Instruments
         }
 
         [Fact]
-        public void SilentMeterGivesNotReadedNaN()
+        public void LostReplyGivesNotReadedNaN()
         {
-            var dmm = new ScpiInstrumentStandIn(Stream.Null) { DcVolts = 1.0 };
-            using (var dev = Open(dmm, out var line))
+            using (var dmm = new ScpiInstrumentStandIn { DcVolts = 1.0 })
+            using (var pty = new PtyBridge(dmm.Port))
+            using (var dev = OpenSerial(new Agilent_Device(), pty, pump: false))
             {
                 dev.ProtMaster.CommTimeout = 200;
-                line.Mute = true;
                 Assert.True(dev.ValueRead());
                 var data = (AgilentData)dev.Data;
                 Assert.True(double.IsNaN(data.ValueLast.Value));

@@ -1,65 +1,33 @@
 using System;
-using System.Data;
+using System.IO.Ports;
 using System.Diagnostics;
 using System.Net;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices;
-using StandIns;
+using CommunicLib.Tests.Core;
 
 namespace CommunicLib.Tests.Instruments
 {
-    /// <summary>
-    /// The serial line of a SCPI instrument in the tests. ScpiMaster needs a SerialPortConn, Mono's
-    /// SerialPort raises no DataReceived and a pty refuses the DTR/RTS it sets on open: so each
-    /// CR LF line the device sends goes to the stand-in, and its answer comes back through the
-    /// connection's own receive event, byte by byte into ScpiMaster's parser.
-    /// </summary>
-    class ScpiLine : SerialPortConn
-    {
-        public readonly ScpiInstrumentStandIn Instrument;
-        public bool Mute;
-        bool Open;
-        readonly StringBuilder Pending = new StringBuilder();
-
-        public ScpiLine(ScpiInstrumentStandIn instrument) { Instrument = instrument; }
-
-        public override bool ConnectionOpen()
-        {
-            Open = true;
-            OnConnectionChange(LineConnection_Types.SerialPort, "stand-in", ConnectionState.Open);
-            return false;
-        }
-        public override bool ConnectionClose()
-        {
-            Open = false;
-            OnConnectionChange(LineConnection_Types.SerialPort, "stand-in", ConnectionState.Closed);
-            return false;
-        }
-        public override bool ConnectionIsOpen() => Open;
-        public override bool Send(byte[] SndData)
-        {
-            if (!Open) return true;
-            foreach (byte b in SndData)
-            {
-                if (b != '\n') { if (b != '\r') Pending.Append((char)b); continue; }
-                string answer = Instrument.Execute(Pending.ToString().Trim());
-                Pending.Clear();
-                if (answer == null || Mute) continue;
-                byte[] reply = Encoding.ASCII.GetBytes(answer + "\r\n");
-                ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(5); OnRxBytes(reply); });
-            }
-            return false;
-        }
-    }
-
     static class InstrumentLines
     {
+        /// <summary>
+        /// Opens a serial device on the pseudo-terminal that socat joins to its stand-in, as a caller
+        /// does (ConnSetup, ConnectionOpen). Mono raises no DataReceived: the line's own receive
+        /// handler is raised by polling, unless the reply is to be lost (pump false).
+        /// </summary>
+        public static T OpenSerial<T>(T device, PtyBridge pty, bool pump = true) where T : Base_Device, ISerialConn
+        {
+            device.ConnSetup = new SerialPortSetup { PortName = pty.Path, PortBaudRate = 9600, PortDataBits = 8, PortParity = Parity.None, PortStopBits = StopBits.One };
+            Xunit.Assert.False(device.ConnectionOpen());
+            if (pump) Lines.PumpReceive(((SerialPortConn)device.LConn).SP, device.LConn, "Handler_SP_DataReceived");
+            return device;
+        }
+
         /// <summary>Puts the device (and its master) on one TcpClientConn to the stand-in and opens it.</summary>
         public static void Connect(Base_Device device, int port)
         {

@@ -1,11 +1,11 @@
 using System;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Voltcraft;
 using CommunicLib.Devices.Voltcraft.Controls;
 using CommunicLib.Devices.Voltcraft.Data;
+using CommunicLib.Tests.Core;
 using MiscLib.DataValueGauge.Controls;
 using StandIns;
 using Xunit;
@@ -15,22 +15,13 @@ namespace CommunicLib.Tests.Instruments
 {
     public class VoltcraftTests
     {
-        static Voltcraft_Device Open(ScpiInstrumentStandIn psu, out ScpiLine line)
-        {
-            var dev = new Voltcraft_Device();
-            line = new ScpiLine(psu);
-            dev.LConn = line;
-            dev.ProtMaster.LConn = line;
-            return dev;
-        }
-
         [Fact]
         public void Identify()
         {
-            var psu = new ScpiInstrumentStandIn(Stream.Null) { Ident = "PSU,1234" };
-            using (var dev = Open(psu, out _))
+            using (var psu = new ScpiInstrumentStandIn { Ident = "PSU,1234" })
+            using (var pty = new PtyBridge(psu.Port))
+            using (var dev = OpenSerial(new Voltcraft_Device(), pty))
             {
-                dev.ConnectionOpen();
                 Assert.False(dev.CommandIdent());
                 var ident = ((VoltcraftData)dev.Data).Identification;
                 Assert.Equal("PSU,1234", ident.Text);
@@ -41,10 +32,10 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void SetOutputOnAndMeasure()
         {
-            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 10 };
-            using (var dev = Open(psu, out _))
+            using (var psu = new ScpiInstrumentStandIn { LoadOhm = 10 })
+            using (var pty = new PtyBridge(psu.Port))
+            using (var dev = OpenSerial(new Voltcraft_Device(), pty))
             {
-                dev.ConnectionOpen();
                 dev.CommandRst();
                 dev.CommandVoltageWrite(12.5f);
                 dev.CommandCurrentWrite(2f);
@@ -63,10 +54,10 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void ModeChangeIsFlaggedOnce()
         {
-            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 10, VoltageSet = 12, CurrentSet = 0.5f, Output = true };
-            using (var dev = Open(psu, out _))
+            using (var psu = new ScpiInstrumentStandIn { LoadOhm = 10, VoltageSet = 12, CurrentSet = 0.5f, Output = true })
+            using (var pty = new PtyBridge(psu.Port))
+            using (var dev = OpenSerial(new Voltcraft_Device(), pty))
             {
-                dev.ConnectionOpen();
                 dev.CommandRead();
                 var meas = ((VoltcraftData)dev.Data).Meas;
                 Assert.Equal(VoltcraftData_OutputTypes.CC, meas.Output);
@@ -80,34 +71,34 @@ namespace CommunicLib.Tests.Instruments
         [Fact]
         public void PresetButtonWritesAndShowsTheMeasurement()
         {
-            var psu = new ScpiInstrumentStandIn(Stream.Null) { LoadOhm = 4, Output = true };
-            using (var dev = Open(psu, out _))
+            using (var psu = new ScpiInstrumentStandIn { LoadOhm = 4, Output = true })
+            using (var pty = new PtyBridge(psu.Port))
+            using (var dev = new Voltcraft_Device())
             using (var ctl = new Voltcraft_UsingControl { Voltcraft = dev })
             {
                 _ = ctl.Handle;
-                dev.ConnectionOpen();
+                OpenSerial(dev, pty);
                 var preset = Field<Voltcraft_PresetControl>(ctl, "PresetViewA");
                 preset.Preset = new VoltcraftData_Preset { Voltage = 6f, Current = 1f };
                 typeof(Voltcraft_PresetControl).GetMethod("Btn_Write_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(preset, new object[] { preset, EventArgs.Empty });
                 WaitFor(() => psu.Commands.Count >= 4, 6000);
                 WaitFor(() => Field<DataValueGauge2Control>(ctl, "Dvg_Current").Value > 0, 2000);
-                Assert.Equal(6.0, psu.VoltageSet, 3);
-                Assert.Equal(1.0, psu.CurrentSet, 3);
+                Assert.Equal(6f, psu.VoltageSet, 3);
+                Assert.Equal(1f, psu.CurrentSet, 3);
                 Assert.Equal(1f, Field<DataValueGauge2Control>(ctl, "Dvg_Current").Value, 3);
                 Assert.Equal(System.Drawing.Color.GreenYellow, Field<Button>(preset, "Btn_Write").BackColor);
             }
         }
 
         [Fact]
-        public void SilentSupplyLeavesGroupsNotReaded()
+        public void LostRepliesLeaveGroupsNotReaded()
         {
-            var psu = new ScpiInstrumentStandIn(Stream.Null);
-            using (var dev = Open(psu, out var line))
+            using (var psu = new ScpiInstrumentStandIn())
+            using (var pty = new PtyBridge(psu.Port))
+            using (var dev = OpenSerial(new Voltcraft_Device(), pty, pump: false))
             {
                 dev.ProtMaster.CommTimeout = 200;
-                line.Mute = true;
-                dev.ConnectionOpen();
                 Assert.True(dev.CommandIdent());
                 Assert.True(dev.CommandRead());
                 var data = (VoltcraftData)dev.Data;
