@@ -29,6 +29,7 @@ namespace CommunicLib.Tests.Core
                 var master = new ModbusRtuMaster { LConn = line, CommTimeout = 800, RetryCount = 1 };
                 line.ConnectionOpen();
                 master.ProtStart();
+                Assert.True(Lines.WaitFor(line.ConnectionIsOpen));
                 try
                 {
                     Assert.False(master.RegisterRead(1, Modbus_Functions.ReadMultipleHoldingRegisters, 10, 2));

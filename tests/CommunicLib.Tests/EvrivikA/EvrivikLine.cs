@@ -21,6 +21,7 @@ namespace CommunicLib.Tests.EvrivikA
             Device.ProtMaster.LConn = Line;
             ((IModbusMaster)Device).CommAddr = Addr;
             Assert.False(Device.ConnectionOpen());
+            Assert.True(Pump(Device.ConnectionIsOpen));
             return Device;
         }
 

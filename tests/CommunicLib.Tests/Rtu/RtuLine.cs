@@ -26,6 +26,7 @@ namespace CommunicLib.Tests.Rtu
             Device.ProtMaster.LConn = Line;
             if (Device.XMmaster != null) Device.XMmaster.LConn = Line;
             if (Device.ConnectionOpen()) throw new InvalidOperationException("line to the stand-in did not open");
+            System.Threading.SpinWait.SpinUntil(Device.ConnectionIsOpen, 3000);
         }
 
         /// <summary>Big-endian u32 into two holding registers, high word first.</summary>

@@ -22,7 +22,7 @@ namespace CommunicLib.Tests.Telridor
                 Rig.F32(S.Holding, 512 + 4, 0.25f);                        // Fan PID Ki
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 var Data = (Dalretra1Data)D.Data;
                 using (var C = new Dalretra1_BallastControl())
                 {
@@ -57,7 +57,7 @@ namespace CommunicLib.Tests.Telridor
                 S.Holding[0x4B0] = 12000;                                  // bus Vdd
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 var Data = (Dalretra3Data)D.Data;
                 using (var C = new Dalretra3_InvFanControl())
                 {

@@ -20,7 +20,7 @@ namespace CommunicLib.Tests.Telridor
             var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
             Line.ConnectionSetup(Rig.Setup(S));
             D.LConn = Line; D.ProtMaster.LConn = Line;
-            Assert.False(D.ConnectionOpen());
+            Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
             return D;
         }
 

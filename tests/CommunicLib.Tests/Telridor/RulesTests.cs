@@ -38,7 +38,7 @@ namespace CommunicLib.Tests.Telridor
                 {
                     D.ProtMaster.CommTimeout = 150;
                     D.ProtMaster.RetryCount = 0;
-                    Assert.False(D.ConnectionOpen());
+                    Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 }
                 Assert.True(T.Monitor_Read());
                 Assert.True(D1.Ballast_Setup_Read());
@@ -62,7 +62,7 @@ namespace CommunicLib.Tests.Telridor
                 Rig.U32(S.Holding, 0, NSF2K.DateTime2NSF2K(DateTime.Now.AddHours(2)));
                 var D = new Telridor_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 var Data = (TelridorData)D.Data;
                 Assert.False(D.Monitor_Read());
                 Assert.Equal(0, Data.Master.MasterState);
@@ -80,7 +80,7 @@ namespace CommunicLib.Tests.Telridor
             {
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 D.BallastValueSet(55);
                 S.Holding[264 + 2] = 0x0100;                 // the controller reports the asked state in the high byte
                 Assert.False(D.Ballast_Setup_Read());
@@ -102,7 +102,7 @@ namespace CommunicLib.Tests.Telridor
             {
                 var T = new Telridor_Device(); var D1 = new Dalretra1_Device();
                 T.ConnectionSetup(Rig.Setup(S)); D1.ConnectionSetup(Rig.Setup(S));
-                Assert.False(T.ConnectionOpen()); Assert.False(D1.ConnectionOpen());
+                Assert.False(T.ConnectionOpen()); Assert.True(Rig.Until(T.ConnectionIsOpen)); Assert.False(D1.ConnectionOpen()); Assert.True(Rig.Until(D1.ConnectionIsOpen));
                 var When = new DateTime(2025, 3, 4, 5, 6, 7);
                 Assert.False(T.McuRtt_Write(When));
                 Assert.Equal(When, NSF2K.NSF2K2DateTime((uint)(S.Holding[0] << 16 | S.Holding[1])));

@@ -47,7 +47,7 @@ namespace CommunicLib.Tests.Telridor
                 using (var Dallas = new Rtu_DallasAllControl())
                 {
                     Setup.Telridor = D; Test.Telridor = D; Dallas.RtuDevice = D;
-                    Assert.False(D.ConnectionOpen());
+                    Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                     Assert.True(Rig.Until(() => Rig.Find<Button>(Test, "Btn_Send").Enabled));
                     var Row = ((TelridorData)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));
@@ -68,7 +68,7 @@ namespace CommunicLib.Tests.Telridor
                 S.Holding[33] = 65;                                    // BALLAST_TEMP_MAX
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 using (var Fan = new Dalretra_InvFanControl())
                 using (var Setup = new Dalretra_SetupAllControl())
                 {
@@ -92,7 +92,7 @@ namespace CommunicLib.Tests.Telridor
                 S.Holding[0x0E86] = 60;                                // Ballast TempMax
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen());
+                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
                 using (var Ballast = new Dalretra3_BallastControl())
                 using (var Setup = new Dalretra3_SetupAllControl())
                 using (var Bout = new Rtu3_BoutAllControl())

@@ -42,7 +42,7 @@ namespace CommunicLib.Tests.Telridor
         {
             var D = new Telridor_Device();
             D.ConnectionSetup(Rig.Setup(S));
-            Assert.False(D.ConnectionOpen());
+            Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
             return D;
         }
 
