@@ -145,5 +145,32 @@ namespace CommunicLib.Tests.EvrivikB
                 finally { Dev.ConnectionClose(); }
             }
         }
+        [Fact]
+        public void McuUpdateSendsFirmwareThroughTheLoader()
+        {
+            string Fw = Path.GetTempFileName();
+            var Image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(Fw, Image);
+            using (var Slave = Module())
+            using (var Loader = new XmodemReceiverStandIn(null))
+            {
+                Slave.Holding[1024] = 4;
+                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Mcu = Bind(new EVRIVIK2770_McuControl(), "Xb", Dev);
+                try
+                {
+                    Mcu.McuVersionView.FilePathName = Fw;
+                    Click(Mcu, "McuVersionView_UpdateClick");
+                    Assert.True(Until(() => Slave.Holding[1024] == 0));
+                    // The module restarts into its boot loader, which answers on the same line.
+                    Dev.XMmaster.LConn = Line(Loader.Port);
+                    Assert.False(Dev.XMmaster.LConn.ConnectionOpen());
+                    Assert.True(SpinWait.SpinUntil(Dev.XMmaster.LConn.ConnectionIsOpen, 3000));
+                    Assert.True(Until(() => Loader.Done.WaitOne(0), 15000));
+                    Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
+                }
+                finally { Dev.ConnectionClose(); File.Delete(Fw); }
+            }
+        }
     }
 }

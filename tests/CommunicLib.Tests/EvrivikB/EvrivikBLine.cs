@@ -14,14 +14,21 @@ namespace CommunicLib.Tests.EvrivikB
     /// <summary>Puts a device on a TCP line to a stand-in and drives its controls as a user would.</summary>
     internal static class EvrivikBLine
     {
+        public static TcpClientConn Line(int Port)
+        {
+            var L = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
+            L.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Port) });
+            return L;
+        }
+
         public static T Open<T>(T Dev, int Port) where T : Base_Device
         {
-            var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            Line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Port) });
+            var Line = EvrivikBLine.Line(Port);
             Dev.LConn = Line;
             Dev.ProtMaster.LConn = Line;
             if (Dev is EVRIVIK_Device E && E.XMmaster != null) E.XMmaster.LConn = Line;
             Assert.False(Dev.ConnectionOpen());
+            Assert.True(SpinWait.SpinUntil(Dev.ConnectionIsOpen, 3000));
             return Dev;
         }
 
