@@ -2,7 +2,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using System.Linq;
 using CommunicLib.Devices.BaseData;
+using CommunicLib.Devices.EVRIVIK2770;
+using CommunicLib.Devices.EVRIVIK2770.Controls;
 using CommunicLib.Devices.EVRIVIK3007;
 using CommunicLib.Devices.EVRIVIK3007.Controls;
 using CommunicLib.Devices.EVRIVIK3008;
@@ -84,6 +87,36 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.True(Dev.StateRead());
                     Assert.Equal(DeviceDataGroupStates.NotReaded, Seen.GroupState);
                     Assert.True(Until(() => Field<DataValueText2Control>(Mon, "Dvv_BaseDT").Error));
+                }
+                finally { Dev.ConnectionClose(); }
+            }
+        }
+        [Fact]
+        public void Evrivik2770OlderFirmwareAsksFewerChannels()
+        {
+            using (var Slave = new ModbusSlaveStandIn { Address = 4 })
+            {
+                Slave.Holding[12] = 2; Slave.Holding[13] = 1;
+                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var All = Bind(new EVRIVIK2770_CounterAllControl(), "Xb", Dev);
+                var Leds = Bind(new EVRIVIK2770_LedAllControl(), "Xb", Dev);
+                var Nfc = Bind(new EVRIVIK2770_NfcControl(), "Xb", Dev);
+                try
+                {
+                    Click(All, "Tsb_CntAllRead_Click");
+                    Assert.True(Until(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne5"), "Txb_Cnt").Text == "0"));
+                    Thread.Sleep(300);
+                    Click(Leds, "Tsb_AllRead_Click");
+                    Assert.True(Until(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[1] == 3 && R[3] == 0x00 && R[2] == 0x01); }));
+                    lock (Slave.Requests)
+                    {
+                        Assert.DoesNotContain(Slave.Requests, R => R[1] == 3 && (R[3] == 80 + 24 || R[3] == 80 + 28));
+                        Assert.Equal(12, Slave.Requests.Single(R => R[1] == 3 && R[2] == 0x01 && R[3] == 0x00)[5]);
+                    }
+                    Click(Nfc, "Tsb_Refresh_Click");
+                    Assert.True(Until(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[3] == 3200 % 256 && R[2] == 3200 / 256); }));
+                    Application.DoEvents();
+                    Assert.False(Field<ToolStripButton>(Nfc, "Tsb_NfcOn").Enabled);
                 }
                 finally { Dev.ConnectionClose(); }
             }
