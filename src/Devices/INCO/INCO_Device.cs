@@ -9,7 +9,6 @@
     using CommunicLib;
     using CommunicLib.Connections;
     using CommunicLib.Connections.SerialPortConnection;
-    using CommunicLib.Connections.BytesConnection.Events;
     using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
     using CommunicLib.Protocols.Modbus;
     using CommunicLib.Devices.INCO.Data;

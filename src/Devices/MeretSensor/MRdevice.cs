@@ -3,11 +3,11 @@ using System;
 using MiscLib;
 using MiscLib.FileLogs;
 using MiscLib.Conversion;
-using CommunicLib.Comm;
 using CommunicLib.Connections;
 using CommunicLib.Protocols;
 using CommunicLib.Protocols.Modbus;
 
+using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Meret.Data;
 using CommunicLib.Devices.MeretSensor.Data;
 using CommunicLib.Connections.SerialPortConnection;

@@ -5,13 +5,11 @@ using MiscLib.FileLogs;
 
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
-using CommunicLib.Connections.UdpConnection;
 using CommunicLib.Protocols;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.NES.Data;
-using CommunicLib.Devices.NES.Setups;
 
 
 namespace CommunicLib.Devices.NES

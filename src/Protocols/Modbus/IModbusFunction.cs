@@ -27,6 +27,14 @@ namespace CommunicLib.Protocols.Modbus
 		ReadUser48Register =					0x48,
 		ReadUser4ARegister =					0x4A,
 		WriteMultipleHoldingRegisters =			0x10,
+		WriteMultipleRegisters =				WriteMultipleHoldingRegisters,
+		PresetMultipleRegisters =				WriteMultipleHoldingRegisters,
+		WriteSingleHoldingRegister =			WriteSingleRegister,
+		WriteSingleCoils =						WriteSingleCoil,
+		/// <summary>
+		/// Writes the 0x44 register store; goes out framed as WriteUser45Register.
+		/// </summary>
+		WriteUser44Register =					WriteUser45Register,
 		ExceptionReadMultipleHoldingRegisters = ReadMultipleHoldingRegisters + 0x80,
 		ExceptionReadInputRegisters =          	ReadInputRegisters + 0x80,
 		ExceptionWriteSingleCoil =             	WriteSingleCoil + 0x80,

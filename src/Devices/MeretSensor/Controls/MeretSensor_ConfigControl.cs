@@ -1,7 +1,5 @@
-using CommunicLib.Devices.Bawit.Controls;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Meret.Data;
-using CommunicLib.Devices.UKI4.Controls;
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CommunicLib.Devices.MM.TIz;
 
 using MiscLib;
-using MiscLib.Win32;
 
 
 

@@ -52,7 +52,7 @@ namespace CommunicLib.Devices.MM.TIz.Controls
         {
             // The settings are read before a reading whenever their group is not yet marked as
             // read, so a failed settings read is retried on the next reading.
-            if (TIz.Data.Config.GroupState != DeviceDataGroupStates.Readed)
+            if (((MM_TIzData)TIz.Data).Config.GroupState != DeviceDataGroupStates.Readed)
             {
                 TIz.Config_Read();
             }

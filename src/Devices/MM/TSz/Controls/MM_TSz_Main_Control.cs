@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CommunicLib.Devices.MM.TSz;
 
 using MiscLib;
-using MiscLib.Win32;
 
 
 

@@ -64,7 +64,7 @@ namespace CommunicLib.Devices.MM.TSz.Controls
     {
       // The config is read only while its group is not Readed, so later calls read monitor data
       // alone.
-      if (this.TSz.Data.Config.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
+      if (((MM_TSzData)this.TSz.Data).Config.GroupState != Devices.BaseData.DeviceDataGroupStates.Readed)
       {
         this.TSz.Config_Read();
       }
