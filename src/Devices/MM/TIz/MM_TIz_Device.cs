@@ -85,7 +85,7 @@ namespace CommunicLib.Devices.MM.TIz
     internal bool     Config_Read()
     {
       const ushort  RegiterAddr = 0x300;
-      const ushort  RegiterCount = 0x0e;
+      const ushort  RegiterCount = 0x0f;
 
 
       Data.MM_TIzData_Config  Cfg = ((Data.MM_TIzData)Data).Config;
