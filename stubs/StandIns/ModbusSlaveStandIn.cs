@@ -183,8 +183,10 @@ namespace StandIns
                             int nbytes = pdu[6];
                             if (fc == 0x10)
                             {
-                                if (start + count > Holding.Length || nbytes != 2 * count) return Exception(addr, fc, 3);
-                                for (int i = 0; i < count; i++) Holding[start + i] = (ushort)((pdu[7 + 2 * i] << 8) | pdu[8 + 2 * i]);
+                                // A byte count other than 2 per register is taken as the devices send it: the
+                                // registers get the bytes there are, missing bytes read as 0.
+                                if (start + count > Holding.Length) return Exception(addr, fc, 3);
+                                for (int i = 0; i < count; i++) Holding[start + i] = (ushort)((Byte(pdu, 7 + 2 * i, nbytes) << 8) | Byte(pdu, 8 + 2 * i, nbytes));
                             }
                             else
                             {
@@ -215,6 +217,11 @@ namespace StandIns
                 }
             }
             return r.ToArray();
+        }
+
+        private static int Byte(byte[] pdu, int at, int nbytes)
+        {
+            return at < 7 + nbytes && at < pdu.Length ? pdu[at] : 0;
         }
 
         private static byte[] Exception(byte addr, byte fc, byte code)

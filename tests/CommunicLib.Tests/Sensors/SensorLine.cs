@@ -42,6 +42,13 @@ namespace CommunicLib.Tests.Sensors
             return (T)Parent.Controls.Find(Name, true)[0];
         }
 
+        /// <summary>Runs a control's own event handler, as its button would.</summary>
+        public static void Click(Control Owner, string Handler)
+        {
+            Owner.GetType().GetMethod(Handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Owner, new object[] { Owner, EventArgs.Empty });
+        }
+
         private static void Assert(bool Ok, string What)
         {
             if (!Ok) throw new InvalidOperationException(What);

@@ -168,14 +168,14 @@ namespace CommunicLib.Devices.NES.Controls
         {
             // After a successful write, the coils are read back so the checkboxes show the state
             // the device reports. If the write fails, nothing is re-read.
-            if (NES2.CoilWrite(NES2_RegistersCoils.ACT_RUN,true))
+            if (!NES2.CoilWrite(NES2_RegistersCoils.ACT_RUN,true))
             {
                 NES2.CoilsRead();
             }
         }
         private void Btn_ActRunOffWrite_Click(object sender, EventArgs e)
         {
-            if (NES2.CoilWrite(NES2_RegistersCoils.ACT_RUN, false))
+            if (!NES2.CoilWrite(NES2_RegistersCoils.ACT_RUN, false))
             {
                 NES2.CoilsRead();
             }
