@@ -203,6 +203,15 @@ namespace StandIns
                         {
                             int width = fc == 0x41 ? 4 : fc == 0x44 ? 1 : 8;
                             byte[] store = User[fc];
+                            if (fc == 0x48 && count == 0)
+                            {
+                                // Count 0 reads the zero-ended text stored from the start register (a type string).
+                                int n = 0;
+                                while (start * width + n < store.Length && n < 250 && store[start * width + n] != 0) n++;
+                                r.Add((byte)n);
+                                for (int i = 0; i < n; i++) r.Add(store[start * width + i]);
+                                break;
+                            }
                             if ((start + count) * width > store.Length || count * width > 250) return Exception(addr, fc, 2);
                             r.Add((byte)(count * width));
                             for (int i = 0; i < count * width; i++) r.Add(store[start * width + i]);
