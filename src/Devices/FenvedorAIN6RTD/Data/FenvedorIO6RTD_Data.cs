@@ -1,6 +1,5 @@
 using System;
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.Mcu.McuProtocolES;
 using CommunicLib.Devices.Mcu.McuVersion;
 
 namespace CommunicLib.Devices.FenvedorAIN6RTD.Data {

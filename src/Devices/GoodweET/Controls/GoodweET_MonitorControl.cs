@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using MiscLib;
-using MiscLib.Exceptions;
-using MiscLib.Containers;
-using MiscLib.ErrorEventsContainers;
 
 using CommunicLib.Devices.Mcu.McuRtt;
 using CommunicLib.Devices.GoodweET.Data;
