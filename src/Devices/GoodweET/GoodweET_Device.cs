@@ -673,6 +673,16 @@ namespace CommunicLib.Devices.GoodweET
 			Event_Data_Ballast?.Invoke(Ballast);
 		}
 		/// <summary>
+		/// Raises the event of every ballast with its current settings and state, as the remote
+		/// Ballast_Refresh request does for one channel.
+		/// </summary>
+		public virtual void Ballast_Read()
+		{
+			foreach (GoodweETData_Ballast Ballast in ((GoodweETData)Data).ListBallast)
+				OnDataBallast(Ballast);
+		}
+
+		/// <summary>
 		/// The ballast setters only change the stored settings and raise the event. Nothing is sent
 		/// to the inverter. The regulator picks up the new value on its next run.
 		/// </summary>

@@ -7,7 +7,7 @@ namespace CommunicLib.Devices.GoodweET
 	{
 		public int Channel { get; set; }
 		public Solar_Device_RequestTypes RequestType { get; set; }
-		public object RequestValue { get; set; }
+		public dynamic RequestValue { get; set; }
 
 		public override string ToString ()
 		{

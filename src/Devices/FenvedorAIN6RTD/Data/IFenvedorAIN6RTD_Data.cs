@@ -19,7 +19,13 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD.Data
 		NI1000_DIN = 0x04,
 		NI1000_LG  = 0x05,
 		OHMS_LOW =	 0x06,
-		OHMS_HIGH =	 0x07
+		OHMS_HIGH =	 0x07,
+		// The sensor table that FenvedorIO6RTD_Data_Config.Unit names; codes follow on from 0x07.
+		NTC1K =		 0x08,
+		NTC3K =		 0x09,
+		NTC10K =	 0x0A,
+		OHM100 =	 0x0B,
+		OHM1000 =	 0x0C
 	}
 
 	/// <summary>

@@ -102,17 +102,17 @@ namespace CommunicLib.Devices.GoodweET.Controls
       {
          // The same mode is written to every channel in ListBallast, one write per channel. An
          // empty list writes nothing.
-         foreach(GoodweETData_Ballast Ballast in GoodweET.Data.ListBallast)
+         foreach(GoodweETData_Ballast Ballast in ((GoodweETData)GoodweET.Data).ListBallast)
             GoodweET.Ballast_Mode_Write(Ballast.Channel, GoodweETData_Ballast.Modes.Off);
       }
       private void Tsb_ModeOn_Click(object sender, EventArgs e)
       {
-         foreach (GoodweETData_Ballast Ballast in GoodweET.Data.ListBallast)
+         foreach (GoodweETData_Ballast Ballast in ((GoodweETData)GoodweET.Data).ListBallast)
             GoodweET.Ballast_Mode_Write(Ballast.Channel, GoodweETData_Ballast.Modes.On);
       }
       private void Tsb_ModeAuto_Click(object sender, EventArgs e)
       {
-         foreach (GoodweETData_Ballast Ballast in GoodweET.Data.ListBallast)
+         foreach (GoodweETData_Ballast Ballast in ((GoodweETData)GoodweET.Data).ListBallast)
             GoodweET.Ballast_Mode_Write(Ballast.Channel, GoodweETData_Ballast.Modes.Auto);
       }
       private void BallastAView_LevelUpChanged(object sender, EventArgs e)
