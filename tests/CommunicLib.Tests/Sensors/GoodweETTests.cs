@@ -51,7 +51,7 @@ namespace CommunicLib.Tests.Sensors
             R[35174] = unchecked((ushort)-52);
             R[35187] = (ushort)GoodweETData_WorkModes.OnGrid;
             Int32(R, 35191, 123456);                        // PV energy total
-            R[36003] = (ushort)GoodweETData_Meter_ConnectStatus.Connected;
+            R[36003] = (ushort)GoodweETData_Meter_ConnectStatus.Correctly;
             R[36013] = unchecked((ushort)-870);             // X power factor
             Int32(R, 36025, 1500);                          // X active power
             return S;
@@ -130,7 +130,7 @@ namespace CommunicLib.Tests.Sensors
             {
                 Assert.False(D.Meter_Read());
                 var M = Data(D).Meter;
-                Assert.Equal(GoodweETData_Meter_ConnectStatus.Connected, M.ConnectStatus);
+                Assert.Equal(GoodweETData_Meter_ConnectStatus.Correctly, M.ConnectStatus);
                 Assert.Equal(-0.87, M.X_PF, 6);
                 Assert.Equal(1500, M.X_ActivePower);
             }
