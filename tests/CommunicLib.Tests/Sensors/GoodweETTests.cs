@@ -217,5 +217,38 @@ namespace CommunicLib.Tests.Sensors
                     && SensorLine.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
             }
         }
+            [Fact]
+        public void RegulatorStepsDownOnExportFollowsOnOffAndStopsOnOldMeterData()
+        {
+            using (var S = Inverter())
+            using (var D = Device(S))
+            {
+                Int32(S.Slave.Holding, 36025, -500);
+                Assert.False(D.Meter_Read());
+                var A = Data(D).ListBallast[0];
+                A.Perc = 15;
+                Action Check = () => typeof(GoodweET_Device).GetMethod("RegulatorCheck", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(D, new object[] { A });
+                // Below LevelDn 150 by 650 W: a step of 2 + 6.
+                Check();
+                Assert.Equal(7, A.Perc);
+                Check();
+                Assert.Equal(0, A.Perc);
+                Assert.Equal(GoodweETData_Ballast.States.Wait, A.State);
+
+                A.Mode = GoodweETData_Ballast.Modes.On;
+                Check();
+                Assert.Equal(A.LevelMax, A.Perc);
+                A.Mode = GoodweETData_Ballast.Modes.Off;
+                Check();
+                Assert.Equal(0, A.Perc);
+
+                A.Mode = GoodweETData_Ballast.Modes.Auto;
+                A.Perc = 50;
+                Data(D).Meter.GroupReadDT = DateTime.Now.AddSeconds(-10);
+                Check();
+                Assert.Equal(0, A.Perc);
+                Assert.Equal(GoodweETData_Ballast.States.Error, A.State);
+            }
+        }
     }
 }

@@ -88,6 +88,25 @@ namespace CommunicLib.Tests.Sensors
             }
         }
 
+        [Fact]
+        public void TIzSetupFindsTheAddress()
+        {
+            using (var S = TIzSlave())
+            using (var D = TIz(S))
+            using (var C = new MM_TIz_Main_Control { MM_TIz = D })
+            {
+                C.CreateControl();
+                ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)D.ProtMaster).RetryCount = 0;
+                var Setup = SensorLine.Find<MM_TIz_Setup_Control>(C, "TIz_Setup");
+                SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrStart").Text = "10";
+                SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrEnd").Text = "12";
+                SensorLine.Click(Setup, "Btn_AddrSearchStart_Click");
+                var Addr = SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_Addr");
+                Assert.True(SensorLine.Until(() => Addr.Text == "11", 6000));
+                Assert.Equal(11, D.CommAddr);
+            }
+        }
+
         private static MM_TSz_Device TSz(ModbusSlaveStandIn S)
         {
             var D = new MM_TSz_Device { CommAddr = 10 };
