@@ -7,10 +7,6 @@ using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices;
 using StandIns;
 
-// Under Mono, WinForms controls pumped from two test threads at once deadlock (seen with these screens next to
-// the monitor's client control): test classes run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace CommunicLib.Tests.Sensors
 {
     /// <summary>Puts a device on a TcpClientConn to a stand-in, as DEVICES.md says, and small waits.</summary>
