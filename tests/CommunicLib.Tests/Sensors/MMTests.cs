@@ -3,6 +3,7 @@ using CommunicLib.Devices.MM.TIz;
 using CommunicLib.Devices.MM.TIz.Controls;
 using CommunicLib.Devices.MM.TIz.Data;
 using CommunicLib.Devices.MM.TSz;
+using CommunicLib.Devices.MM.TSz.Controls;
 using CommunicLib.Devices.MM.TSz.Data;
 using CommunicLib.Devices.BaseData;
 using MiscLib.DataValue.Controls;
@@ -144,6 +145,21 @@ namespace CommunicLib.Tests.Sensors
                 Assert.False(D.Config_Save2UserArea_Write());
                 Assert.Equal(12, S.Holding[0]);
                 Assert.Equal(0, S.Holding[0x0F]);
+            }
+        }
+
+        [Fact]
+        public void TSzMainControlShowsTheValue()
+        {
+            using (var S = new ModbusSlaveStandIn { Address = 10 })
+            using (var D = TSz(S))
+            using (var C = new MM_TSz_Main_Control { MM_TSz = D })
+            {
+                C.CreateControl();
+                SensorLine.Float(S.Holding, 22, 2.5f);
+                var Value = SensorLine.Find<DataValueText2Control>(C, "Dvv_MeasureValue");
+                SensorLine.Click(SensorLine.Find<MM_TSz_Monitor>(C, "TSz_Monitor"), "Tsb_MonitorRead_Click");
+                Assert.True(SensorLine.Until(() => Value.Value == 2.5));
             }
         }
     }
