@@ -217,7 +217,8 @@ namespace CommunicLib.Tests.Sensors
                     && SensorLine.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
             }
         }
-            [Fact]
+
+        [Fact]
         public void RegulatorStepsDownOnExportFollowsOnOffAndStopsOnOldMeterData()
         {
             using (var S = Inverter())
