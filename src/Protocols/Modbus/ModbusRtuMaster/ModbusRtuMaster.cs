@@ -642,6 +642,9 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuMaster
                 Comm_Fnc     = Function;
                 Comm_RegStart = RegStart;
                 Comm_RegCount = RegCount;
+                // The receive buffer is reset before sending, so bytes left over from an earlier
+                // frame do not merge with the reply, and a quick reply is not cut by the reset.
+                RcvPos = 0;
 
                 if (LConn.ConnectionIsOpen())
                 {
@@ -657,9 +660,6 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuMaster
                     }
                 }
             }
-            // The receive buffer is reset after sending, so bytes left over from an earlier frame
-            // do not merge with the reply.
-            RcvPos = 0;
             OnSendCompleted();
             return nRV;
         }
