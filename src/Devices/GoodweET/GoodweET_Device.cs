@@ -85,6 +85,21 @@ namespace CommunicLib.Devices.GoodweET
 				case Solar_Device_RequestTypes.DeviceInfo_Read:
 					this.DeviceInfo_Read();
 					break;
+				case Solar_Device_RequestTypes.Panels_Read:
+					this.Panels_Read();
+					break;
+				case Solar_Device_RequestTypes.InverterGrid_Read:
+					this.InverterGrid_Read();
+					break;
+				case Solar_Device_RequestTypes.Loads_Read:
+					this.Loads_Read();
+					break;
+				case Solar_Device_RequestTypes.Meter_Read:
+					this.Meter_Read();
+					break;
+				case Solar_Device_RequestTypes.Temperatures_Read:
+					this.Temperatures_Read();
+					break;
 				case Solar_Device_RequestTypes.Ballast_Refresh:
 					this.OnDataBallast(((GoodweETData)this.Data).ListBallast[RR.Channel]);
 					break;

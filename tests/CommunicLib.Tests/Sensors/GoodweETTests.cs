@@ -177,7 +177,7 @@ namespace CommunicLib.Tests.Sensors
 
                 GoodweETData_Temperatures Got = null;
                 Client.SolarDev.Event_Data_Temperatures += T => Got = T;
-                D.Temperatures_Read();
+                Client.Send(new Solar_Device_Request { RequestType = Solar_Device_RequestTypes.Temperatures_Read });
                 Assert.True(SensorLine.Until(() => Got != null));
                 Assert.Equal(-5.2, Got.TempAir, 6);
 
