@@ -19,3 +19,10 @@ namespace CommunicLib.Devices.GoodweET.Data
 		}
 	}
 }
+
+namespace CommunicLib.Devices.GoodweET.Data
+{
+    #region DELEGATES
+    public delegate void Delegate_GoodweETData_Temperatures(GoodweETData_Temperatures Temps);
+    #endregion DELEGATES
+}

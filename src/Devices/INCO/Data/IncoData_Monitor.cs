@@ -19,3 +19,11 @@ namespace CommunicLib.Devices.INCO.Data{
 
    }
 }
+
+namespace CommunicLib.Devices.INCO.Data
+{
+    #region DELEGATES
+    public delegate void Delegate_IncoData_Monitor(IncoData_Monitor Data);
+    #endregion DELEGATES
+
+}
