@@ -19,6 +19,7 @@ namespace CommunicLib.Tests.Sensors
             Device.LConn = Line;
             Device.ProtMaster.LConn = Line;
             Assert(!Device.ConnectionOpen(), "line open");
+            Assert(Until(() => Line.ConnectionIsOpen()), "line connected");
         }
 
         /// <summary>A float in two registers, high word first.</summary>
