@@ -1,6 +1,5 @@
 using System;
 using MiscLib.Conversion;
-using MiscLib.ByteMatrix;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Connections;

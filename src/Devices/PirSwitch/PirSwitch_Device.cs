@@ -2,17 +2,13 @@ using System.Windows.Forms;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.BaseData;
-using CommunicLib.Devices.Mcu.McuControl;
 using CommunicLib.Devices.Mcu.McuRttCal;
-using CommunicLib.Devices.Mcu.McuStm;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.PirSwitch.Data;
-using CommunicLib.Devices.PirSwitch.Device.Ctr;
 using CommunicLib.Devices.RTU;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using CommunicLib.Protocols.Xmodem.XmodemMaster;
-using CommunicLib.Systems.SwInfos;
 using MiscLib.FileLogs;
 
 namespace CommunicLib.Devices.PirSwitch

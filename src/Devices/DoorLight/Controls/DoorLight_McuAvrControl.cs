@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using MiscLib;
-using MiscLib.RS485.BCL;
 using CommunicLib.Devices.Mcu.McuVersion;
 
 namespace CommunicLib.Devices.DoorLight.Controls {

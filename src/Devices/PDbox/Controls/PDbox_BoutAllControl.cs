@@ -7,7 +7,7 @@ using CommunicLib.Devices.PDbox.Data;
 
 namespace CommunicLib.Devices.PDbox.Controls
 {
-    public partial class PDbox_BoutAllControl : BaseUserControl.BaseUserControl, IPDboxControl
+    public partial class PDbox_BoutAllControl : BaseUserControl, IPDboxControl
     {
         private PDbox_Device _PDbox;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommunicLib.Devices.Common.Controls;
 using CommunicLib.Devices.PDbox.Data;
 
 
