@@ -228,12 +228,12 @@ namespace CommunicLib.Devices.DoorLight
 
             if (!DataError)
             {
-                // The 32-bit code is taken from offset 0 of the returned buffer.
+                // The 32-bit code follows the 3-byte RTU header of the returned buffer.
                 BinaryBuffer BB = ((ModbusRtuMaster)ProtMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Debug, $"DateTime Read Count={BB.Size} Dump:{BB}\n");
 
                 //Payload Pole  McuRTT
-                McuRtt.DTC = BB.GetUInt32(0, EndianBitConverter.Big); // dt. kód
+                McuRtt.DTC = BB.GetUInt32(3, EndianBitConverter.Big); // dt. kód
                 McuRtt.GroupStateNow(DeviceDataGroupStates.Readed);
             }
             else
@@ -282,7 +282,7 @@ namespace CommunicLib.Devices.DoorLight
                 BinaryBuffer BB = ((ModbusRtuMaster)ProtMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Debug, $"ModeRead Count={BB.Size} Dump:{BB}\n");
 
-                Mode.RAW = BB.GetUInt16(0, EndianBitConverter.Big); // Mode Register
+                Mode.RAW = BB.GetUInt16(3, EndianBitConverter.Big); // Mode Register
                 Mode.GroupStateNow(DeviceDataGroupStates.Readed);
             }
             else
@@ -397,7 +397,7 @@ namespace CommunicLib.Devices.DoorLight
                 BinaryBuffer BB = ((ModbusRtuMaster)ProtMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Debug, $"Version Read Count={BB.Size} Dump:{BB}\n");
 
-                McuVersion.RAW = BB.GetUInt16(0, EndianBitConverter.Big);
+                McuVersion.RAW = DeviceData_McuVersion.McuVersionBuild(BB.GetUInt16(3, EndianBitConverter.Big));
                 McuVersion.GroupStateNow(DeviceDataGroupStates.Readed);
             }
             else
@@ -425,7 +425,7 @@ namespace CommunicLib.Devices.DoorLight
             if (!DataError)
             {
                 BinaryBuffer BB = ((ModbusRtuMaster)ProtMaster).RegisterReadData(EndianBitConverter.Big);
-                McuCsr.RawSR = BB.GetUInt16(0, EndianBitConverter.Big);
+                McuCsr.RawSR = BB.GetUInt16(3, EndianBitConverter.Big);
                 McuCsr.GroupStateNow(DeviceDataGroupStates.Readed);
 
                 OnLog(FileLog_Levels.Info, $"MCUSR Read {McuCsr}, Count={BB.Size} Dump:{BB}\n");
@@ -479,7 +479,7 @@ namespace CommunicLib.Devices.DoorLight
                 // This log line shows the previous reading; Vcc is updated only below.
                 OnLog(FileLog_Levels.Info, $"[DoorLight] McuVcc(R) {McuVcc} Dump:{BB}\n");
 
-                McuVcc.Vcc = BB.GetUInt16(0, EndianBitConverter.Big);
+                McuVcc.Vcc = BB.GetUInt16(3, EndianBitConverter.Big);
                 McuVcc.GroupStateNow(DeviceDataGroupStates.Readed);
                 OnLog(FileLog_Levels.Info, $"[DoorLight] McuVcc(R) {McuVcc} Stat {McuVcc.Stat}\n");
             }

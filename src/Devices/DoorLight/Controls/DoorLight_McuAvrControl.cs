@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using MiscLib;
 using CommunicLib.Devices.Mcu.McuVersion;
+using CommunicLib.Devices.DoorLight.Data;
 
 namespace CommunicLib.Devices.DoorLight.Controls {
   #region DoorLight_McuAvrControl
@@ -24,6 +25,7 @@ namespace CommunicLib.Devices.DoorLight.Controls {
         _DoorLight = value;
         if (value != null) {
           value.Event_McuVersion += Handler_Data_McuVersion;
+          value.Event_StatusMessage += Handler_StatusMessage;
         }
       }
     }
@@ -33,6 +35,25 @@ namespace CommunicLib.Devices.DoorLight.Controls {
     #region Events..
 
     void Handler_Data_McuVersion(DeviceData_McuVersion McuVersion) {
+      if (InvokeRequired) {
+        BeginInvoke(new Delegate_DeviceData_McuVersion(Handler_Data_McuVersion), new object[] { McuVersion });
+        return;
+      }
+      Txb_Version.Text = McuVersion.ToString();
+    }
+
+    /// <summary>
+    /// McuCsr_Read and McuVcc_Read report their values as status messages named MCU_SR and MCU_VCC.
+    /// </summary>
+    void Handler_StatusMessage(string Name, string Message) {
+      if (InvokeRequired) {
+        BeginInvoke(new Delegate_DLdata_StatusMessage(Handler_StatusMessage), new object[] { Name, Message });
+        return;
+      }
+      switch (Name) {
+        case "MCU_SR": Txb_MCU_SR.Text = Message; break;
+        case "MCU_VCC": Txb_MCU_Vdd.Text = Message; break;
+      }
     }
     #endregion Events..
 
@@ -45,7 +66,9 @@ namespace CommunicLib.Devices.DoorLight.Controls {
     #endregion Constructor...
 
     private void Tsb_McuAllRead_Click(object sender, EventArgs e) {
-
+      this.DoorLight.Version_Read();
+      this.DoorLight.McuCsr_Read();
+      this.DoorLight.McuVcc_Read();
     }
 
     private void Tsb_GraphInit_Click(object sender, EventArgs e) {

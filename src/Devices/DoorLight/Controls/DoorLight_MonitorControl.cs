@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using MiscLib;
+using CommunicLib.Devices.Mcu.McuRtt;
 
 namespace CommunicLib.Devices.DoorLight.Controls {
   #region DoorLight_MonitorControl
@@ -32,6 +33,9 @@ namespace CommunicLib.Devices.DoorLight.Controls {
         Output1.DoorLight = value;
         Output2.DoorLight = value;
         Output3.DoorLight = value;
+        if (value != null) {
+          value.Event_Data_McuRtt += Handler_Data_McuRtt;
+        }
       }
     }
 
@@ -74,6 +78,14 @@ namespace CommunicLib.Devices.DoorLight.Controls {
     #endregion Constructor...
 
     #region Handlers...
+
+    void Handler_Data_McuRtt(DeviceData_McuRtt McuRtt) {
+      if (InvokeRequired) {
+        BeginInvoke(new Delegate_DeviceData_McuRtt(Handler_Data_McuRtt), new object[] { McuRtt });
+        return;
+      }
+      McuRttView.McuRtt = McuRtt;
+    }
 
     void Tmr_Automatic_Tick(object sender, EventArgs e) {
       AllRead();
