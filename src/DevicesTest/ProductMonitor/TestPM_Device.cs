@@ -449,6 +449,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
                 LogLevel = FileLog_Levels.Info,
                 Device = this,
                 };
+            PMClient.Open();
             }
         //close all sockets
         public override void Close()
@@ -509,6 +510,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
                 {
                 RequestType = TestPM_Device_RequestTypes.SetupOne_Read,
                 Channel = Setup.RegStart,
+                RequestValue = Setup,
                 };
             return PMClient.Send(DevR);
             }

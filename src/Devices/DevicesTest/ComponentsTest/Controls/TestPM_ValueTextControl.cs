@@ -40,10 +40,10 @@ namespace CommunicLib.Devices.DevicesTest.ComponentsTest.Controls
     {
       InitializeComponent();
 
-      Cmb_TextPosition1.DataSource = Enum.GetValues(typeof(DataValueCounter2Control.TextPositions));
+      Cmb_TextPosition1.DataSource = Enum.GetValues(typeof(DataValueText2Control.TextPositions));
       // Set after DataSource so each list starts at the display's current position.
       Cmb_TextPosition1.SelectedItem = Dvv_Value1.TextPosition;
-      Cmb_TextPosition2.DataSource = Enum.GetValues(typeof(DataValueCounter2Control.TextPositions));
+      Cmb_TextPosition2.DataSource = Enum.GetValues(typeof(DataValueText2Control.TextPositions));
       Cmb_TextPosition2.SelectedItem = Dvv_Value2.TextPosition;
     }
 
