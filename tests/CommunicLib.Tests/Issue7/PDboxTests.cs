@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuWorkMode;
@@ -166,6 +167,56 @@ namespace CommunicLib.Tests.Issue7
                 Assert.Equal("V5.03.0001", Find(Ctl, "Txb_McuVersion").Text);
                 Assert.True(Find(Ctl, "Txb_ReplaceInfo").Visible);
             }
+        }
+            [Fact]
+        public void PDbox_SilentBoxFailsReadsAndBoutAllReadStopsAtTheFirstChannel()
+        {
+            using (var Slave = new ModbusSlaveStandIn { Address = 6 })
+            using (var Dev = Open(new PDbox_Device(), Slave.Port))
+            using (var Ctl = new PDbox_BoutAllControl())
+            {
+                ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)Dev.ProtMaster).CommTimeout = 100;
+                var States = new DeviceDataGroupStates[8];
+                Dev.Event_PwmOutput += (Ch, O) => States[Ch] = O.GroupState;
+                Assert.True(Dev.PwmAllValueRead());
+                Assert.All(States, S => Assert.Equal(DeviceDataGroupStates.NotReaded, S));
+                Assert.True(Dev.PwmOneValue_Write(0, 1));
+
+                var H = Ctl.Handle;
+                Ctl.PDbox = Dev;
+                Ctl.Buttons = true;
+                Slave.Requests.Clear();
+                Click(Ctl, "Tls_Bout", "Tsb_AllRead");
+                Pump(() => false, 1200);
+                Assert.NotEmpty(Slave.Requests);
+                Assert.All(Slave.Requests, R => Assert.Equal(512, (R[2] << 8) | R[3]));
+            }
+        }
+
+        [Fact]
+        public void PDbox_McuControlUpdatesTheFirmwareThroughTheLoader()
+        {
+            string Image = System.IO.Path.GetTempFileName();
+            var Bytes = new byte[300];
+            for (int i = 0; i < Bytes.Length; i++) Bytes[i] = (byte)(i * 7);
+            System.IO.File.WriteAllBytes(Image, Bytes);
+            using (var Dev = new ModbusLoaderStandIn(1024))
+            using (var PD = Open(new PDbox_Device(), Dev.Port))
+            using (var Ctl = new PDbox_McuControl())
+            {
+                var H = Ctl.Handle;
+                Dev.Slave.Address = 5;
+                Dev.Slave.Holding[1024] = 4;
+                Dev.Slave.Holding[12] = 5; Dev.Slave.Holding[13] = 4; Dev.Slave.Holding[14] = 20;
+                Ctl.PDbox = PD;
+                Ctl.Buttons = true;
+                ((TextBox)Find(Ctl, "Txb_FirmwarePathName")).Text = Image;
+                Click(Ctl, "Tls_Mcu", "Tsb_FWupdate");
+                Assert.True(Pump(() => Dev.Done.WaitOne(0), 12000));
+                Assert.Equal(Bytes, Dev.Image.ToArray().Take(300).ToArray());
+                Assert.True(Pump(() => Find(Ctl, "Txb_McuVersion").Text == "V5.04.0020", 8000));
+            }
+            System.IO.File.Delete(Image);
         }
     }
 }
