@@ -208,13 +208,16 @@ namespace CommunicLib.Tests.Issue7
                 Dev.Slave.Address = 5;
                 Dev.Slave.Holding[1024] = 4;
                 Dev.Slave.Holding[12] = 5; Dev.Slave.Holding[13] = 4; Dev.Slave.Holding[14] = 20;
+                Dev.Slave.Holding[1025] = 3;
                 Ctl.PDbox = PD;
                 Ctl.Buttons = true;
                 ((TextBox)Find(Ctl, "Txb_FirmwarePathName")).Text = Image;
                 Click(Ctl, "Tls_Mcu", "Tsb_FWupdate");
                 Assert.True(Pump(() => Dev.Done.WaitOne(0), 12000));
                 Assert.Equal(Bytes, Dev.Image.ToArray().Take(300).ToArray());
-                Assert.True(Pump(() => Find(Ctl, "Txb_McuVersion").Text == "V5.04.0020", 8000));
+                // After the transfer the screen reads the version and the reset flags again.
+                Assert.True(Pump(() => Find(Ctl, "Lbl_Csr").Text == "3", 8000));
+                Assert.Equal("V5.04.0020", Find(Ctl, "Txb_McuVersion").Text);
             }
             System.IO.File.Delete(Image);
         }
