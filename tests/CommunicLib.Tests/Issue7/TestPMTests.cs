@@ -21,7 +21,6 @@ namespace CommunicLib.Tests.Issue7
     {
         public readonly TestPM_Device Dev = new TestPM_Device();
         public readonly TestPM_Monitor Mon = new TestPM_Monitor();
-        private readonly DateTime Opened = DateTime.Now;
 
         public TestPMPair()
         {
@@ -35,9 +34,6 @@ namespace CommunicLib.Tests.Issue7
 
         public void Dispose()
         {
-            // The server's monitor thread misses a stop that comes before its first 4 s are over.
-            var Wait = Opened.AddSeconds(4.5) - DateTime.Now;
-            if (Wait > TimeSpan.Zero) System.Threading.Thread.Sleep(Wait);
             Mon.Dispose();
             Dev.Dispose();
         }
