@@ -22,6 +22,7 @@ namespace CommunicLib.Tests.Issue7
             Device.XMmaster.LConn = Line;
             ((IModbusMaster)Device).CommAddr = Addr;
             Assert.False(Device.ConnectionOpen());
+            Assert.True(Pump(() => Device.ConnectionIsOpen()));   // the line connects on its own thread
             return Device;
         }
 

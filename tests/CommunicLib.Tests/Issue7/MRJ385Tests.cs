@@ -27,6 +27,7 @@ namespace CommunicLib.Tests.Issue7
             Dev.LConn = Line;
             Dev.ProtMaster = new ModbusRtuMaster { LConn = Line, CommTimeout = 300, RetryCount = 1 };
             Assert.False(Dev.ConnectionOpen());
+            Assert.True(Issue7Line.Pump(() => Dev.ConnectionIsOpen()));
             return Dev;
         }
 
