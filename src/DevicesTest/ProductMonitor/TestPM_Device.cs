@@ -405,8 +405,8 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             OnLog(FileLog_Levels.Info, "[TestPM] ThreadAutoBody Start ...\n");
             Stopwatch SW = Stopwatch.StartNew();
             Stopwatch SWTest = Stopwatch.StartNew();
-            Thread.Sleep(4000);
             ThreadAutoExit = false;
+            Thread.Sleep(4000);
             do
                 {
                 if (!ConfigReaded)

@@ -151,4 +151,24 @@ namespace CommunicLib.Tests.Issue7
             }
         }
     }
+
+    /// <summary>Its own device on 11011, after the pair above is closed.</summary>
+    public class TestPMOpenTests
+    {
+        [Fact]
+        public void TestPM_OpenedDeviceClosesDuringItsFirstPause()
+        {
+            using (var Dev = new TestPM_Device())
+            {
+                Dev.PmsOpen();
+                Dev.Open();
+                System.Threading.Thread.Sleep(300);     // the automatic thread has started
+                var SW = System.Diagnostics.Stopwatch.StartNew();
+                Dev.Close();
+                // The automatic thread sees a Close made during its first 4 s pause (the server's thread
+                // ends after its first 6 s).
+                Assert.InRange(SW.ElapsedMilliseconds, 0, 7000);
+            }
+        }
+    }
 }
