@@ -12,6 +12,10 @@ namespace StandIns
         public readonly ModbusSlaveStandIn Slave = new ModbusSlaveStandIn();
         public readonly ushort WorkModeRegister;
         private volatile bool Loader;
+        /// <summary>The connection that switched the device to its loader; the loader listens to it alone.</summary>
+        private Stream LoaderClient;
+        /// <summary>Set by the first block; before it the loader drops what comes (such as a request the application's master repeats).</summary>
+        private bool Blocks;
         private readonly List<byte> Rtu = new List<byte>();
 
         public ModbusLoaderStandIn(ushort workModeRegister, string outputPath = null) : base(outputPath) { WorkModeRegister = workModeRegister; }
@@ -23,6 +27,9 @@ namespace StandIns
         {
             if (Loader)
             {
+                if (client != LoaderClient) return;
+                if (!Blocks && data[0] != 0x01) return;     // the first block starts a chunk with SOH
+                Blocks = true;
                 base.Received(client, data, count);
                 if (Done.WaitOne(0)) Loader = false;
                 return;
@@ -45,6 +52,7 @@ namespace StandIns
                 Write(client, new[] { (byte)(c & 0xFF), (byte)(c >> 8) });
                 if (pdu[1] == 0x10 && ((pdu[2] << 8) | pdu[3]) == WorkModeRegister && Slave.Holding[WorkModeRegister] == 0)
                 {
+                    LoaderClient = client;
                     Loader = true;
                     base.Connected(client);     // the boot loader asks for the image with 'C'
                 }
