@@ -32,8 +32,8 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuMaster
         private int XmodemCharCount;
         private string Trash { get; set; }
         private byte SndAddr;
-        private static int RcvPos;
-        private static readonly byte[] RcvBuff = new byte[256];
+        private int RcvPos;
+        private readonly byte[] RcvBuff = new byte[256];
         private DateTime XmodemLastDT = DateTime.MinValue;
 
         public ModbusRtuMaster()
