@@ -183,8 +183,10 @@ namespace StandIns
                             int nbytes = pdu[6];
                             if (fc == 0x10)
                             {
-                                if (start + count > Holding.Length || nbytes != 2 * count) return Exception(addr, fc, 3);
-                                for (int i = 0; i < count; i++) Holding[start + i] = (ushort)((pdu[7 + 2 * i] << 8) | pdu[8 + 2 * i]);
+                                // A byte count other than 2 per register is taken as the devices send it: the
+                                // registers get the bytes there are, missing bytes read as 0.
+                                if (start + count > Holding.Length) return Exception(addr, fc, 3);
+                                for (int i = 0; i < count; i++) Holding[start + i] = (ushort)((Byte(pdu, 7 + 2 * i, nbytes) << 8) | Byte(pdu, 8 + 2 * i, nbytes));
                             }
                             else
                             {
@@ -201,6 +203,15 @@ namespace StandIns
                         {
                             int width = fc == 0x41 ? 4 : fc == 0x44 ? 1 : 8;
                             byte[] store = User[fc];
+                            if (fc == 0x48 && count == 0)
+                            {
+                                // Count 0 reads the zero-ended text stored from the start register (a type string).
+                                int n = 0;
+                                while (start * width + n < store.Length && n < 250 && store[start * width + n] != 0) n++;
+                                r.Add((byte)n);
+                                for (int i = 0; i < n; i++) r.Add(store[start * width + i]);
+                                break;
+                            }
                             if ((start + count) * width > store.Length || count * width > 250) return Exception(addr, fc, 2);
                             r.Add((byte)(count * width));
                             for (int i = 0; i < count * width; i++) r.Add(store[start * width + i]);
@@ -215,6 +226,11 @@ namespace StandIns
                 }
             }
             return r.ToArray();
+        }
+
+        private static int Byte(byte[] pdu, int at, int nbytes)
+        {
+            return at < 7 + nbytes && at < pdu.Length ? pdu[at] : 0;
         }
 
         private static byte[] Exception(byte addr, byte fc, byte code)

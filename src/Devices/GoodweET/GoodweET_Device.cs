@@ -85,6 +85,21 @@ namespace CommunicLib.Devices.GoodweET
 				case Solar_Device_RequestTypes.DeviceInfo_Read:
 					this.DeviceInfo_Read();
 					break;
+				case Solar_Device_RequestTypes.Panels_Read:
+					this.Panels_Read();
+					break;
+				case Solar_Device_RequestTypes.InverterGrid_Read:
+					this.InverterGrid_Read();
+					break;
+				case Solar_Device_RequestTypes.Loads_Read:
+					this.Loads_Read();
+					break;
+				case Solar_Device_RequestTypes.Meter_Read:
+					this.Meter_Read();
+					break;
+				case Solar_Device_RequestTypes.Temperatures_Read:
+					this.Temperatures_Read();
+					break;
 				case Solar_Device_RequestTypes.Ballast_Refresh:
 					this.OnDataBallast(((GoodweETData)this.Data).ListBallast[RR.Channel]);
 					break;
@@ -672,6 +687,16 @@ namespace CommunicLib.Devices.GoodweET
 		{
 			Event_Data_Ballast?.Invoke(Ballast);
 		}
+		/// <summary>
+		/// Raises the event of every ballast with its current settings and state, as the remote
+		/// Ballast_Refresh request does for one channel.
+		/// </summary>
+		public virtual void Ballast_Read()
+		{
+			foreach (GoodweETData_Ballast Ballast in ((GoodweETData)Data).ListBallast)
+				OnDataBallast(Ballast);
+		}
+
 		/// <summary>
 		/// The ballast setters only change the stored settings and raise the event. Nothing is sent
 		/// to the inverter. The regulator picks up the new value on its next run.
