@@ -405,8 +405,8 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             OnLog(FileLog_Levels.Info, "[TestPM] ThreadAutoBody Start ...\n");
             Stopwatch SW = Stopwatch.StartNew();
             Stopwatch SWTest = Stopwatch.StartNew();
-            Thread.Sleep(4000);
             ThreadAutoExit = false;
+            Thread.Sleep(4000);
             do
                 {
                 if (!ConfigReaded)
@@ -449,6 +449,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
                 LogLevel = FileLog_Levels.Info,
                 Device = this,
                 };
+            PMClient.Open();
             }
         //close all sockets
         public override void Close()
@@ -509,6 +510,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
                 {
                 RequestType = TestPM_Device_RequestTypes.SetupOne_Read,
                 Channel = Setup.RegStart,
+                RequestValue = Setup,
                 };
             return PMClient.Send(DevR);
             }
