@@ -17,6 +17,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using CommunicLib.Devices.EVRIVIK2780.Controls;
 namespace CommunicLib.Devices.EVRIVIK2780
 {
     /// <summary>
@@ -1184,4 +1185,18 @@ namespace CommunicLib.Devices.EVRIVIK2780
         #endregion
         #endregion
     }
+}
+
+namespace CommunicLib.Devices.EVRIVIK2780
+{
+    #region Events
+
+    /// <summary>
+    /// Tester step callbacks for EVRIVIK2780 that use a plain integer step ID.
+    /// </summary>
+    public delegate void Delegate_Tester_Start(Int32 TestID, String TestCaption);
+    public delegate void Delegate_Tester_Value(Int32 TestID, String TestValue, Boolean Error);
+    public delegate void Delegate_Tester_End(Int32 TestID, String TestValue, Boolean Error);
+
+    #endregion
 }

@@ -19,3 +19,12 @@ namespace CommunicLib.Devices.DoorLight.Data
         }
     }
 }
+
+namespace CommunicLib.Devices.DoorLight.Data
+{
+    #region DELEGATES
+
+
+    public delegate void Delegate_DLdata_Input(int Channel, DoorLightData_Input Input);
+    #endregion DELEGATES
+}
