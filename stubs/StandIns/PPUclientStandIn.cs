@@ -4,13 +4,11 @@
 // from the request and the stored bytes.
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using System.IO;
 
 namespace StandIns
 {
-    public class PPUclientStandIn : IDisposable
+    public class PPUclientStandIn : TcpStandIn
     {
         /// <summary>The version payload: 1 byte, or 2 bytes big-endian.</summary>
         public byte[] Version = { 0, 1 };
@@ -19,61 +17,27 @@ namespace StandIns
         /// <summary>Every request frame received (without CRC).</summary>
         public readonly List<byte[]> Requests = new List<byte[]>();
 
-        private readonly TcpListener Listener;
-        private volatile bool Running = true;
+        private readonly List<byte> Buf = new List<byte>();
 
-        public int Port => ((IPEndPoint)Listener.LocalEndpoint).Port;
+        public PPUclientStandIn() : base(0) { }
 
-        public PPUclientStandIn()
+        protected override void Received(Stream client, byte[] data, int count)
         {
-            Listener = new TcpListener(IPAddress.Loopback, 0);
-            Listener.Start();
-            new Thread(AcceptLoop) { IsBackground = true }.Start();
-        }
-
-        private void AcceptLoop()
-        {
-            while (Running)
+            for (int i = 0; i < count; i++) Buf.Add(data[i]);
+            while (Buf.Count >= 8)
             {
-                try
-                {
-                    TcpClient client = Listener.AcceptTcpClient();
-                    new Thread(() => ClientLoop(client)) { IsBackground = true }.Start();
-                }
-                catch (Exception) { return; }
+                byte[] frame = Buf.GetRange(0, 8).ToArray();
+                Buf.RemoveRange(0, 8);
+                ushort crc = ModbusSlaveStandIn.Crc(frame, 6);
+                if (frame[6] != (crc & 0xFF) || frame[7] != (crc >> 8)) { Buf.Clear(); break; }
+                byte[] answer = Answer(frame);
+                byte[] outp = new byte[answer.Length + 2];
+                Array.Copy(answer, outp, answer.Length);
+                ushort c = ModbusSlaveStandIn.Crc(answer, answer.Length);
+                outp[answer.Length] = (byte)(c & 0xFF);
+                outp[answer.Length + 1] = (byte)(c >> 8);
+                Write(client, outp);
             }
-        }
-
-        private void ClientLoop(TcpClient client)
-        {
-            var stream = client.GetStream();
-            var buf = new List<byte>();
-            var rd = new byte[256];
-            try
-            {
-                while (Running)
-                {
-                    int n = stream.Read(rd, 0, rd.Length);
-                    if (n <= 0) break;
-                    for (int i = 0; i < n; i++) buf.Add(rd[i]);
-                    while (buf.Count >= 8)
-                    {
-                        byte[] frame = buf.GetRange(0, 8).ToArray();
-                        buf.RemoveRange(0, 8);
-                        ushort crc = ModbusSlaveStandIn.Crc(frame, 6);
-                        if (frame[6] != (crc & 0xFF) || frame[7] != (crc >> 8)) { buf.Clear(); break; }
-                        byte[] answer = Answer(frame);
-                        byte[] outp = new byte[answer.Length + 2];
-                        Array.Copy(answer, outp, answer.Length);
-                        ushort c = ModbusSlaveStandIn.Crc(answer, answer.Length);
-                        outp[answer.Length] = (byte)(c & 0xFF);
-                        outp[answer.Length + 1] = (byte)(c >> 8);
-                        stream.Write(outp, 0, outp.Length);
-                    }
-                }
-            }
-            catch (Exception) { }
-            client.Close();
         }
 
         private byte[] Answer(byte[] frame)
@@ -87,12 +51,6 @@ namespace StandIns
             var r = new List<byte> { frame[0], frame[1], (byte)data.Length };
             r.AddRange(data);
             return r.ToArray();
-        }
-
-        public void Dispose()
-        {
-            Running = false;
-            Listener.Stop();
         }
     }
 }

@@ -3,13 +3,11 @@
 // It answers from its state and stores what is written; nothing is canned. Multi-byte fields are big-endian (the device's default buffer order).
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using System.IO;
 
 namespace StandIns
 {
-    public class TagSlaveStandIn : IDisposable
+    public class TagSlaveStandIn : TcpStandIn
     {
         /// <summary>State (0x01): status bits and the clock in seconds since 2000-01-01.</summary>
         public byte Status;
@@ -25,62 +23,27 @@ namespace StandIns
         /// <summary>Every request received: function and payload.</summary>
         public readonly List<byte[]> Requests = new List<byte[]>();
 
-        private readonly TcpListener Listener;
-        private volatile bool Running = true;
+        private readonly List<byte> Buf = new List<byte>();
 
-        public int Port => ((IPEndPoint)Listener.LocalEndpoint).Port;
+        public TagSlaveStandIn(int port = 0) : base(port) { }
 
-        public TagSlaveStandIn(int port = 0)
+        protected override void Received(Stream client, byte[] data, int count)
         {
-            Listener = new TcpListener(IPAddress.Loopback, port);
-            Listener.Start();
-            new Thread(AcceptLoop) { IsBackground = true }.Start();
-        }
-
-        private void AcceptLoop()
-        {
-            while (Running)
+            for (int i = 0; i < count; i++) Buf.Add(data[i]);
+            while (Buf.Count > 0 && Buf[0] != 0xAA) Buf.RemoveAt(0);
+            while (Buf.Count >= 4 && Buf.Count >= 6 + (Buf[2] | (Buf[3] << 8)))
             {
-                try
-                {
-                    TcpClient client = Listener.AcceptTcpClient();
-                    new Thread(() => ClientLoop(client)) { IsBackground = true }.Start();
-                }
-                catch (Exception) { return; }
+                int len = 6 + (Buf[2] | (Buf[3] << 8));
+                byte[] frame = Buf.GetRange(0, len).ToArray();
+                Buf.RemoveRange(0, len);
+                ushort crc = ModbusSlaveStandIn.Crc(frame, len - 2);
+                if (frame[len - 2] != (crc & 0xFF) || frame[len - 1] != (crc >> 8)) continue;
+                byte[] payload = new byte[len - 6];
+                Array.Copy(frame, 4, payload, 0, payload.Length);
+                byte[] answer = Process(frame[1], payload);
+                if (answer == null) continue;
+                Write(client, Frame(frame[1], answer));
             }
-        }
-
-        private void ClientLoop(TcpClient client)
-        {
-            var stream = client.GetStream();
-            var buf = new List<byte>();
-            var rd = new byte[1024];
-            try
-            {
-                while (Running)
-                {
-                    int n = stream.Read(rd, 0, rd.Length);
-                    if (n <= 0) break;
-                    for (int i = 0; i < n; i++) buf.Add(rd[i]);
-                    while (buf.Count > 0 && buf[0] != 0xAA) buf.RemoveAt(0);
-                    while (buf.Count >= 4 && buf.Count >= 6 + (buf[2] | (buf[3] << 8)))
-                    {
-                        int len = 6 + (buf[2] | (buf[3] << 8));
-                        byte[] frame = buf.GetRange(0, len).ToArray();
-                        buf.RemoveRange(0, len);
-                        ushort crc = ModbusSlaveStandIn.Crc(frame, len - 2);
-                        if (frame[len - 2] != (crc & 0xFF) || frame[len - 1] != (crc >> 8)) continue;
-                        byte[] payload = new byte[len - 6];
-                        Array.Copy(frame, 4, payload, 0, payload.Length);
-                        byte[] answer = Process(frame[1], payload);
-                        if (answer == null) continue;
-                        byte[] reply = Frame(frame[1], answer);
-                        stream.Write(reply, 0, reply.Length);
-                    }
-                }
-            }
-            catch (Exception) { }
-            client.Close();
         }
 
         /// <summary>Carries out one request; gives the reply's payload, or null (no reply) when it cannot.</summary>
@@ -148,12 +111,6 @@ namespace StandIns
             f[f.Length - 2] = (byte)(c & 0xFF);
             f[f.Length - 1] = (byte)(c >> 8);
             return f;
-        }
-
-        public void Dispose()
-        {
-            Running = false;
-            Listener.Stop();
         }
     }
 }
