@@ -24,8 +24,7 @@ namespace CommunicLib.Tests.Core
             {
                 slave.Holding[10] = 0x1234;
                 slave.Holding[11] = 0xBEEF;
-                var line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-                line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, slave.Port) });
+                var line = Lines.TcpSetUp(slave.Port);
                 var master = new ModbusRtuMaster { LConn = line, CommTimeout = 800, RetryCount = 1 };
                 line.ConnectionOpen();
                 master.ProtStart();

@@ -13,6 +13,7 @@ using CommunicLib.Devices.EVRIVIK2210.Data;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikA.EvrivikLine;
 
 namespace CommunicLib.Tests.EvrivikA
@@ -50,7 +51,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
                 var Box = (DataValueText2Control)Find(Ctl, "Dvv_Channel1");
-                Assert.True(Pump(() => Box.Value == 4.321));
+                Assert.True(WaitFor(() => Box.Value == 4.321));
             }
         }
 
@@ -104,9 +105,9 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
                 var Led = (DataValueLedControl)Find(Ctl, "Dvl_DI0");
-                Assert.True(Pump(() => Led.Value == 1));
+                Assert.True(WaitFor(() => Led.Value == 1));
                 Click(Ctl, "Tls_Setup", "Tsb_AllRead");
-                Assert.True(Pump(() => Find(Ctl, "Txb_Addr").Text == "1"));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_Addr").Text == "1"));
             }
         }
 
@@ -163,7 +164,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
                 var Tile = Find(Ctl, "EVRIVIK2210_MonitorOne5");
-                Assert.True(Pump(() => Find(Tile, "Txb_Value").Text == 7.5f.ToString()));
+                Assert.True(WaitFor(() => Find(Tile, "Txb_Value").Text == 7.5f.ToString()));
                 Click(Ctl, "Tls_Calib", "Tsb_CalibRead");
                 Assert.Equal(2f.ToString(), Find(Find(Ctl, "EVRIVIK2210_CalibOne0"), "Txb_CalibK").Text);
             }

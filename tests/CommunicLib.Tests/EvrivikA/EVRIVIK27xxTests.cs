@@ -13,6 +13,7 @@ using CommunicLib.Devices.EVRIVIK2761.Data;
 using CommunicLib.Protocols.Modbus;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikA.EvrivikLine;
 
 namespace CommunicLib.Tests.EvrivikA
@@ -164,7 +165,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
                 var Grid = (DataGridView)Find(Ctl, "Dgv_Data");
-                Assert.True(Pump(() => Grid.Rows.Count > 0 && Grid.Rows[0].Cells["teplota1"].Value is float));
+                Assert.True(WaitFor(() => Grid.Rows.Count > 0 && Grid.Rows[0].Cells["teplota1"].Value is float));
                 Assert.Equal(25.0f, Grid.Rows[0].Cells["teplota1"].Value);
             }
         }
@@ -182,7 +183,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.EVRIVIK2714 = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Setup", "Tsb_ConfigBaseRead");
-                Assert.True(Pump(() => Find(Ctl, "Txb_Addr").Text == "3"));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_Addr").Text == "3"));
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 2;
                 ((Button)Find(Ctl, "Btn_CalibManufaturerRead")).PerformClick();
                 Assert.Equal(4f.ToString("0.000000"), Find(Ctl, "Txb_Manufacturer_KT2").Text);

@@ -6,6 +6,7 @@ using CommunicLib.Devices.PPUclient.Controls;
 using CommunicLib.Devices.PPUclient.Data;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikA.EvrivikLine;
 
 namespace CommunicLib.Tests.EvrivikA
@@ -63,7 +64,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.PPUclient = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Main", "Tsb_VersionRead");
-                Assert.True(Pump(() => Find(Ctl, "Txb_Version").Text.Contains("42")));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_Version").Text.Contains("42")));
             }
         }
 

@@ -9,6 +9,7 @@ using CommunicLib.Devices.EVRIVIK2770.Controls;
 using CommunicLib.Devices.EVRIVIK2770.Tester;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
 
 namespace CommunicLib.Tests.EvrivikB
@@ -30,20 +31,20 @@ namespace CommunicLib.Tests.EvrivikB
                 Slave.Holding[32] = 0x81;
                 Slave.Holding[48] = 0x04;
                 Slave.Holding[31] = 1;
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var Mon = Bind(new EVRIVIK2770_MonitorControl(), "Xb", Dev);
                 try
                 {
                     Click(Mon, "Tsb_MonitorRead_Click");
-                    Assert.True(Until(() => Field<Label>(Mon, "Lbl_RunMode").Text.EndsWith("(1)")));
+                    Assert.True(WaitFor(() => Field<Label>(Mon, "Lbl_RunMode").Text.EndsWith("(1)")));
                     Assert.True(Field<EVRIVIK2770_BinOneControl>(Mon, "BXinput7").Value);
                     Assert.False(Field<EVRIVIK2770_BinOneControl>(Mon, "BXinput6").Value);
                     Assert.StartsWith("4 ", Field<Label>(Mon, "Lbl_BOUT").Text);
                     var Out1 = Field<CommunicLib.Devices.DevicesEVRIVIK.EVRIVIK2770.Xb.Controls.EVRIVIK2770>(Mon, "BXoutput1");
                     Assert.True(Field<CommunicLib.Devices.DevicesEVRIVIK.EVRIVIK2770.Xb.Controls.EVRIVIK2770>(Mon, "BXoutput2").Value);
                     Field<Button>(Out1, "Btn_On").PerformClick();
-                    Assert.True(Until(() => Slave.Holding[48] == 0x06));
-                    Assert.True(Until(() => Out1.Value));
+                    Assert.True(WaitFor(() => Slave.Holding[48] == 0x06));
+                    Assert.True(WaitFor(() => Out1.Value));
                 }
                 finally { Dev.ConnectionClose(); }
             }
@@ -57,17 +58,17 @@ namespace CommunicLib.Tests.EvrivikB
                 Regs(Slave.Holding, 80 + 4 * 7, Enumerable.Reverse(BitConverter.GetBytes(123456789012UL)).ToArray());
                 Regs(Slave.Holding, 160 + 4 * 2, Enumerable.Reverse(BitConverter.GetBytes(5000UL)).ToArray());
                 Slave.Holding[144 + 3] = 25;
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var All = Bind(new EVRIVIK2770_CounterAllControl(), "Xb", Dev);
                 try
                 {
                     Click(All, "Tsb_CntAllRead_Click");
                     var One7 = Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne7");
-                    Assert.True(Until(() => Field<TextBox>(One7, "Txb_Cnt").Text == "123456789012"));
+                    Assert.True(WaitFor(() => Field<TextBox>(One7, "Txb_Cnt").Text == "123456789012"));
                     Click(All, "Tsb_TopAllRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne2"), "Txb_Top").Text == "5000"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne2"), "Txb_Top").Text == "5000"));
                     Click(All, "Tsb_FltAllRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne3"), "Txb_Filter").Text == "25"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne3"), "Txb_Filter").Text == "25"));
                     Field<TextBox>(One7, "Txb_Cnt").Text = "42";
                     Click(One7, "Btn_CntWrite_Click");
                     Assert.Equal(new ushort[] { 0, 0, 0, 42 }, Slave.Holding.Skip(80 + 4 * 7).Take(4).ToArray());
@@ -85,7 +86,7 @@ namespace CommunicLib.Tests.EvrivikB
                 // The rig wires the outputs back to the inputs: BOUT 0/1/2/3 reads as 0x00/0x55/0xAA/0xFF.
                 bool Rig = true;
                 new Thread(() => { while (Rig) { Slave.Holding[32] = new ushort[] { 0, 0x55, 0xAA, 0xFF, 0 }[Slave.Holding[48] & 7 & 3]; Thread.Sleep(10); } }) { IsBackground = true }.Start();
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var Tst = Bind(new EVRIVIK2770_TesterControl(), "Xb", Dev);
                 Host.Controls.Add(Tst);
                 string File = Path.GetTempFileName();
@@ -99,7 +100,7 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.Equal(10.5, Dev.TestConfig.VoltageMin);
 
                     Click(Tst, "Tsb_TesterStart_Click");
-                    Assert.True(Until(() => Field<Button>(Tst, "Btn_TestResult").Text == "OK", 15000));
+                    Assert.True(WaitFor(() => Field<Button>(Tst, "Btn_TestResult").Text == "OK", 15000));
                     Assert.Equal(21, Slave.Holding[1]);
                     Assert.Equal(0xAA, Slave.Holding[31]);
                     Assert.All(Enumerable.Range(0x100, 14), R => Assert.Equal(1, Slave.Holding[R]));
@@ -117,7 +118,7 @@ namespace CommunicLib.Tests.EvrivikB
                 Regs(Slave.Holding, 34, Enumerable.Reverse(BitConverter.GetBytes(820000000u)).ToArray());
                 Slave.Holding[3201] = 0x1234;
                 Slave.Holding[32] = 0x03;
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var Leds = Bind(new EVRIVIK2770_LedAllControl(), "Xb", Dev);
                 var Mcu = Bind(new EVRIVIK2770_McuControl(), "Xb", Dev);
                 var Nfc = Bind(new EVRIVIK2770_NfcControl(), "Xb", Dev);
@@ -126,21 +127,21 @@ namespace CommunicLib.Tests.EvrivikB
                 {
                     Click(Mcu, "Tsb_Refresh_Click");
                     var Rtt = Field<CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl>(Mcu, "McuRttView");
-                    Assert.True(Until(() => Rtt.McuRtt != null && Rtt.McuRtt.DTC == 820000000u));
+                    Assert.True(WaitFor(() => Rtt.McuRtt != null && Rtt.McuRtt.DTC == 820000000u));
                     Click(Mcu, "McuVersionView_LoaderClick");
-                    Assert.True(Until(() => Slave.Holding[1024] == 0));
+                    Assert.True(WaitFor(() => Slave.Holding[1024] == 0));
 
                     Click(Leds, "Tsb_AllRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Field<EVRIVIK2770_LedOneControl>(Leds, "LedC"), "Txb_Mode").Text == "10"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_LedOneControl>(Leds, "LedC"), "Txb_Mode").Text == "10"));
 
                     Click(Nfc, "Tsb_Refresh_Click");
-                    Assert.True(Until(() => Field<TextBox>(Nfc, "Txb_LastCmd").Text == "1234"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Nfc, "Txb_LastCmd").Text == "1234"));
                     Click(Nfc, "Tsb_NfcOn_Click");
-                    Assert.True(Until(() => Slave.Holding[3200] == 1));
+                    Assert.True(WaitFor(() => Slave.Holding[3200] == 1));
 
                     Assert.False(Dev.BinAll_Read());
                     var Series = Field<System.Collections.IList>(Field<global::MiscLib.DataChart.DataChartControl>(Chart, "DataChartView"), "SeriesList");
-                    Assert.True(Until(() => Series.Count == 8));
+                    Assert.True(WaitFor(() => Series.Count == 8));
                 }
                 finally { Dev.ConnectionClose(); }
             }
@@ -155,18 +156,18 @@ namespace CommunicLib.Tests.EvrivikB
             using (var Loader = new XmodemReceiverStandIn(null))
             {
                 Slave.Holding[1024] = 4;
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var Mcu = Bind(new EVRIVIK2770_McuControl(), "Xb", Dev);
                 try
                 {
                     Mcu.McuVersionView.FilePathName = Fw;
                     Click(Mcu, "McuVersionView_UpdateClick");
-                    Assert.True(Until(() => Slave.Holding[1024] == 0));
+                    Assert.True(WaitFor(() => Slave.Holding[1024] == 0));
                     // The module restarts into its boot loader, which answers on the same line.
-                    Dev.XMmaster.LConn = Line(Loader.Port);
+                    Dev.XMmaster.LConn = TcpSetUp(Loader.Port);
                     Assert.False(Dev.XMmaster.LConn.ConnectionOpen());
                     Assert.True(SpinWait.SpinUntil(Dev.XMmaster.LConn.ConnectionIsOpen, 3000));
-                    Assert.True(Until(() => Loader.Done.WaitOne(0), 15000));
+                    Assert.True(WaitFor(() => Loader.Done.WaitOne(0), 15000));
                     Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
                 }
                 finally { Dev.ConnectionClose(); File.Delete(Fw); }

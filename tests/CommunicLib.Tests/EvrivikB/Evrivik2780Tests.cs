@@ -8,6 +8,7 @@ using CommunicLib.Devices.EVRIVIK2780.Controls;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
 
 namespace CommunicLib.Tests.EvrivikB
@@ -24,7 +25,7 @@ namespace CommunicLib.Tests.EvrivikB
                 Regs(Slave.Holding, 0x50, Enumerable.Range(0, 8).SelectMany(i => Be(BitConverter.GetBytes(1.25f * i - 2))).ToArray());
                 Regs(Slave.Holding, 0x200, Enumerable.Range(0, 8).SelectMany(i => Be(BitConverter.GetBytes(-1000 * i))).ToArray());
                 Slave.Holding[31] = 1;
-                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
                 var Mon = Bind(new EVRIVIK2780_MonitorControl(), "Xa", Dev);
                 try
                 {
@@ -57,12 +58,12 @@ namespace CommunicLib.Tests.EvrivikB
                 Slave.Holding[3] = 1;
                 Slave.Holding[30] = 2;
                 Encoding.ASCII.GetBytes("   AX2780-000017").CopyTo(Slave.User[0x41], 0x13 * 4);
-                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
                 var Setup = Bind(new EVRIVIK2780_SetupControl(), "Xa", Dev);
                 try
                 {
                     Click(Setup, "Tsb_AllRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Setup, "txb_SensorType").Text == "2"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Setup, "txb_SensorType").Text == "2"));
                     Assert.Equal("3", Field<TextBox>(Setup, "Txb_Adress").Text);
                     Assert.Equal(SerialPortConn_SpeedID.Speed_19200Bd, Field<ComboBox>(Setup, "Cmb_SpeedID").SelectedValue);
                     Assert.Equal(SerialPortConn_ParityID.Parity8Even1, Field<ComboBox>(Setup, "Cmb_Parity").SelectedValue);
@@ -70,8 +71,8 @@ namespace CommunicLib.Tests.EvrivikB
 
                     Field<TextBox>(Setup, "Txb_SN").Text = "AX2780-000018";
                     Click(Setup, "Btn_SerialNumberWrite_Click");
-                    Assert.True(Until(() => Encoding.ASCII.GetString(Slave.User[0x41], 0x13 * 4, 16) == "   AX2780-000018"));
-                    Assert.True(Until(() => Field<TextBox>(Setup, "Txb_SN").Text == "   AX2780-000018"));
+                    Assert.True(WaitFor(() => Encoding.ASCII.GetString(Slave.User[0x41], 0x13 * 4, 16) == "   AX2780-000018"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Setup, "Txb_SN").Text == "   AX2780-000018"));
                     Field<ComboBox>(Setup, "Cmb_SpeedID").SelectedValue = SerialPortConn_SpeedID.Speed_9600Bd;
                     Click(Setup, "Btn_SpeedWrite_Click");
                     Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[2]);
@@ -87,7 +88,7 @@ namespace CommunicLib.Tests.EvrivikB
                 Slave.Holding[0x106] = 2;
                 Regs(Slave.Holding, 0x240 + 6 * 2, new[] { 1.5f, -0.25f, 8f }.SelectMany(V => Be(BitConverter.GetBytes(V))).ToArray());
                 Slave.Holding[12] = 1; Slave.Holding[13] = 3; Slave.Holding[14] = 16;
-                var Dev = Open(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2780_Device { CommAddr = 3 }, Slave.Port);
                 var Leds = Bind(new EVRIVIK2780_LedAllControl(), "Xa", Dev);
                 var Calib = Bind(new EVRIVIK2780_AinOneCalibControl(), "Xa", Dev);
                 var Mcu = Bind(new EVRIVIK2780_McuControl(), "CommDev", Dev);
@@ -106,7 +107,7 @@ namespace CommunicLib.Tests.EvrivikB
 
                     Click(Mcu, "Tsb_VersionRead_Click");
                     var View = Field<CommunicLib.Devices.Mcu.McuVersion.DeviceData_McuVersionControl>(Mcu, "McuVersionView");
-                    Assert.True(Until(() => Field<TextBox>(View, "Txb_McuVersion").Text.StartsWith("V1.03.0016")));
+                    Assert.True(WaitFor(() => Field<TextBox>(View, "Txb_McuVersion").Text.StartsWith("V1.03.0016")));
                 }
                 finally { Dev.ConnectionClose(); }
             }

@@ -6,6 +6,7 @@ using CommunicLib.Devices.EVRIVIK3007.Controls;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
 
 namespace CommunicLib.Tests.EvrivikB
@@ -26,18 +27,18 @@ namespace CommunicLib.Tests.EvrivikB
         {
             using (var Tag = Unit())
             {
-                var Dev = Open(new EVRIVIK3007_Device(), Tag.Port);
+                var Dev = Attach(new EVRIVIK3007_Device(), Tag.Port);
                 var Main = Bind(new EVRIVIK3007_Main_Control(), "EVRIVIK3007", Dev);
                 var Mon = Field<EVRIVIK3007_Monitor_Control>(Main, "EVRIVIK3007_Monitor");
                 var Cfg = Field<EVRIVIK3007_Config_Control>(Main, "EVRIVIK3007_Config");
                 try
                 {
                     Click(Mon, "Tsb_StateRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Mon, "Txb_State").Text == "112"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Mon, "Txb_State").Text == "112"));
                     Assert.True(Field<CheckBox>(Mon, "Chb_State6").Checked);
                     Assert.Equal(new DateTime(2000, 1, 1).AddSeconds(800000000), Field<DataValueText2Control>(Mon, "Dvv_BaseDT").ValueDateTime);
                     Click(Mon, "Tsb_BaseRead_Click");
-                    Assert.True(Until(() => Field<DataValueText2Control>(Mon, "Dvv_BaseSVF").Value == 7));
+                    Assert.True(WaitFor(() => Field<DataValueText2Control>(Mon, "Dvv_BaseSVF").Value == 7));
                     Assert.Equal(48.5, Field<DataValueText2Control>(Mon, "Dvv_BaseLat").Value);
                     Assert.Equal(210.5, Field<DataValueText2Control>(Mon, "Dvv_BaseHeight").Value);
 
@@ -70,12 +71,12 @@ namespace CommunicLib.Tests.EvrivikB
         {
             using (var Tag = Unit())
             {
-                var Dev = Open(new EVRIVIK3007_Device(), Tag.Port);
+                var Dev = Attach(new EVRIVIK3007_Device(), Tag.Port);
                 var Tst = Bind(new EVRIVIK3007_Tester_Control(), "EVRIVIK3007", Dev);
                 try
                 {
                     Click(Tst, "Tsb_TesterStart_Click");
-                    Assert.True(Until(() => Field<Label>(Tst, "Lbl_TestResult").Text == "OK", 8000));
+                    Assert.True(WaitFor(() => Field<Label>(Tst, "Lbl_TestResult").Text == "OK", 8000));
                     Assert.Equal(1, Tag.Config[0]);
                     Assert.Equal("7", Field<DataGridView>(Tst, "Dgv_Tester").Rows[2].Cells["TestValue"].Value);
                     Click(Tst, "Tsb_TesterStop_Click");

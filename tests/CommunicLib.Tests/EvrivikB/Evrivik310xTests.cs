@@ -6,6 +6,7 @@ using CommunicLib.Devices.EVRIVIK3106;
 using CommunicLib.Devices.EVRIVIK3106.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
 
 namespace CommunicLib.Tests.EvrivikB
@@ -27,7 +28,7 @@ namespace CommunicLib.Tests.EvrivikB
             using (var Slave = new ModbusSlaveStandIn())
             {
                 Load(Slave);
-                var Dev = Open(new EVRIVIK3105_Device { CommAddr = 7 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK3105_Device { CommAddr = 7 }, Slave.Port);
                 var Main = Bind(new EVRIVIK3105_Main_Control(), "EVRIVIK3105", Dev);
                 var Config = Field<EVRIVIK3105_Config_Control>(Main, "EVRIVIK3105_Config");
                 var Monitor = Field<EVRIVIK3105_Monitor_Control>(Main, "EVRIVIK3105_Monitor");
@@ -54,7 +55,7 @@ namespace CommunicLib.Tests.EvrivikB
             using (var Slave = new ModbusSlaveStandIn())
             {
                 Load(Slave);
-                var Dev = Open(new EVRIVIK3106_Device { CommAddr = 7 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK3106_Device { CommAddr = 7 }, Slave.Port);
                 var Main = Bind(new EVRIVIK3106_Main_Control(), "EVRIVIK3106", Dev);
                 var Config = Field<EVRIVIK3106_Config_Control>(Main, "EVRIVIK3106_Config");
                 var Monitor = Field<EVRIVIK3106_Monitor_Control>(Main, "EVRIVIK3106_Monitor");
@@ -64,7 +65,7 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.Equal("7", Field<TextBox>(Config, "Txb_Addr").Text);
                     Assert.Equal(SerialPortConn_Speeds.Speed19200, Field<ComboBox>(Config, "Cmb_CommSpeed").SelectedValue);
                     Click(Monitor, "Btn_McuVersionRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Monitor, "txb_Version").Text.StartsWith("V3.02.0005")));
+                    Assert.True(WaitFor(() => Field<TextBox>(Monitor, "txb_Version").Text.StartsWith("V3.02.0005")));
                     Field<ComboBox>(Config, "Cmb_CommSpeed").SelectedValue = SerialPortConn_Speeds.Speed9600;
                     Click(Config, "Btn_BaudrateWrite_Click");
                     Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[16]);

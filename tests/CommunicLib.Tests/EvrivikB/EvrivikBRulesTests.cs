@@ -16,6 +16,7 @@ using CommunicLib.Protocols.Tag.TagMaster;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.EvrivikB.EvrivikBLine;
 
 namespace CommunicLib.Tests.EvrivikB
@@ -38,7 +39,7 @@ namespace CommunicLib.Tests.EvrivikB
                     while (S.Read(B, 0, B.Length) > 0) S.Write(new byte[] { 0xAA, 0x01, 0x01, 0x00, 0x05, 0x12, 0x34 }, 0, 7);
                 }
             }) { IsBackground = true }.Start();
-            var Dev = Open(new EVRIVIK3007_Device(), ((IPEndPoint)Listener.LocalEndpoint).Port);
+            var Dev = Attach(new EVRIVIK3007_Device(), ((IPEndPoint)Listener.LocalEndpoint).Port);
             var Tag = (TagMaster)Dev.ProtMaster;
             try
             {
@@ -55,13 +56,13 @@ namespace CommunicLib.Tests.EvrivikB
         {
             using (var Unit = new TagSlaveStandIn { Major = 3, Minor = 1, Build = 1, Svf = 9, Status = 0x70 })
             {
-                var Dev = Open(new EVRIVIK3007_Device(), Unit.Port);
+                var Dev = Attach(new EVRIVIK3007_Device(), Unit.Port);
                 var Tst = Bind(new EVRIVIK3007_Tester_Control(), "EVRIVIK3007", Dev);
                 try
                 {
                     Click(Tst, "Tsb_TesterStart_Click");
                     var Grid = Field<DataGridView>(Tst, "Dgv_Tester");
-                    Assert.True(Until(() => Grid.Rows.Count > 0 && (string)Grid.Rows[0].Cells["TestResult"].Value == "Vymeniť"));
+                    Assert.True(WaitFor(() => Grid.Rows.Count > 0 && (string)Grid.Rows[0].Cells["TestResult"].Value == "Vymeniť"));
                     Thread.Sleep(300);
                     Click(Tst, "Tsb_TesterStop_Click");
                     Application.DoEvents();
@@ -77,7 +78,7 @@ namespace CommunicLib.Tests.EvrivikB
         {
             using (var Slave = new ModbusSlaveStandIn { Address = 9 })
             {
-                var Dev = Open(new EVRIVIK3008_Device { CommAddr = 5 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK3008_Device { CommAddr = 5 }, Slave.Port);
                 Dev.ProtMaster.CommTimeout = 300;
                 var Mon = Bind(new EVRIVIK3008_Monitor_Control(), "EVRIVIK3008", Dev);
                 EVRIVIK3008Data_State Seen = null;
@@ -86,7 +87,7 @@ namespace CommunicLib.Tests.EvrivikB
                 {
                     Assert.True(Dev.StateRead());
                     Assert.Equal(DeviceDataGroupStates.NotReaded, Seen.GroupState);
-                    Assert.True(Until(() => Field<DataValueText2Control>(Mon, "Dvv_BaseDT").Error));
+                    Assert.True(WaitFor(() => Field<DataValueText2Control>(Mon, "Dvv_BaseDT").Error));
                 }
                 finally { Dev.ConnectionClose(); }
             }
@@ -97,24 +98,24 @@ namespace CommunicLib.Tests.EvrivikB
             using (var Slave = new ModbusSlaveStandIn { Address = 4 })
             {
                 Slave.Holding[12] = 2; Slave.Holding[13] = 1;
-                var Dev = Open(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4 }, Slave.Port);
                 var All = Bind(new EVRIVIK2770_CounterAllControl(), "Xb", Dev);
                 var Leds = Bind(new EVRIVIK2770_LedAllControl(), "Xb", Dev);
                 var Nfc = Bind(new EVRIVIK2770_NfcControl(), "Xb", Dev);
                 try
                 {
                     Click(All, "Tsb_CntAllRead_Click");
-                    Assert.True(Until(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne5"), "Txb_Cnt").Text == "0"));
+                    Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_CounterOneControl>(All, "CounterOne5"), "Txb_Cnt").Text == "0"));
                     Thread.Sleep(300);
                     Click(Leds, "Tsb_AllRead_Click");
-                    Assert.True(Until(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[1] == 3 && R[3] == 0x00 && R[2] == 0x01); }));
+                    Assert.True(WaitFor(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[1] == 3 && R[3] == 0x00 && R[2] == 0x01); }));
                     lock (Slave.Requests)
                     {
                         Assert.DoesNotContain(Slave.Requests, R => R[1] == 3 && (R[3] == 80 + 24 || R[3] == 80 + 28));
                         Assert.Equal(12, Slave.Requests.Single(R => R[1] == 3 && R[2] == 0x01 && R[3] == 0x00)[5]);
                     }
                     Click(Nfc, "Tsb_Refresh_Click");
-                    Assert.True(Until(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[3] == 3200 % 256 && R[2] == 3200 / 256); }));
+                    Assert.True(WaitFor(() => { lock (Slave.Requests) return Slave.Requests.Any(R => R[3] == 3200 % 256 && R[2] == 3200 / 256); }));
                     Application.DoEvents();
                     Assert.False(Field<ToolStripButton>(Nfc, "Tsb_NfcOn").Enabled);
                 }

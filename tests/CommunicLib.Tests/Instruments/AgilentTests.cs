@@ -6,6 +6,7 @@ using CommunicLib.Tests.Core;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
@@ -60,11 +61,11 @@ namespace CommunicLib.Tests.Instruments
                 var data = (AgilentData)dev.Data;
                 dev.AutomaticInterval = 0;
                 dev.ThreadAutomaticStart();
-                WaitFor(() => data.ValueHist.Count >= 1, 4000);
+                Assert.True(WaitFor(() => data.ValueHist.Count >= 1, 4000));
                 dev.ThreadAutomaticStop();
                 int reads = dmm.Commands.Count;
                 Assert.True(Task.Run(() => dev.ThreadAutomaticStart()).Wait(3000), "second start hangs");
-                WaitFor(() => dmm.Commands.Count > reads, 4000);
+                Assert.True(WaitFor(() => dmm.Commands.Count > reads, 4000));
                 dev.ThreadAutomaticStop();
                 Assert.Equal(2.5, data.ValueAvg.Value, 6);
             }

@@ -5,7 +5,7 @@ using CommunicLib.Devices.CerMon.Controls;
 using CommunicLib.Devices.CerMon.Data;
 using MiscLib.DataValue.Controls;
 using Xunit;
-using static CommunicLib.Tests.Instruments.InstrumentLines;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Instruments
 {

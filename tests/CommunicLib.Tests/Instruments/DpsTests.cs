@@ -8,7 +8,7 @@ using CommunicLib.Devices.DPS.Data;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
-using static CommunicLib.Tests.Instruments.InstrumentLines;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Instruments
 {
@@ -28,7 +28,7 @@ namespace CommunicLib.Tests.Instruments
             using (var psu = Supply())
             using (var dev = new DPS_Device())
             {
-                Connect(dev, psu.Port);
+                Attach(dev, psu.Port);
                 Assert.False(dev.Master_Read());
                 var m = ((DpsData)dev.Data).Master;
                 Assert.Equal(12.50, m.Uset, 6);
@@ -51,7 +51,7 @@ namespace CommunicLib.Tests.Instruments
             using (var psu = Supply())
             using (var dev = new DPS_Device())
             {
-                Connect(dev, psu.Port);
+                Attach(dev, psu.Port);
                 Assert.False(dev.Uset_Write(5120));
                 Assert.False(dev.Iset_Write(750));
                 Assert.False(dev.OutOnOff_Write(0));
@@ -70,7 +70,7 @@ namespace CommunicLib.Tests.Instruments
             using (var dev = new DPS_Device())
             using (var view = new DPSVVCC__MeasureControl { DPS = dev })
             {
-                Connect(dev, psu.Port);
+                Attach(dev, psu.Port);
                 dev.Master_Read();
                 Assert.Equal(12.34, Field<DataValueText2Control>(view, "Dvv_Uout").Value, 6);
                 Assert.Equal("CC", Field<Label>(view, "Lbl_CVCC").Text);
@@ -90,7 +90,7 @@ namespace CommunicLib.Tests.Instruments
             using (var psu = Supply())
             using (var dev = new DPS_Device())
             {
-                Connect(dev, psu.Port);
+                Attach(dev, psu.Port);
                 var m = ((DpsData)dev.Data).Master;
                 dev.Master_Read();
                 psu.Holding[8] = 0;
@@ -108,7 +108,7 @@ namespace CommunicLib.Tests.Instruments
             using (var dev = new DPS_Device())
             {
                 psu.Address = 7;
-                Connect(dev, psu.Port);
+                Attach(dev, psu.Port);
                 dev.ProtMaster.CommTimeout = 200;
                 DPS_Data_Master seen = null;
                 dev.Event_Monitor += d => seen = d;

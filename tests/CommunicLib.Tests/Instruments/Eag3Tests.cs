@@ -3,7 +3,7 @@ using CommunicLib.Devices.Eag3;
 using CommunicLib.Devices.Eag3.Controls;
 using StandIns;
 using Xunit;
-using static CommunicLib.Tests.Instruments.InstrumentLines;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Instruments
 {
@@ -15,10 +15,10 @@ namespace CommunicLib.Tests.Instruments
             using (var eag = new Eag3StandIn())
             using (var dev = new Eag3_Device())
             {
-                Connect(dev, eag.Port);
+                Attach(dev, eag.Port);
                 Assert.False(dev.MonitorRead());
                 Assert.False(dev.TempWrite(37));
-                WaitFor(() => eag.Temperature == 37, 2000);
+                Assert.True(WaitFor(() => eag.Temperature == 37, 2000));
                 Assert.Equal(new[] { "11", "3 37" }, eag.Commands);
             }
         }
@@ -30,11 +30,11 @@ namespace CommunicLib.Tests.Instruments
             using (var dev = new Eag3_Device())
             using (var main = new Eag3_Main_Control { Eag3 = dev, Buttons = true })
             {
-                Connect(dev, eag.Port);
+                Attach(dev, eag.Port);
                 var monitor = Field<Eag3_Monitor_Control>(main, "Eag3_Monitor");
                 Field<ToolStripButton>(monitor, "Tsb_MonitorRead").PerformClick();
                 Field<ToolStripButton>(monitor, "Tsb_TempSet").PerformClick();
-                WaitFor(() => eag.Temperature == 40, 2000);
+                Assert.True(WaitFor(() => eag.Temperature == 40, 2000));
                 Assert.Equal(1, eag.Reads);
             }
         }

@@ -8,7 +8,7 @@ using CommunicLib.Devices.Hart.Data;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
-using static CommunicLib.Tests.Instruments.InstrumentLines;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Instruments
 {
@@ -17,7 +17,7 @@ namespace CommunicLib.Tests.Instruments
         static HartDevice Open(HartDeviceStandIn sensor)
         {
             var dev = new HartDevice();
-            Connect(dev, sensor.Port);
+            Attach(dev, sensor.Port);
             dev.ProtMaster.CommTimeout = 300;
             return dev;
         }
@@ -31,7 +31,7 @@ namespace CommunicLib.Tests.Instruments
                 var data = (HartData)dev.Data;
                 dev.FindNow = true;
                 dev.ThreadAutomaticStart();
-                WaitFor(() => data.Info.GroupState == DeviceDataGroupStates.Readed, 5000);
+                Assert.True(WaitFor(() => data.Info.GroupState == DeviceDataGroupStates.Readed, 5000));
                 Assert.Equal(2, dev.ShortAddr);
                 Assert.Equal(0x012345u, data.Info.SN);
             }
@@ -110,7 +110,7 @@ namespace CommunicLib.Tests.Instruments
                 click.Invoke(Field<Button>(thread, "BtnStart"), new object[] { EventArgs.Empty });
                 Field<ToolStripButton>(monitor, "Tsb_MeasureDataRead").PerformClick();
                 var pv = Field<DataValueText2Control>(monitor, "Dvv_PrimaryValue");
-                WaitFor(() => pv.Value == 3.5, 4000);
+                Assert.True(WaitFor(() => pv.Value == 3.5, 4000));
                 Assert.Equal("kPa", pv.Unit);
                 click.Invoke(Field<Button>(thread, "BtnStop"), new object[] { EventArgs.Empty });
                 Assert.False(dev.ThreadAutomatic.IsAlive);

@@ -1,13 +1,5 @@
-using System;
 using System.IO.Ports;
-using System.Diagnostics;
-using System.Net;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
-using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices;
 using CommunicLib.Tests.Core;
 
@@ -26,35 +18,6 @@ namespace CommunicLib.Tests.Instruments
             Xunit.Assert.False(device.ConnectionOpen());
             if (pump) Lines.PumpReceive(((SerialPortConn)device.LConn).SP, device.LConn, "Handler_SP_DataReceived");
             return device;
-        }
-
-        /// <summary>Puts the device (and its master) on one TcpClientConn to the stand-in and opens it.</summary>
-        public static void Connect(Base_Device device, int port)
-        {
-            var line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, port) });
-            device.LConn = line;
-            device.ProtMaster.LConn = line;
-            device.ConnectionOpen();
-            WaitFor(() => line.ConnectionIsOpen(), 2000);
-        }
-
-        /// <summary>Waits, pumping the UI messages, until the condition holds; fails after ms.</summary>
-        public static void WaitFor(Func<bool> condition, int ms)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (sw.ElapsedMilliseconds > ms) throw new TimeoutException("condition not met in " + ms + " ms");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>A control's private field (designer child).</summary>
-        public static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
     }
 }

@@ -9,6 +9,7 @@ using CommunicLib.Tests.Core;
 using MiscLib.DataValueGauge.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.Instruments.InstrumentLines;
 
 namespace CommunicLib.Tests.Instruments
@@ -82,8 +83,8 @@ namespace CommunicLib.Tests.Instruments
                 preset.Preset = new VoltcraftData_Preset { Voltage = 6f, Current = 1f };
                 typeof(Voltcraft_PresetControl).GetMethod("Btn_Write_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(preset, new object[] { preset, EventArgs.Empty });
-                WaitFor(() => psu.Commands.Count >= 4, 6000);
-                WaitFor(() => Field<DataValueGauge2Control>(ctl, "Dvg_Current").Value > 0, 2000);
+                Assert.True(WaitFor(() => psu.Commands.Count >= 4, 6000));
+                Assert.True(WaitFor(() => Field<DataValueGauge2Control>(ctl, "Dvg_Current").Value > 0, 2000));
                 Assert.Equal(6f, psu.VoltageSet, 3);
                 Assert.Equal(1f, psu.CurrentSet, 3);
                 Assert.Equal(1f, Field<DataValueGauge2Control>(ctl, "Dvg_Current").Value, 3);

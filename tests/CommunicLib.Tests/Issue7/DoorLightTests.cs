@@ -6,6 +6,7 @@ using CommunicLib.Devices.DoorLight.Controls;
 using CommunicLib.Devices.DoorLight.Data;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.Issue7.Issue7Line;
 
 namespace CommunicLib.Tests.Issue7
@@ -87,7 +88,7 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.DoorLight = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tsp_Monitor", "Tsb_MonitorAll_Read");
-                Assert.True(Pump(() => Find(Find(Ctl, "Input2"), "txt_Value").Text == "42"));
+                Assert.True(WaitFor(() => Find(Find(Ctl, "Input2"), "txt_Value").Text == "42"));
                 Assert.Equal("9", Find(Find(Ctl, "Input3"), "txt_Counter").Text);
                 Assert.Equal("1", Find(Find(Ctl, "Output2"), "txt_Value").Text);
                 Assert.Equal(Dtc, Ctl.Controls.Find("McuRttView", true)[0] is CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl V ? V.McuRtt.DTC : 0);
@@ -110,7 +111,7 @@ namespace CommunicLib.Tests.Issue7
                 ((Button)Find(Ctl, "Btn_ModeAutoFullWrite")).PerformClick();
                 Assert.Equal(2, Slave.Holding[2]);
                 ((Button)Find(Ctl, "Btn_ModeRead")).PerformClick();
-                Assert.True(Pump(() => Find(Ctl, "Txb_Mode").Text == "Auto Full (PIR)"));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_Mode").Text == "Auto Full (PIR)"));
             }
         }
 
@@ -127,7 +128,7 @@ namespace CommunicLib.Tests.Issue7
                 Slave.Holding[0x402] = 4950;
                 Ctl.DoorLight = Dev;
                 Click(Ctl, "Tsp_Mcu", "Tsb_McuAllRead");
-                Assert.True(Pump(() => Find(Ctl, "Txb_MCU_Vdd").Text == "Vcc=4950"));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_MCU_Vdd").Text == "Vcc=4950"));
                 Assert.Equal("V2.10", Find(Ctl, "Txb_Version").Text);
                 Assert.Equal("All OK", Find(Ctl, "Txb_MCU_SR").Text);
             }

@@ -1,12 +1,6 @@
-using System;
-using System.Net;
-using System.Threading;
-using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices.RTU;
 using CommunicLib.Protocols.Modbus;
-using Xunit;
+using CommunicLib.Tests.Core;
 
 namespace CommunicLib.Tests.Issue7
 {
@@ -15,32 +9,8 @@ namespace CommunicLib.Tests.Issue7
     {
         public static T Open<T>(T Device, int Port, byte Addr = 5) where T : RTU_Device
         {
-            var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            Line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Port) });
-            Device.LConn = Line;
-            Device.ProtMaster.LConn = Line;
-            Device.XMmaster.LConn = Line;
             ((IModbusMaster)Device).CommAddr = Addr;
-            Assert.False(Device.ConnectionOpen());
-            Assert.True(Pump(() => Device.ConnectionIsOpen()));   // the line connects on its own thread
-            return Device;
+            return Lines.Attach(Device, Port);
         }
-
-        /// <summary>Runs the UI message loop until the condition holds (events may arrive by BeginInvoke).</summary>
-        public static bool Pump(Func<bool> Condition, int TimeoutMs = 3000)
-        {
-            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
-            while (!Condition() && DateTime.Now < End)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return Condition();
-        }
-
-        public static Control Find(Control Parent, string Name) => Parent.Controls.Find(Name, true)[0];
-
-        public static void Click(Control Parent, string ToolStrip, string Item) =>
-            ((ToolStrip)Find(Parent, ToolStrip)).Items[Item].PerformClick();
     }
 }

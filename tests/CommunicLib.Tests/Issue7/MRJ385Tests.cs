@@ -1,12 +1,10 @@
 using System;
 using System.IO;
-using System.Net;
-using CommunicLib.Connections;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Selec;
 using CommunicLib.Devices.Selec.Data;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -21,14 +19,9 @@ namespace CommunicLib.Tests.Issue7
         /// <summary>The caller hands the meter its line and Modbus master, and points its config at a folder.</summary>
         MRJ385_Device Meter(int Port)
         {
-            var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            Line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Port) });
             var Dev = new MRJ385_Device { ConfigPath = Dir, ConfigFile = Path.Combine(Dir, "MRJ385.xml") };
-            Dev.LConn = Line;
-            Dev.ProtMaster = new ModbusRtuMaster { LConn = Line, CommTimeout = 300, RetryCount = 1 };
-            Assert.False(Dev.ConnectionOpen());
-            Assert.True(Issue7Line.Pump(() => Dev.ConnectionIsOpen()));
-            return Dev;
+            Dev.ProtMaster = new ModbusRtuMaster { CommTimeout = 300, RetryCount = 1 };
+            return Lines.Attach(Dev, Port);
         }
 
         static void SetFloat2(ushort[] Regs, int Value, float F)

@@ -8,6 +8,7 @@ using CommunicLib.Devices.PDbox.Data;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
+using static CommunicLib.Tests.Core.Lines;
 using static CommunicLib.Tests.Issue7.Issue7Line;
 
 namespace CommunicLib.Tests.Issue7
@@ -99,10 +100,10 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.Buttons = true;
                 Click(Ctl, "Tlp_PDbox", "Tsb_MonitorRead");
                 var Pwm = (NumericUpDown)Find(Ctl, "Nup_Value");
-                Assert.True(Pump(() => Pwm.Value == 4321));
-                Assert.True(Pump(() => ((DataValueLedControl)Find(Find(Ctl, "MuxOne3View"), "Dvl_Value")).Value == 1));
+                Assert.True(WaitFor(() => Pwm.Value == 4321));
+                Assert.True(WaitFor(() => ((DataValueLedControl)Find(Find(Ctl, "MuxOne3View"), "Dvl_Value")).Value == 1));
 
-                Pump(() => Ctl.Buttons);
+                WaitFor(() => Ctl.Buttons);
                 Pwm.Value = 99;
                 ((Button)Find(Ctl, "Btn_Write")).PerformClick();
                 Assert.Equal(99, Slave.Holding[32]);
@@ -121,10 +122,10 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.PDbox = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Bout", "Tsb_AllRead");
-                Assert.True(Pump(() => ((NumericUpDown)Find(Find(Ctl, "Bout7"), "Nup_TickOn")).Value == 250));
+                Assert.True(WaitFor(() => ((NumericUpDown)Find(Find(Ctl, "Bout7"), "Nup_TickOn")).Value == 250));
 
                 ((Button)Find(Find(Ctl, "Bout2"), "Btn_On_Write")).PerformClick();
-                Assert.True(Pump(() => ((DataValueLedControl)Find(Find(Ctl, "Bout2"), "Dvl_Value")).Value == 1));
+                Assert.True(WaitFor(() => ((DataValueLedControl)Find(Find(Ctl, "Bout2"), "Dvl_Value")).Value == 1));
                 Assert.Equal(1, Slave.Holding[544]);
             }
         }
@@ -141,9 +142,9 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.PDbox = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Mux", "Tsb_AllRead");
-                Assert.True(Pump(() => ((DataValueLedControl)Find(Find(Ctl, "Mux5View"), "Dvl_Value")).Value == 1));
+                Assert.True(WaitFor(() => ((DataValueLedControl)Find(Find(Ctl, "Mux5View"), "Dvl_Value")).Value == 1));
                 Click(Ctl, "Tls_Mux", "Tsb_AllOn");
-                Assert.True(Pump(() => ((DataValueLedControl)Find(Find(Ctl, "Mux0View"), "Dvl_Value")).Value == 0xFFFF));
+                Assert.True(WaitFor(() => ((DataValueLedControl)Find(Find(Ctl, "Mux0View"), "Dvl_Value")).Value == 0xFFFF));
                 ((NumericUpDown)Find(Ctl, "SwitchUpDown")).Value = 3;
                 ((Button)Find(Ctl, "Btn_SwitchWrite")).PerformClick();
                 Assert.Equal(3, Slave.Holding[72]);
@@ -163,7 +164,7 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.PDbox = Dev;
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Mcu", "Tsb_AllRead");
-                Assert.True(Pump(() => Find(Ctl, "Lbl_Csr").Text == "2"));
+                Assert.True(WaitFor(() => Find(Ctl, "Lbl_Csr").Text == "2"));
                 Assert.Equal("V5.03.0001", Find(Ctl, "Txb_McuVersion").Text);
                 Assert.True(Find(Ctl, "Txb_ReplaceInfo").Visible);
             }
@@ -187,7 +188,7 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.Buttons = true;
                 Slave.Requests.Clear();
                 Click(Ctl, "Tls_Bout", "Tsb_AllRead");
-                Pump(() => false, 1200);
+                WaitFor(() => false, 1200);
                 Assert.NotEmpty(Slave.Requests);
                 Assert.All(Slave.Requests, R => Assert.Equal(512, (R[2] << 8) | R[3]));
             }
@@ -213,10 +214,10 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.Buttons = true;
                 ((TextBox)Find(Ctl, "Txb_FirmwarePathName")).Text = Image;
                 Click(Ctl, "Tls_Mcu", "Tsb_FWupdate");
-                Assert.True(Pump(() => Dev.Done.WaitOne(0), 12000));
+                Assert.True(WaitFor(() => Dev.Done.WaitOne(0), 12000));
                 Assert.Equal(Bytes, Dev.Image.ToArray().Take(300).ToArray());
                 // After the transfer the screen reads the version and the reset flags again.
-                Assert.True(Pump(() => Find(Ctl, "Lbl_Csr").Text == "3", 8000));
+                Assert.True(WaitFor(() => Find(Ctl, "Lbl_Csr").Text == "3", 8000));
                 Assert.Equal("V5.04.0020", Find(Ctl, "Txb_McuVersion").Text);
             }
             System.IO.File.Delete(Image);

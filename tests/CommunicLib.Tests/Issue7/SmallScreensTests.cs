@@ -3,7 +3,7 @@ using CommunicLib.Devices.DevicesHome.RTU3.Bout;
 using CommunicLib.Devices.DevicesTest.StripTest;
 using MiscLib.Components.StatusStripItems;
 using Xunit;
-using static CommunicLib.Tests.Issue7.Issue7Line;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Issue7
 {

@@ -11,7 +11,7 @@ using CommunicLib.DevicesTest.ProductMonitor;
 using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
-using static CommunicLib.Tests.Issue7.Issue7Line;
+using static CommunicLib.Tests.Core.Lines;
 
 namespace CommunicLib.Tests.Issue7
 {
@@ -27,9 +27,9 @@ namespace CommunicLib.Tests.Issue7
             Dev.PmsOpen();
             Mon.PmcOpen();
             Mon.PMClient.ServerEP = new IPEndPoint(IPAddress.Loopback, 11011);
-            Assert.True(Pump(() => Dev.PMServer.IsOpen() && Mon.PMClient.IsOpen()));
+            Assert.True(WaitFor(() => Dev.PMServer.IsOpen() && Mon.PMClient.IsOpen()));
             Mon.PMClient.Send_Register();
-            Assert.True(Pump(() => Dev.PMServer.ListClientInfo.Count == 1));
+            Assert.True(WaitFor(() => Dev.PMServer.ListClientInfo.Count == 1));
         }
 
         public void Dispose()
@@ -55,11 +55,11 @@ namespace CommunicLib.Tests.Issue7
                 var D = (TestPM_Data)P.Dev.Data;
                 double Led0 = D.Led.Value;
                 Assert.False(P.Mon.Text_Restart());
-                Assert.True(Pump(() => T != null && T.Value == 1.0));
+                Assert.True(WaitFor(() => T != null && T.Value == 1.0));
                 Assert.False(P.Mon.Counter_Read());
                 Assert.False(P.Mon.Text_Read());
                 Assert.False(P.Mon.Led_Read());
-                Assert.True(Pump(() => M != null && T.Value != 1.0 && L != null));
+                Assert.True(WaitFor(() => M != null && T.Value != 1.0 && L != null));
                 Assert.Equal(D.Master.Counter, M.Counter);
                 Assert.Equal(D.Master.Sec2Min, M.Sec2Min);
                 Assert.Equal(1.02, T.Value, 9);
@@ -74,13 +74,13 @@ namespace CommunicLib.Tests.Issue7
                 var Got = new List<DeviceData_Setup>();
                 P.Mon.Event_Data_Setup += S => { lock (Got) Got.Add(S); };
                 Assert.False(P.Mon.SetupAll_Read());
-                Assert.True(Pump(() => Got.Count == 2));
+                Assert.True(WaitFor(() => Got.Count == 2));
                 Assert.Equal("SunriseEnabled", Got[1].Name);
                 Assert.Equal(DeviceDataGroupStates.Readed, Got[1].GroupState);
                 Got.Clear();
                 var One = ((TestPM_Data)P.Mon.Data).ListSetup[0];
                 Assert.False(P.Mon.Setup_Read(One));
-                Assert.True(Pump(() => Got.Count == 1));
+                Assert.True(WaitFor(() => Got.Count == 1));
                 Assert.Equal(One.RegStart, Got[0].RegStart);
             }
         }
@@ -95,7 +95,7 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.TestPM = P.Mon;
                 Ctl.Buttons = true;
                 Click(Ctl, "MainToolStrip", "Tsb_Request_Email");
-                Assert.True(Pump(() => Find(Ctl, "Txb_EmailCompleted").Text == "OK", 5000));
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_EmailCompleted").Text == "OK", 5000));
                 Assert.Equal("developer@mail.example", Smtp.Messages[0].To[0]);
                 Assert.Contains("ProductMonitorTest", Smtp.Messages[0].Data);
             }
@@ -108,7 +108,7 @@ namespace CommunicLib.Tests.Issue7
                 TestPM_Data_Email E = null;
                 P.Mon.Event_Data_Email += X => E = X;
                 Assert.False(P.Mon.Email_Send());
-                Assert.True(Pump(() => E != null, 5000));
+                Assert.True(WaitFor(() => E != null, 5000));
                 Assert.NotEqual("OK", E.Result);
             }
         }
@@ -124,13 +124,13 @@ namespace CommunicLib.Tests.Issue7
                 Cnt.TestPM = P.Mon; Led.TestPM = P.Mon; Txt.TestPM = P.Mon;
                 var D = (TestPM_Data)P.Dev.Data;
                 Click(Txt, "ToolStripText2", "Tsb_Restart");
-                Assert.True(Pump(() => ((DataValueSmallTextControl)Find(Txt, "Dvst_ValueView")).Value == 1.0));
+                Assert.True(WaitFor(() => ((DataValueSmallTextControl)Find(Txt, "Dvst_ValueView")).Value == 1.0));
                 Click(Cnt, "Tls_Example", "Tsb_Refresh");
                 Click(Led, "Tls_Example", "Tsb_Refresh");
                 Click(Txt, "ToolStripText2", "Tsb_Refresh");
-                Assert.True(Pump(() => ((DataValueLedControl)Find(Led, "Dvl_Test2")).Value == (int)D.Led.Value && D.Led.Value > 0));
-                Assert.True(Pump(() => ((DataValueSmallTextControl)Find(Txt, "Dvst_ValueView")).Value == (float)1.02));
-                Assert.True(Pump(() => ((DataValueCounter2Control)Find(Cnt, "Dvc2_Test")).ValueDateTime == D.Master.DTS));
+                Assert.True(WaitFor(() => ((DataValueLedControl)Find(Led, "Dvl_Test2")).Value == (int)D.Led.Value && D.Led.Value > 0));
+                Assert.True(WaitFor(() => ((DataValueSmallTextControl)Find(Txt, "Dvst_ValueView")).Value == (float)1.02));
+                Assert.True(WaitFor(() => ((DataValueCounter2Control)Find(Cnt, "Dvc2_Test")).ValueDateTime == D.Master.DTS));
 
                 ((ComboBox)Find(Txt, "Cmb_TextPosition1")).SelectedIndex = 1;
                 Assert.Equal(DataValueText2Control.TextPositions.Left, ((DataValueText2Control)Find(Txt, "Dvv_Value1")).TextPosition);
@@ -147,7 +147,7 @@ namespace CommunicLib.Tests.Issue7
                 Ctl.Buttons = true;
                 var Status = ((StatusStrip)Find(Ctl, "ParameterStatusStrip")).Items["Tssl_UpdateDT"];
                 Click(Ctl, "ParameterToolStrip", "Tsb_AllRead");
-                Assert.True(Pump(() => Status.Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"))));
+                Assert.True(WaitFor(() => Status.Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"))));
             }
         }
     }

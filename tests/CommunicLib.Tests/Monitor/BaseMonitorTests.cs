@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CommunicLib.BaseMonitor;
 using CommunicLib.BaseMonitor.Client;
 using CommunicLib.BaseMonitor.Server;
+using CommunicLib.Tests.Core;
 using MiscLib.FileLogs;
 using Xunit;
 
@@ -32,14 +33,7 @@ namespace CommunicLib.Tests.Monitor
             Server.Open();
             Client = new Base_MonitorClient(ClientPort) { ServerEP = new IPEndPoint(IPAddress.Loopback, ServerPort) };
             Client.Open();
-            Until(() => Server.IsOpen() && Client.IsOpen());
-        }
-
-        public static bool Until(Func<bool> Condition, int TimeoutMs = 3000)
-        {
-            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
-            while (!Condition() && DateTime.Now < End) Thread.Sleep(20);
-            return Condition();
+            Lines.WaitFor(() => Server.IsOpen() && Client.IsOpen());
         }
 
         /// <summary>Registers the client and waits for the server's answer.</summary>
@@ -49,7 +43,7 @@ namespace CommunicLib.Tests.Monitor
             Delegate_BaseMonitor_ServerInfo H = I => Info = I;
             Client.Event_ServerInfo += H;
             Client.Send_Register();
-            Until(() => Info != null);
+            Lines.WaitFor(() => Info != null);
             Client.Event_ServerInfo -= H;
             return Info;
         }
@@ -79,7 +73,7 @@ namespace CommunicLib.Tests.Monitor
             BaseMonitorServerInfo SI = P.Register();
             Assert.NotNull(SI);
             Assert.Equal(Environment.MachineName, SI.HostName);
-            Assert.True(MonitorPair.Until(() => CI != null));
+            Assert.True(Lines.WaitFor(() => CI != null));
             Assert.Equal(P.ClientPort, CI.RcvUdpPort);
             Assert.Single(P.Server.ListClientInfo);
         }
@@ -98,7 +92,7 @@ namespace CommunicLib.Tests.Monitor
                 Own.Register();
                 var Host = (TextBox)Ctl.Controls.Find("Txb_RemoteHostName", true)[0];
                 var Grid = (DataGridView)Ctl.Controls.Find("Dgv_ClientInfo", true)[0];
-                MonitorPair.Until(() => { Application.DoEvents(); return Host.Text != "" && Grid.Rows.Count > 0; });
+                Lines.WaitFor(() => Host.Text != "" && Grid.Rows.Count > 0);
                 Assert.Equal(Environment.MachineName, Host.Text);
                 Assert.Equal(Own.ClientPort, Grid.Rows[0].Cells["RcvUdpPort"].Value);
             }
@@ -111,7 +105,7 @@ namespace CommunicLib.Tests.Monitor
             FileLogMessage Got = null;
             P.Client.Event_RemoteMessage += M => Got = M;
             P.Server.Send_Message(new FileLogMessage { Level = FileLog_Levels.Warning, Text = "Pump 2 stopped" });
-            Assert.True(MonitorPair.Until(() => Got != null));
+            Assert.True(Lines.WaitFor(() => Got != null));
             Assert.Equal("Pump 2 stopped", Got.Text);
         }
 
@@ -121,7 +115,7 @@ namespace CommunicLib.Tests.Monitor
             P.Register();
             Assert.Single(P.Server.ListClientInfo);
             P.Client.Send_ClientsClear();
-            Assert.True(MonitorPair.Until(() => P.Server.ListClientInfo.Count == 0));
+            Assert.True(Lines.WaitFor(() => P.Server.ListClientInfo.Count == 0));
         }
 
         [Fact]
@@ -142,14 +136,14 @@ namespace CommunicLib.Tests.Monitor
             // Silent for 20 s: the client registers again.
             P.Client.RxLastDT = DateTime.Now.AddSeconds(-20);
             P.Client.RegisterCheck();
-            Assert.True(MonitorPair.Until(() => Registered == 1));
+            Assert.True(Lines.WaitFor(() => Registered == 1));
 
             // A type the server's binder refuses changes nothing, and the server goes on answering.
             P.Client.Send(new List<int> { (int)BaseMonitor_RequestTypes.Clients_Clear });
             Thread.Sleep(300);
             Assert.Single(P.Server.ListClientInfo);
             P.Client.Send_ClientsClear();
-            Assert.True(MonitorPair.Until(() => P.Server.ListClientInfo.Count == 0));
+            Assert.True(Lines.WaitFor(() => P.Server.ListClientInfo.Count == 0));
             P.Server.Event_CI_Count -= H;
         }
     }

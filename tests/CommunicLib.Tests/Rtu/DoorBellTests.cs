@@ -7,6 +7,7 @@ using CommunicLib.Devices.DoorBell.Controls;
 using CommunicLib.Devices.DoorBell.Data;
 using CommunicLib.Devices.RTU1.Bin.Controls;
 using CommunicLib.Devices.RTU1.Bout.Controls;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Rtu
@@ -32,11 +33,11 @@ namespace CommunicLib.Tests.Rtu
 
                 Dev.AutomaticEnabled = true;
                 Dev.ThreadAutomaticStart();
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(Monitor, "Txb_MasterState").Text == "5", 5000));
-                var BellA = RtuLine.Part<DoorBell_BellChannelControl>(Mp3, "BellAView");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(BellA, "Txb_TrackID").Text == "12", 5000));
-                Assert.Equal("1500", RtuLine.Part<TextBox>(BellA, "Txb_BoutTick").Text);
-                Assert.Equal("20", RtuLine.Part<TextBox>(Mp3, "Txb_Volume").Text);
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Monitor, "Txb_MasterState").Text == "5", 5000));
+                var BellA = Lines.Field<DoorBell_BellChannelControl>(Mp3, "BellAView");
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(BellA, "Txb_TrackID").Text == "12", 5000));
+                Assert.Equal("1500", Lines.Field<TextBox>(BellA, "Txb_BoutTick").Text);
+                Assert.Equal("20", Lines.Field<TextBox>(Mp3, "Txb_Volume").Text);
                 Assert.Equal(3, Data.BellChannels[0].RepeatCnt);
 
                 var Sw = Stopwatch.StartNew();
@@ -45,7 +46,7 @@ namespace CommunicLib.Tests.Rtu
 
                 Dev.AutomaticEnabled = true;
                 Assert.True(Task.Run(() => Dev.ThreadAutomaticStart()).Wait(3000));
-                Assert.True(RtuLine.Until(() => Data.BellChannels[1].GroupState == DeviceDataGroupStates.Readed, 5000));
+                Assert.True(Lines.WaitFor(() => Data.BellChannels[1].GroupState == DeviceDataGroupStates.Readed, 5000));
             }
         }
 
@@ -57,12 +58,12 @@ namespace CommunicLib.Tests.Rtu
                 var Dev = (DoorBell_Device)L.Device;
                 var Mp3 = RtuLine.Open(new DoorBell_Mp3Control { DoorBell = Dev });
 
-                RtuLine.Click(Mp3, "Tsb_VolumeUp_Click");
+                Lines.Click(Mp3, "Tsb_VolumeUp_Click");
                 Assert.Equal(0x04010000u, L.Get32(3200));
 
-                var BellB = RtuLine.Part<DoorBell_BellChannelControl>(Mp3, "BellBView");
-                RtuLine.Part<TextBox>(BellB, "Txb_TrackID").Text = "33";
-                RtuLine.Click(BellB, "Btn_TrackID_Write_Click");
+                var BellB = Lines.Field<DoorBell_BellChannelControl>(Mp3, "BellBView");
+                Lines.Field<TextBox>(BellB, "Txb_TrackID").Text = "33";
+                Lines.Click(BellB, "Btn_TrackID_Write_Click");
                 Assert.Equal(33, L.Slave.Holding[2080 + 32]);
             }
         }
@@ -79,13 +80,13 @@ namespace CommunicLib.Tests.Rtu
                 var Bouts = RtuLine.Open(new Rtu1_BoutAllControl { Rtu1Device = Dev });
                 var Bins = RtuLine.Open(new Rtu1_BinAllControl { Rtu1Device = Dev });
 
-                RtuLine.Click(Bouts, "Tsb_AllRead_Click");
-                RtuLine.Click(Bins, "Tsb_AllDataRead_Click");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(RtuLine.Part<Control>(Bouts, "BoutCView"), "Txb_OnTimes").Text == "77"));
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(RtuLine.Part<Control>(Bins, "Bin4View"), "Txb_Counter").Text == "123456"));
+                Lines.Click(Bouts, "Tsb_AllRead_Click");
+                Lines.Click(Bins, "Tsb_AllDataRead_Click");
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Lines.Field<Control>(Bouts, "BoutCView"), "Txb_OnTimes").Text == "77"));
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Lines.Field<Control>(Bins, "Bin4View"), "Txb_Counter").Text == "123456"));
                 Assert.True(((DoorBellData)Dev.Data).BinAll[4].Volume.InValue);
 
-                RtuLine.Click(Bouts, "Tsb_AllOnWrite_Click");
+                Lines.Click(Bouts, "Tsb_AllOnWrite_Click");
                 Assert.Equal(new ushort[] { 100, 100, 100, 100 }, new[] { L.Slave.Holding[264], L.Slave.Holding[265], L.Slave.Holding[266], L.Slave.Holding[267] });
             }
         }

@@ -3,6 +3,7 @@ using CommunicLib.Devices.FAT5;
 using CommunicLib.Devices.FAT5.Controls;
 using CommunicLib.Devices.FAT5.Data;
 using CommunicLib.Devices.Mcu.McuSetup;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Rtu
@@ -28,17 +29,17 @@ namespace CommunicLib.Tests.Rtu
                 var Monitor = RtuLine.Open(new FAT5_MonitorControl { FAT5 = Dev });
                 var Setups = RtuLine.Open(new FAT5_SetupAllControl { FAT5 = Dev });
 
-                RtuLine.Part<ToolStripButton>(Monitor, "Tsb_Automatic").PerformClick();
+                Lines.Field<ToolStripButton>(Monitor, "Tsb_Automatic").PerformClick();
                 Assert.True(Dev.AutomaticEnabled);
                 Dev.ThreadAutomaticStart();
-                RtuLine.Click(Setups, "Tsb_SetupAllRead_Click");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(Monitor, "Txb_TrackerUp").Text == "-5", 8000));
-                Assert.Equal("812", RtuLine.Part<TextBox>(Monitor, "Txb_TrackerRight").Text);
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(Monitor, "Txb_DT").Text == "2025-01-01 00:00:00"));
-                Assert.Equal("PWM - 50% (50%)", RtuLine.Part<TextBox>(Monitor, "Txb_Bout0Output").Text);
+                Lines.Click(Setups, "Tsb_SetupAllRead_Click");
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Monitor, "Txb_TrackerUp").Text == "-5", 8000));
+                Assert.Equal("812", Lines.Field<TextBox>(Monitor, "Txb_TrackerRight").Text);
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Monitor, "Txb_DT").Text == "2025-01-01 00:00:00"));
+                Assert.Equal("PWM - 50% (50%)", Lines.Field<TextBox>(Monitor, "Txb_Bout0Output").Text);
                 Assert.Equal(-100, Data.BusPower.Bus_Idd);
-                var Mode = (DeviceData_SetupOneControl)RtuLine.Part<Panel>(Setups, "Pan_Setup").Controls[0];
-                Assert.True(RtuLine.Until(() => RtuLine.Part<Label>(Mode, "Lbl_ReadRAW").Text == "1", 8000));
+                var Mode = (DeviceData_SetupOneControl)Lines.Field<Panel>(Setups, "Pan_Setup").Controls[0];
+                Assert.True(Lines.WaitFor(() => Lines.Field<Label>(Mode, "Lbl_ReadRAW").Text == "1", 8000));
                 Dev.ThreadAutomaticStop();
             }
         }
@@ -55,14 +56,14 @@ namespace CommunicLib.Tests.Rtu
                 var Setups = RtuLine.Open(new FAT5_SetupAllControl { FAT5 = Dev });
                 Assert.False(Dev.BoutAll_Data_Read());
 
-                RtuLine.Click(Monitor, "Btn_TrackerUp_Click");
+                Lines.Click(Monitor, "Btn_TrackerUp_Click");
                 Assert.Equal(51, L.Slave.Holding[264]);
-                RtuLine.Click(Monitor, "Btn_DateTimeSync_Click");
+                Lines.Click(Monitor, "Btn_DateTimeSync_Click");
                 Assert.True(L.Get32(0) > 789004800);
 
-                var Other = (DeviceData_SetupOneControl)RtuLine.Part<Panel>(Setups, "Pan_Setup").Controls[1];
-                RtuLine.Part<ComboBox>(Other, "Cmb_Value").SelectedIndex = 1;
-                RtuLine.Click(Other, "Btn_Write_Click");
+                var Other = (DeviceData_SetupOneControl)Lines.Field<Panel>(Setups, "Pan_Setup").Controls[1];
+                Lines.Field<ComboBox>(Other, "Cmb_Value").SelectedIndex = 1;
+                Lines.Click(Other, "Btn_Write_Click");
                 Assert.Equal(72, L.Slave.Holding[129]);
             }
         }

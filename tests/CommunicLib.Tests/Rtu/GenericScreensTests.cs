@@ -13,6 +13,7 @@ using CommunicLib.Devices.RTU.Display.Controls;
 using CommunicLib.Devices.RTU.Hart.Controls;
 using CommunicLib.Devices.RTU.McuStm.Controls;
 using CommunicLib.Devices.RTU.Modem.Controls;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Rtu
@@ -30,13 +31,13 @@ namespace CommunicLib.Tests.Rtu
                 L.Slave.Holding[1200] = 2400;
                 var View = RtuLine.Open(new Rtu_McuStmControl { RtuDevice = L.Device });
 
-                RtuLine.Click(View, "Tsb_McuAllRead_Click");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<TextBox>(View, "Txb_BUS_Vcc").Text == "2400 mV"));
-                var App2 = RtuLine.Part<DeviceData_McuStmAppControl>(View, "McuStmAppView");
-                Assert.Equal("V1.05", RtuLine.Part<TextBox>(App2, "Txb_Version").Text);
-                Assert.Equal("3 300 mV", RtuLine.Part<TextBox>(App2, "Txb_MCU_Vdd").Text);
-                var Rtt = RtuLine.Part<DeviceData_McuRttCalControl>(View, "McuRttCalView");
-                Assert.Equal("-10", RtuLine.Part<TextBox>(Rtt, "Txb_RtcCal").Text);
+                Lines.Click(View, "Tsb_McuAllRead_Click");
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(View, "Txb_BUS_Vcc").Text == "2400 mV"));
+                var App2 = Lines.Field<DeviceData_McuStmAppControl>(View, "McuStmAppView");
+                Assert.Equal("V1.05", Lines.Field<TextBox>(App2, "Txb_Version").Text);
+                Assert.Equal("3 300 mV", Lines.Field<TextBox>(App2, "Txb_MCU_Vdd").Text);
+                var Rtt = Lines.Field<DeviceData_McuRttCalControl>(View, "McuRttCalView");
+                Assert.Equal("-10", Lines.Field<TextBox>(Rtt, "Txb_RtcCal").Text);
             }
         }
 
@@ -49,8 +50,8 @@ namespace CommunicLib.Tests.Rtu
                 RtuLine.Open(new Rtu_DisplayControl { RtuDevice = Dev });
                 RtuLine.Open(new Rtu_DallasAllControl { RtuDevice = Dev });
                 var Hart = RtuLine.Open(new Rtu_HartAllControl { RtuDevice = Dev });
-                Assert.Equal(4, RtuLine.Part<ImageList>(Hart, "Iml_State").Images.Count);
-                Assert.Equal(10, RtuLine.Part<ImageList>(new Rtu_HartOneControl(), "Iml_State").Images.Count);
+                Assert.Equal(4, Lines.Field<ImageList>(Hart, "Iml_State").Images.Count);
+                Assert.Equal(10, Lines.Field<ImageList>(new Rtu_HartOneControl(), "Iml_State").Images.Count);
                 foreach (Control C in new Control[] { new Rtu_AinOneControl(), new DeviceData_McuRttControl(), new DeviceData_McuAvrCsrControl(),
                                                       new DeviceData_McuStmCsrControl(), new DeviceData_McuPIDControl() })
                     Assert.NotEqual(System.IntPtr.Zero, C.Handle);

@@ -1,11 +1,7 @@
 using System;
-using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices.RTU;
+using CommunicLib.Tests.Core;
 using StandIns;
 
 namespace CommunicLib.Tests.Rtu
@@ -20,13 +16,7 @@ namespace CommunicLib.Tests.Rtu
         {
             this.Device = Device;
             Slave.Address = Address;
-            var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            Line.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Slave.Port) });
-            Device.LConn = Line;
-            Device.ProtMaster.LConn = Line;
-            if (Device.XMmaster != null) Device.XMmaster.LConn = Line;
-            if (Device.ConnectionOpen()) throw new InvalidOperationException("line to the stand-in did not open");
-            System.Threading.SpinWait.SpinUntil(Device.ConnectionIsOpen, 3000);
+            Lines.Attach(Device, Slave.Port);
         }
 
         /// <summary>Big-endian u32 into two holding registers, high word first.</summary>
@@ -42,31 +32,6 @@ namespace CommunicLib.Tests.Rtu
         {
             Device.Dispose();
             Slave.Dispose();
-        }
-
-        /// <summary>Pumps the UI messages until the condition holds or the time runs out.</summary>
-        public static bool Until(Func<bool> Condition, int TimeoutMs = 3000)
-        {
-            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
-            while (!Condition() && DateTime.Now < End)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return Condition();
-        }
-
-        /// <summary>A designer field of a control (buttons, views, text boxes).</summary>
-        public static T Part<T>(object Control, string Name) where T : class
-        {
-            return (T)Control.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Control);
-        }
-
-        /// <summary>Runs a control's event handler as the designer wires it.</summary>
-        public static void Click(object Control, string Handler)
-        {
-            Control.GetType().GetMethod(Handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(Control, new object[] { Control, EventArgs.Empty });
         }
 
         /// <summary>A control made and shown (handle created) with its buttons on.</summary>

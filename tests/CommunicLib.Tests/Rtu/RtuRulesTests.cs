@@ -9,6 +9,7 @@ using CommunicLib.Devices.FAT5.Data;
 using CommunicLib.Devices.StairLight;
 using CommunicLib.Devices.StairLight.Controls;
 using CommunicLib.Devices.StairLight.Data;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Rtu
@@ -76,7 +77,7 @@ namespace CommunicLib.Tests.Rtu
                 L.Set32(0, 789004800);
                 Dev.AutomaticEnabled = true;
                 Dev.ThreadAutomaticStart();
-                Assert.True(RtuLine.Until(() => ((DoorBellData)Dev.Data).Master.GroupState == DeviceDataGroupStates.Readed));
+                Assert.True(Lines.WaitFor(() => ((DoorBellData)Dev.Data).Master.GroupState == DeviceDataGroupStates.Readed));
                 Assert.Equal(789004800u, L.Get32(0));
                 Dev.ThreadAutomaticStop();
 
@@ -85,7 +86,7 @@ namespace CommunicLib.Tests.Rtu
                 Dev.AutomaticEnabled = true;
                 Dev.ThreadAutomaticStart();
                 uint Now = (uint)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
-                Assert.True(RtuLine.Until(() => Math.Abs((long)L.Get32(0) - Now) < 10, 5000));
+                Assert.True(Lines.WaitFor(() => Math.Abs((long)L.Get32(0) - Now) < 10, 5000));
             }
         }
 
@@ -97,9 +98,9 @@ namespace CommunicLib.Tests.Rtu
             {
                 S.Slave.Holding[0x0E11] = 450;
                 var Light = RtuLine.Open(new StairLight_LightControl { StairLight = (StairLight_Device)S.Device });
-                RtuLine.Click(Light, "Tsb_LightRead_Click");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<Label>(Light, "Lbl_Leds").Text == "450"));
-                Assert.Equal(300, RtuLine.Part<TrackBar>(Light, "Trb_LedCountValue").Value);
+                Lines.Click(Light, "Tsb_LightRead_Click");
+                Assert.True(Lines.WaitFor(() => Lines.Field<Label>(Light, "Lbl_Leds").Text == "450"));
+                Assert.Equal(300, Lines.Field<TrackBar>(Light, "Trb_LedCountValue").Value);
 
                 F.Slave.Holding[257] = 1;
                 F.Slave.Holding[264] = 0xFA00;        // wanted 250 %: out of range
@@ -107,9 +108,9 @@ namespace CommunicLib.Tests.Rtu
                 F.Slave.Holding[259] = 1;
                 var Monitor = RtuLine.Open(new FAT5_MonitorControl { FAT5 = (FAT5_Device)F.Device });
                 Assert.False(((FAT5_Device)F.Device).BoutAll_Data_Read());
-                RtuLine.Click(Monitor, "Btn_TrackerUp_Click");
+                Lines.Click(Monitor, "Btn_TrackerUp_Click");
                 Assert.Equal(1, F.Slave.Holding[264]);
-                RtuLine.Click(Monitor, "Btn_TrackerLeft_Click");
+                Lines.Click(Monitor, "Btn_TrackerLeft_Click");
                 Assert.Equal(0, F.Slave.Holding[265]);
             }
         }

@@ -6,11 +6,9 @@ using CommunicLib.Devices.StairLight.Controls;
 using CommunicLib.Devices.StairLight.Data;
 using CommunicLib.Devices.StairLight.McuStm.Controls;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices.Mcu.McuVersion;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -31,17 +29,17 @@ namespace CommunicLib.Tests.Rtu
                 L.Slave.Holding[0x0E15] = 7;
                 var View = RtuLine.Open(new StairLight_LightControl { StairLight = Dev });
 
-                RtuLine.Click(View, "Tsb_LightRead_Click");
-                Assert.True(RtuLine.Until(() => RtuLine.Part<Label>(View, "Lbl_Leds").Text == "120"));
+                Lines.Click(View, "Tsb_LightRead_Click");
+                Assert.True(Lines.WaitFor(() => Lines.Field<Label>(View, "Lbl_Leds").Text == "120"));
                 var Light = ((StairLightData)Dev.Data).Light;
                 Assert.Equal(StairLightData_Modes.OneWalk, Light.Mode);
                 Assert.Equal(35, Light.StepTick);
                 Assert.Equal(0x00FF8000u, Light.ColorRGB);
-                Assert.Equal("7", RtuLine.Part<TextBox>(View, "Txb_State").Text);
+                Assert.Equal("7", Lines.Field<TextBox>(View, "Txb_State").Text);
 
-                RtuLine.Part<TrackBar>(View, "Trb_LedCountValue").Value = 200;
-                RtuLine.Click(View, "Btn_LedCountWrite_Click");
-                Assert.True(RtuLine.Until(() => L.Slave.Holding[0x0E11] == 200));
+                Lines.Field<TrackBar>(View, "Trb_LedCountValue").Value = 200;
+                Lines.Click(View, "Btn_LedCountWrite_Click");
+                Assert.True(Lines.WaitFor(() => L.Slave.Holding[0x0E11] == 200));
             }
         }
 
@@ -57,9 +55,9 @@ namespace CommunicLib.Tests.Rtu
                 L.Set32(0, 789004800); // 2025-01-01 00:00:00 in seconds since 2000
                 var View = RtuLine.Open(new StairLight_McuStmControl { Rtu1Device = Dev });
 
-                RtuLine.Click(View, "Tsb_McuAllRead_Click");
+                Lines.Click(View, "Tsb_McuAllRead_Click");
                 var StmApp = ((StairLightData)Dev.Data).McuStmApp;
-                Assert.True(RtuLine.Until(() => StmApp.RunTime == 86400));
+                Assert.True(Lines.WaitFor(() => StmApp.RunTime == 86400));
                 Assert.Equal(DeviceData_McuWorkModes.Application1, StmApp.WorkMode);
                 Assert.Equal(1u, StmApp.Version.Major);
                 Assert.Equal(5u, StmApp.Version.Minor);
@@ -88,16 +86,15 @@ namespace CommunicLib.Tests.Rtu
                 var Dev = (StairLight_Device)L.Device;
                 L.Slave.Holding[0x400] = 4;
                 var View = RtuLine.Open(new StairLight_McuStmControl { Rtu1Device = Dev });
-                RtuLine.Part<DeviceData_McuVersionControl>(View, "McuVersionView").FilePathName = Fw;
+                Lines.Field<DeviceData_McuVersionControl>(View, "McuVersionView").FilePathName = Fw;
 
-                RtuLine.Click(View, "McuVersionView_UpdateClick");
-                Assert.True(RtuLine.Until(() => L.Slave.Holding[0x400] == 0));
+                Lines.Click(View, "McuVersionView_UpdateClick");
+                Assert.True(Lines.WaitFor(() => L.Slave.Holding[0x400] == 0));
                 // The device restarts into its boot loader, which answers on the same line.
-                var LoaderLine = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-                LoaderLine.ConnectionSetup(new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, Loader.Port) });
+                var LoaderLine = Lines.TcpSetUp(Loader.Port);
                 LoaderLine.ConnectionOpen();
                 Dev.XMmaster.LConn = LoaderLine;
-                Assert.True(RtuLine.Until(() => Loader.Done.WaitOne(0), 15000));
+                Assert.True(Lines.WaitFor(() => Loader.Done.WaitOne(0), 15000));
                 Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
                 LoaderLine.ConnectionClose();
             }

@@ -8,6 +8,7 @@ using CommunicLib.Devices.FenvedorIO8AII.Controls;
 using CommunicLib.Devices.FenvedorIO8AII.Data;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using MiscLib.DataValue.Controls;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -21,7 +22,7 @@ namespace CommunicLib.Tests.Sensors
             var D = new FenvedorIO6RTD_Device { ConfigPath = Dir, ConfigFile = Path.Combine(Dir, "ain6rtd.xml") };
             D.Setup_Read();
             D.ProtMaster = new ModbusRtuMaster { CommTimeout = 800, RetryCount = 1 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -95,10 +96,10 @@ namespace CommunicLib.Tests.Sensors
                 S.Input[1] = 235;
                 D.Event_Data_Master += M => C6.ChannelData = M.ChannelData[0];
                 D.Master_Read();
-                Assert.Equal(23.5, SensorLine.Find<DataValueText2Control>(C6, "Dvv_Value").Value, 6);
-                Assert.Equal("0235", SensorLine.Find<TextBox>(C6, "txt_ValueRAW").Text);
+                Assert.Equal(23.5, Lines.Find<DataValueText2Control>(C6, "Dvv_Value").Value, 6);
+                Assert.Equal("0235", Lines.Find<TextBox>(C6, "txt_ValueRAW").Text);
                 C8.ChannelData = new FenvedorIO8AII_ChannelData { Min = 4, Max = 20, Unit = "mA", RAW = 12.4f, Phy = 12.4, Status = 0 };
-                Assert.Equal("0012", SensorLine.Find<TextBox>(C8, "txt_ValueRAW").Text);
+                Assert.Equal("0012", Lines.Find<TextBox>(C8, "txt_ValueRAW").Text);
             }
         }
     }

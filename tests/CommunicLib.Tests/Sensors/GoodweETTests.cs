@@ -13,6 +13,7 @@ using CommunicLib.Devices.GoodweET.MonitorServer;
 using CommunicLib.Tests.Monitor;
 using MiscLib.DataValue.Controls;
 using MiscLib.DataValueGauge.Controls;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -62,7 +63,7 @@ namespace CommunicLib.Tests.Sensors
             var D = new GoodweET_Device();
             D.ConnectionSetup(new UdpClientSetup { EP = new IPEndPoint(IPAddress.Loopback, S.Port) });
             D.ConnectionOpen();
-            Assert.True(SensorLine.Until(() => D.LConn.ConnectionIsOpen()));
+            Assert.True(Lines.WaitFor(() => D.LConn.ConnectionIsOpen()));
             return D;
         }
 
@@ -147,7 +148,7 @@ namespace CommunicLib.Tests.Sensors
                 try
                 {
                     var B = Data(D).ListBallast;
-                    Assert.True(SensorLine.Until(() => Data(D).InverterComputed.GroupState == DeviceDataGroupStates.Readed, 6000));
+                    Assert.True(Lines.WaitFor(() => Data(D).InverterComputed.GroupState == DeviceDataGroupStates.Readed, 6000));
                     Assert.Equal(GoodweETData_WorkModes.OnGrid, Data(D).Energy.WorkMode);
                     Assert.Equal(12345.6, Data(D).Energy.PV_EnergyTotal, 6);
                     Assert.Equal(100 * 1200 / 1300.0, Data(D).InverterComputed.INV_Efficienty, 6);
@@ -171,19 +172,19 @@ namespace CommunicLib.Tests.Sensors
             {
                 Server.Open();
                 Client.Open();
-                Assert.True(SensorLine.Until(() => Server.IsOpen() && Client.IsOpen()));
+                Assert.True(Lines.WaitFor(() => Server.IsOpen() && Client.IsOpen()));
                 Client.Send_Register();
-                Assert.True(SensorLine.Until(() => Server.SomeClient()));
+                Assert.True(Lines.WaitFor(() => Server.SomeClient()));
 
                 GoodweETData_Temperatures Got = null;
                 Client.SolarDev.Event_Data_Temperatures += T => Got = T;
                 Client.Send(new Solar_Device_Request { RequestType = Solar_Device_RequestTypes.Temperatures_Read });
-                Assert.True(SensorLine.Until(() => Got != null));
+                Assert.True(Lines.WaitFor(() => Got != null));
                 Assert.Equal(-5.2, Got.TempAir, 6);
 
                 Client.Send(new Solar_Device_Request { RequestType = Solar_Device_RequestTypes.Ballast_Mode, Channel = 1, RequestValue = GoodweETData_Ballast.Modes.Off });
                 Client.Send(new Solar_Device_Request { RequestType = Solar_Device_RequestTypes.Ballast_Levelup, Channel = 0, RequestValue = 450f });
-                Assert.True(SensorLine.Until(() => Data(D).ListBallast[1].Mode == GoodweETData_Ballast.Modes.Off && Data(D).ListBallast[0].LevelUp == 450f));
+                Assert.True(Lines.WaitFor(() => Data(D).ListBallast[1].Mode == GoodweETData_Ballast.Modes.Off && Data(D).ListBallast[0].LevelUp == 450f));
             }
         }
 
@@ -206,15 +207,15 @@ namespace CommunicLib.Tests.Sensors
                 {
                     D.DeviceInfo_Read(); D.Panels_Read(); D.InverterGrid_Read(); D.Loads_Read(); D.Meter_Read(); D.Ballast_Read();
                 });
-                SensorLine.Click(Temp, "Tsb_Refresh_Click");
-                Assert.True(SensorLine.Until(() =>
-                    SensorLine.Find<DataValueSmallTextControl>(Info, "Dvst_SerialNumber").ValueStr == "ET5000SN00001234"
-                    && SensorLine.Find<DataValueGauge2Control>(Info, "Dvg_TempAir").Value == -5.2f
-                    && SensorLine.Find<DataValueGauge2Control>(Panels, "Dvg_PV1_Voltage").Value == 312.5f
-                    && SensorLine.Find<DataValueGauge2Control>(Grid, "Dvg_Inv_Voltage").ValueR == 230.1f
-                    && SensorLine.Find<DataValueGauge2Control>(Loads, "Dvg_Load_X_Power").ValueR == -150
-                    && SensorLine.Find<DataValueGauge2Control>(Meter, "Dvg_Meter_PowerActive").Value == 1500
-                    && SensorLine.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
+                Lines.Click(Temp, "Tsb_Refresh_Click");
+                Assert.True(Lines.WaitFor(() =>
+                    Lines.Find<DataValueSmallTextControl>(Info, "Dvst_SerialNumber").ValueStr == "ET5000SN00001234"
+                    && Lines.Find<DataValueGauge2Control>(Info, "Dvg_TempAir").Value == -5.2f
+                    && Lines.Find<DataValueGauge2Control>(Panels, "Dvg_PV1_Voltage").Value == 312.5f
+                    && Lines.Find<DataValueGauge2Control>(Grid, "Dvg_Inv_Voltage").ValueR == 230.1f
+                    && Lines.Find<DataValueGauge2Control>(Loads, "Dvg_Load_X_Power").ValueR == -150
+                    && Lines.Find<DataValueGauge2Control>(Meter, "Dvg_Meter_PowerActive").Value == 1500
+                    && Lines.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
             }
         }
 

@@ -7,6 +7,7 @@ using CommunicLib.Devices.MM.TSz.Controls;
 using CommunicLib.Devices.MM.TSz.Data;
 using CommunicLib.Devices.BaseData;
 using MiscLib.DataValue.Controls;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -21,17 +22,17 @@ namespace CommunicLib.Tests.Sensors
             S.Holding[0x302] = 9600;
             S.Holding[0x304] = 2;
             S.Holding[0x305] = 1;
-            SensorLine.Float(S.Holding, 0x307, 25.5f);
+            Lines.SetFloat(S.Holding, 0x307, 25.5f);
             S.Holding[0x30D] = (ushort)MM_TIz_PressUnits.bar;
             S.Holding[0x30E] = (ushort)MM_TIz_TempUnits.Faran;
-            SensorLine.Float(S.Holding, 0x408, 23.25f);
+            Lines.SetFloat(S.Holding, 0x408, 23.25f);
             return S;
         }
 
         private static MM_TIz_Device TIz(ModbusSlaveStandIn S)
         {
             var D = new MM_TIz_Device { CommAddr = 11 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -83,9 +84,9 @@ namespace CommunicLib.Tests.Sensors
             using (var C = new MM_TIz_Main_Control { MM_TIz = D })
             {
                 C.CreateControl();
-                var Value = SensorLine.Find<DataValueText2Control>(C, "Dvv_MeasureValue");
+                var Value = Lines.Find<DataValueText2Control>(C, "Dvv_MeasureValue");
                 Task.Run(() => D.Monitor_Read());
-                Assert.True(SensorLine.Until(() => Value.Value == 23.25));
+                Assert.True(Lines.WaitFor(() => Value.Value == 23.25));
             }
         }
 
@@ -98,12 +99,12 @@ namespace CommunicLib.Tests.Sensors
             {
                 C.CreateControl();
                 ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)D.ProtMaster).RetryCount = 0;
-                var Setup = SensorLine.Find<MM_TIz_Setup_Control>(C, "TIz_Setup");
-                SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrStart").Text = "10";
-                SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrEnd").Text = "12";
-                SensorLine.Click(Setup, "Btn_AddrSearchStart_Click");
-                var Addr = SensorLine.Find<System.Windows.Forms.TextBox>(Setup, "Txb_Addr");
-                Assert.True(SensorLine.Until(() => Addr.Text == "11", 6000));
+                var Setup = Lines.Find<MM_TIz_Setup_Control>(C, "TIz_Setup");
+                Lines.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrStart").Text = "10";
+                Lines.Find<System.Windows.Forms.TextBox>(Setup, "Txb_AddrEnd").Text = "12";
+                Lines.Click(Setup, "Btn_AddrSearchStart_Click");
+                var Addr = Lines.Find<System.Windows.Forms.TextBox>(Setup, "Txb_Addr");
+                Assert.True(Lines.WaitFor(() => Addr.Text == "11", 6000));
                 Assert.Equal(11, D.CommAddr);
             }
         }
@@ -111,7 +112,7 @@ namespace CommunicLib.Tests.Sensors
         private static MM_TSz_Device TSz(ModbusSlaveStandIn S)
         {
             var D = new MM_TSz_Device { CommAddr = 10 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -124,7 +125,7 @@ namespace CommunicLib.Tests.Sensors
                 S.Holding[0] = 10;
                 S.Holding[1] = 3;
                 S.Holding[2] = (ushort)MM_TSzData_Config.Units.bar;
-                SensorLine.Float(S.Holding, 22, 1.5f);
+                Lines.SetFloat(S.Holding, 22, 1.5f);
                 Assert.False(D.Config_Read());
                 Assert.False(D.Monitor_Read());
                 var Data = (MM_TSzData)D.Data;
@@ -156,10 +157,10 @@ namespace CommunicLib.Tests.Sensors
             using (var C = new MM_TSz_Main_Control { MM_TSz = D })
             {
                 C.CreateControl();
-                SensorLine.Float(S.Holding, 22, 2.5f);
-                var Value = SensorLine.Find<DataValueText2Control>(C, "Dvv_MeasureValue");
-                SensorLine.Click(SensorLine.Find<MM_TSz_Monitor>(C, "TSz_Monitor"), "Tsb_MonitorRead_Click");
-                Assert.True(SensorLine.Until(() => Value.Value == 2.5));
+                Lines.SetFloat(S.Holding, 22, 2.5f);
+                var Value = Lines.Find<DataValueText2Control>(C, "Dvv_MeasureValue");
+                Lines.Click(Lines.Find<MM_TSz_Monitor>(C, "TSz_Monitor"), "Tsb_MonitorRead_Click");
+                Assert.True(Lines.WaitFor(() => Value.Value == 2.5));
             }
         }
     }

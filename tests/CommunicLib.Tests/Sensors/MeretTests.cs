@@ -5,6 +5,7 @@ using CommunicLib.Devices.MeretSensor;
 using CommunicLib.Devices.MeretSensor.Controls;
 using CommunicLib.Devices.MeretSensor.Data;
 using MiscLib.DataValue.Controls;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -34,7 +35,7 @@ namespace CommunicLib.Tests.Sensors
         private static MRdevice Device(ModbusSlaveStandIn S)
         {
             var D = new MRdevice { CommAddr = 10 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -78,12 +79,12 @@ namespace CommunicLib.Tests.Sensors
             {
                 M.CreateControl();
                 C.CreateControl();
-                SensorLine.Click(M, "Tsb_MonitorRead_Click");
-                SensorLine.Click(C, "Btn_AddrRead_Click");
-                var Primary = SensorLine.Find<DataValueText2Control>(M, "Dvv_Primary");
-                var Type = SensorLine.Find<TextBox>(M, "Txb_DeviceType");
-                var Addr = SensorLine.Find<TextBox>(C, "Txb_Addr");
-                Assert.True(SensorLine.Until(() => Primary.Value == 1.25 && Type.Text == "MB0101 1.23" && Addr.Text == "10"));
+                Lines.Click(M, "Tsb_MonitorRead_Click");
+                Lines.Click(C, "Btn_AddrRead_Click");
+                var Primary = Lines.Find<DataValueText2Control>(M, "Dvv_Primary");
+                var Type = Lines.Find<TextBox>(M, "Txb_DeviceType");
+                var Addr = Lines.Find<TextBox>(C, "Txb_Addr");
+                Assert.True(Lines.WaitFor(() => Primary.Value == 1.25 && Type.Text == "MB0101 1.23" && Addr.Text == "10"));
             }
         }
     }

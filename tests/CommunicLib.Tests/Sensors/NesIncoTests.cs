@@ -6,6 +6,7 @@ using CommunicLib.Devices.INCO.Data;
 using CommunicLib.Devices.NES;
 using CommunicLib.Devices.NES.Controls;
 using CommunicLib.Devices.NES.Data;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -16,7 +17,7 @@ namespace CommunicLib.Tests.Sensors
         private static NES2_Device Nes(ModbusSlaveStandIn S)
         {
             var D = new NES2_Device { CommAddr = 1 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -51,18 +52,18 @@ namespace CommunicLib.Tests.Sensors
             using (var C = new NES2_Main_Control { NES2 = D })
             {
                 C.CreateControl();
-                var Monitor = SensorLine.Find<NES2_Monitor_Control>(C, "NES1_Monitor");
-                SensorLine.Click(Monitor, "Btn_ActRunOnWrite_Click");
+                var Monitor = Lines.Find<NES2_Monitor_Control>(C, "NES1_Monitor");
+                Lines.Click(Monitor, "Btn_ActRunOnWrite_Click");
                 Assert.True(S.Coils[0]);
-                var Run = SensorLine.Find<CheckBox>(C, "Chb_ActRun");
-                Assert.True(SensorLine.Until(() => Run.Checked));
+                var Run = Lines.Find<CheckBox>(C, "Chb_ActRun");
+                Assert.True(Lines.WaitFor(() => Run.Checked));
             }
         }
 
         private static INCO_Device Inco(ModbusSlaveStandIn S)
         {
             var D = new INCO_Device { CommAddr = 1 };
-            SensorLine.Attach(D, S.Port);
+            Lines.Attach(D, S.Port);
             return D;
         }
 
@@ -105,8 +106,8 @@ namespace CommunicLib.Tests.Sensors
                 C.CreateControl();
                 S.Holding[8] = 77;
                 Task.Run(() => D.Monitor_Read());
-                var Id = SensorLine.Find<TextBox>(C, "Txb_ID");
-                Assert.True(SensorLine.Until(() => Id.Text == "77"));
+                var Id = Lines.Find<TextBox>(C, "Txb_ID");
+                Assert.True(Lines.WaitFor(() => Id.Text == "77"));
             }
         }
     }

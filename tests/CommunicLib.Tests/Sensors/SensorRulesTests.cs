@@ -10,6 +10,7 @@ using CommunicLib.Devices.MeretSensor.Data;
 using CommunicLib.Devices.NES;
 using CommunicLib.Devices.NES.Data;
 using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -24,7 +25,7 @@ namespace CommunicLib.Tests.Sensors
             using (var S = new ModbusSlaveStandIn { Address = 2 })
             using (var D = new INCO_Device { CommAddr = 1 })
             {
-                SensorLine.Attach(D, S.Port);
+                Lines.Attach(D, S.Port);
                 ((ModbusRtuMaster)D.ProtMaster).CommTimeout = 200;
                 int Events = 0;
                 D.Event_Monitor += M => Events++;
@@ -62,7 +63,7 @@ namespace CommunicLib.Tests.Sensors
             }) { IsBackground = true }.Start();
             using (var D = new NES2_Device { CommAddr = 1 })
             {
-                SensorLine.Attach(D, ((IPEndPoint)Listener.LocalEndpoint).Port);
+                Lines.Attach(D, ((IPEndPoint)Listener.LocalEndpoint).Port);
                 ((ModbusRtuMaster)D.ProtMaster).CommTimeout = 200;
                 Assert.True(D.InputRead());
                 Assert.Equal(DeviceDataGroupStates.NotReaded, ((NES2Data)D.Data).Input.GroupState);
@@ -78,7 +79,7 @@ namespace CommunicLib.Tests.Sensors
             {
                 Encoding.ASCII.GetBytes("MB12 4.40").CopyTo(S.User[0x48], 0);
                 Encoding.ASCII.GetBytes("Z77").CopyTo(S.User[0x44], 0x10);
-                SensorLine.Attach(D, S.Port);
+                Lines.Attach(D, S.Port);
                 Assert.False(D.DeviceTypeRead());
                 Assert.False(D.DeviceSnRead());
                 Assert.Equal("Z77", ((MeretData)D.Data).DeviceSn.SnStr.TrimEnd('\0'));

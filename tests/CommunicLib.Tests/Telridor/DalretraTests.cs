@@ -6,6 +6,7 @@ using CommunicLib.Devices.Dalretra1.Data;
 using CommunicLib.Devices.Dalretra3;
 using CommunicLib.Devices.Dalretra3.Controls;
 using CommunicLib.Devices.Dalretra3.Data;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Telridor
@@ -18,11 +19,11 @@ namespace CommunicLib.Tests.Telridor
             using (var S = Rig.Slave())
             {
                 S.Holding[3584] = 60; S.Holding[3585] = 2;                  // OutputLimit, TaskState
-                Rig.U32(S.Holding, 3600, 1000); Rig.F32(S.Holding, 3602, 1.5f);   // Ballast PID Ts, Kp
-                Rig.F32(S.Holding, 512 + 4, 0.25f);                        // Fan PID Ki
+                Rig.U32(S.Holding, 3600, 1000); Lines.SetFloat(S.Holding, 3602, 1.5f);   // Ballast PID Ts, Kp
+                Lines.SetFloat(S.Holding, 512 + 4, 0.25f);                        // Fan PID Ki
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 var Data = (Dalretra1Data)D.Data;
                 using (var C = new Dalretra1_BallastControl())
                 {
@@ -34,7 +35,7 @@ namespace CommunicLib.Tests.Telridor
                     Assert.Equal(1000, Data.BallastPID.Ts);
                     Assert.Equal(1.5f, Data.BallastPID.Kp);
                     Assert.Equal(0.25f, Data.FanPID.Ki);
-                    Assert.Equal("2", Rig.Find<TextBox>(C, "Txb_BallastTaskState").Text);
+                    Assert.Equal("2", Lines.Find<TextBox>(C, "Txb_BallastTaskState").Text);
                 }
                 D.BallastValueSet(55);
                 Assert.Equal(55, S.Holding[3584]);
@@ -51,20 +52,20 @@ namespace CommunicLib.Tests.Telridor
                 ushort[] Ballast = { 1, 0, 2, 2, 30, 5, 0xFFFD, 70 };      // Terminal .. OutputLimit
                 Ballast.CopyTo(S.Holding, 0x0E80);
                 S.Holding[0x0E03] = 2; S.Holding[0x0E44] = 40;             // InvFan Mode Auto, SwitchFan State Max
-                Rig.F32(S.Holding, 0x0E92, 2.5f);                          // Ballast PID Kp
+                Lines.SetFloat(S.Holding, 0x0E92, 2.5f);                          // Ballast PID Kp
                 S.Holding[0x403] = 3300;                                   // MCU Vdd
                 new ushort[] { 2026, 5, 6, 7, 8, 9 }.CopyTo(S.Holding, 0x41A);  // clock
                 S.Holding[0x4B0] = 12000;                                  // bus Vdd
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 var Data = (Dalretra3Data)D.Data;
                 using (var C = new Dalretra3_InvFanControl())
                 {
                     C.Dalretra = D;
                     D.AutomaticEnabled = true;
                     D.ThreadAutomaticStart();
-                    Assert.True(Rig.Until(() => Data.Ballast_PID.GroupState == DeviceDataGroupStates.Readed && Data.BusPower.GroupState == DeviceDataGroupStates.Readed));
+                    Assert.True(Lines.WaitFor(() => Data.Ballast_PID.GroupState == DeviceDataGroupStates.Readed && Data.BusPower.GroupState == DeviceDataGroupStates.Readed, 8000));
                     D.ThreadAutomaticStop();
                     Assert.Equal(-3, Data.Ballast_Setup.TempWanted);
                     Assert.Equal(70, Data.Ballast_Setup.OutputLimit);
@@ -74,7 +75,7 @@ namespace CommunicLib.Tests.Telridor
                     Assert.Equal(3300, Data.McuStmApp.Vdd);
                     Assert.Equal(new System.DateTime(2026, 5, 6, 7, 8, 9), Data.McuRtt.DTS);
                     Assert.Equal(12000, Data.BusPower.Bus_Vdd);
-                    Assert.Equal("Auto", Rig.Find<TextBox>(C, "Txb_Mode").Text);
+                    Assert.Equal("Auto", Lines.Find<TextBox>(C, "Txb_Mode").Text);
                 }
                 Assert.False(D.Ballast_Setup_Limit_Write(80));
                 Assert.Equal(80, S.Holding[3719]);

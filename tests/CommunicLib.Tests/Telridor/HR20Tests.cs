@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices.HR20;
 using CommunicLib.Devices.HR20.Controls;
 using CommunicLib.Devices.HR20.Data;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -16,12 +15,7 @@ namespace CommunicLib.Tests.Telridor
         /// <summary>HR20 talks Modbus RTU; its line is a TcpClientConn to the RTU stand-in.</summary>
         private static HR20_Device Open(ModbusSlaveStandIn S)
         {
-            var D = new HR20_Device() { CommAddr = 1 };
-            var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-            Line.ConnectionSetup(Rig.Setup(S));
-            D.LConn = Line; D.ProtMaster.LConn = Line;
-            Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
-            return D;
+            return Lines.Attach(new HR20_Device() { CommAddr = 1 }, S.Port);
         }
 
         [Fact]
@@ -39,7 +33,7 @@ namespace CommunicLib.Tests.Telridor
                     Assert.Equal(new DateTime(2026, 12, 13, 10, 20, 30), D.Data.Master.McuRtt.DTS);
                     Assert.Equal(21.5, D.Data.Master.TempWanted);
                     Assert.Equal(HR20_Data_Modes.Automatic, D.Data.Master.Mode);
-                    Assert.Equal("77", Rig.Find<TextBox>(C, "Txb_ID").Text);
+                    Assert.Equal("77", Lines.Find<TextBox>(C, "Txb_ID").Text);
                 }
                 Assert.False(D.Mode_Write(HR20_Data_Modes.Manual));
                 Assert.False(D.TempWanted_Write(21));

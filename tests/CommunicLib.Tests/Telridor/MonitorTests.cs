@@ -19,6 +19,7 @@ using CommunicLib.Devices.Telridor.Monitor;
 using CommunicLib.Devices.Telridor.MonitorClient;
 using CommunicLib.Devices.Telridor.MonitorServer;
 using CommunicLib.Tests.Monitor;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -62,9 +63,9 @@ namespace CommunicLib.Tests.Telridor
             }
             for (int i = 0; i < 3; i++)
             {
-                Assert.True(MonitorPair.Until(() => Servers[i].IsOpen() && Clients[i].IsOpen()));
+                Assert.True(Lines.WaitFor(() => Servers[i].IsOpen() && Clients[i].IsOpen()));
                 Clients[i].Send_Register();
-                Assert.True(MonitorPair.Until(() => Servers[i].ListClientInfo.Count > 0));
+                Assert.True(Lines.WaitFor(() => Servers[i].ListClientInfo.Count > 0));
             }
         }
 
@@ -93,11 +94,11 @@ namespace CommunicLib.Tests.Telridor
             {
                 C.Telridor = R.TLocal;
                 R.TD.HR20OneMonitor_Read(2);
-                var Id = Rig.Find<TextBox>(Rig.Find<Telridor_HR20OneControl>(C, "HR20One02"), "Txb_ID");
-                Assert.True(Rig.Until(() => Id.Text == "4321"));
+                var Id = Lines.Find<TextBox>(Lines.Find<Telridor_HR20OneControl>(C, "HR20One02"), "Txb_ID");
+                Assert.True(Lines.WaitFor(() => Id.Text == "4321", 8000));
             }
             R.TClient.Send(new Telridor_Device_Request { RequestType = Telridor_Device_RequestTypes.HR20One_TempWanted_Write, Channel = 1, RequestValue = 22.5 });
-            Assert.True(Rig.Until(() => R.TS.Holding[2571 + 32] == 45));
+            Assert.True(Lines.WaitFor(() => R.TS.Holding[2571 + 32] == 45, 8000));
         }
 
         [Fact]
@@ -108,10 +109,10 @@ namespace CommunicLib.Tests.Telridor
             {
                 C.Dalretra = R.D1Local;
                 R.D1.Ballast_Setup_Read();
-                Assert.True(Rig.Until(() => Rig.Find<TextBox>(C, "Txb_BallastTaskState").Text == "6"));
+                Assert.True(Lines.WaitFor(() => Lines.Find<TextBox>(C, "Txb_BallastTaskState").Text == "6", 8000));
             }
             R.D1Client.Send(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.Ballast_Value_Write, RequestValue = (short)33 });
-            Assert.True(Rig.Until(() => R.D1S.Holding[3584] == 33));
+            Assert.True(Lines.WaitFor(() => R.D1S.Holding[3584] == 33, 8000));
         }
 
         [Fact]
@@ -122,10 +123,10 @@ namespace CommunicLib.Tests.Telridor
             {
                 C.Dalretra = R.D3Local;
                 R.D3.SwitchFan_Setup_Read();
-                Assert.True(Rig.Until(() => Rig.Find<TextBox>(C, "Txb_TaskState").Text == "9"));
+                Assert.True(Lines.WaitFor(() => Lines.Find<TextBox>(C, "Txb_TaskState").Text == "9", 8000));
             }
             R.D3Client.Send(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.Ballast_Value_Write, RequestValue = (short)44 });
-            Assert.True(Rig.Until(() => R.D3S.Holding[3719] == 44));
+            Assert.True(Lines.WaitFor(() => R.D3S.Holding[3719] == 44, 8000));
         }
     }
 }

@@ -11,6 +11,7 @@ using CommunicLib.Devices.HR20;
 using CommunicLib.Devices.Telridor;
 using CommunicLib.Devices.Telridor.Data;
 using MiscLib.Calendars;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -26,8 +27,7 @@ namespace CommunicLib.Tests.Telridor
             {
                 var T = new Telridor_Device(); var D1 = new Dalretra1_Device(); var D3 = new Dalretra3_Device();
                 var H = new HR20_Device() { CommAddr = 1 };
-                var Line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
-                Line.ConnectionSetup(Rig.Setup(R)); H.LConn = Line; H.ProtMaster.LConn = Line;
+                var Line = Lines.TcpSetUp(R.Port); H.LConn = Line; H.ProtMaster.LConn = Line;
                 T.ConnectionSetup(Rig.Setup(S)); D1.ConnectionSetup(Rig.Setup(S)); D3.ConnectionSetup(Rig.Setup(S));
                 int Events = 0;
                 T.Event_Data_MasterMonitor += M => Events++;
@@ -38,7 +38,7 @@ namespace CommunicLib.Tests.Telridor
                 {
                     D.ProtMaster.CommTimeout = 150;
                     D.ProtMaster.RetryCount = 0;
-                    Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                    Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 }
                 Assert.True(T.Monitor_Read());
                 Assert.True(D1.Ballast_Setup_Read());
@@ -62,7 +62,7 @@ namespace CommunicLib.Tests.Telridor
                 Rig.U32(S.Holding, 0, NSF2K.DateTime2NSF2K(DateTime.Now.AddHours(2)));
                 var D = new Telridor_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 var Data = (TelridorData)D.Data;
                 Assert.False(D.Monitor_Read());
                 Assert.Equal(0, Data.Master.MasterState);
@@ -80,7 +80,7 @@ namespace CommunicLib.Tests.Telridor
             {
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 D.BallastValueSet(55);
                 S.Holding[264 + 2] = 0x0100;                 // the controller reports the asked state in the high byte
                 Assert.False(D.Ballast_Setup_Read());
@@ -102,7 +102,7 @@ namespace CommunicLib.Tests.Telridor
             {
                 var T = new Telridor_Device(); var D1 = new Dalretra1_Device();
                 T.ConnectionSetup(Rig.Setup(S)); D1.ConnectionSetup(Rig.Setup(S));
-                Assert.False(T.ConnectionOpen()); Assert.True(Rig.Until(T.ConnectionIsOpen)); Assert.False(D1.ConnectionOpen()); Assert.True(Rig.Until(D1.ConnectionIsOpen));
+                Assert.False(T.ConnectionOpen()); Assert.True(Lines.WaitFor(T.ConnectionIsOpen, 8000)); Assert.False(D1.ConnectionOpen()); Assert.True(Lines.WaitFor(D1.ConnectionIsOpen, 8000));
                 var When = new DateTime(2025, 3, 4, 5, 6, 7);
                 Assert.False(T.McuRtt_Write(When));
                 Assert.Equal(When, NSF2K.NSF2K2DateTime((uint)(S.Holding[0] << 16 | S.Holding[1])));

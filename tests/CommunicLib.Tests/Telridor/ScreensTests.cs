@@ -14,6 +14,7 @@ using CommunicLib.Devices.RTU3.Bout.Controls;
 using CommunicLib.Devices.Telridor;
 using CommunicLib.Devices.Telridor.Controls;
 using CommunicLib.Devices.Telridor.Data;
+using CommunicLib.Tests.Core;
 using Xunit;
 
 namespace CommunicLib.Tests.Telridor
@@ -25,7 +26,7 @@ namespace CommunicLib.Tests.Telridor
         {
             var Row = Screen.Controls.Find("PanelSetup", true).Concat(Screen.Controls.Find("Pnl_Setup", true)).Concat(Screen.Controls.Find("Pnl_Params", true))
                 .SelectMany(P => P.Controls.OfType<DeviceData_SetupOneControl>()).First(R => R.Setup == Setup);
-            return Rig.Find<TextBox>(Row, "Txb_Value").Text;
+            return Lines.Find<TextBox>(Row, "Txb_Value").Text;
         }
 
         private static string StatusText(Control Screen, string Item)
@@ -47,13 +48,13 @@ namespace CommunicLib.Tests.Telridor
                 using (var Dallas = new Rtu_DallasAllControl())
                 {
                     Setup.Telridor = D; Test.Telridor = D; Dallas.RtuDevice = D;
-                    Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
-                    Assert.True(Rig.Until(() => Rig.Find<Button>(Test, "Btn_Send").Enabled));
+                    Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
+                    Assert.True(Lines.WaitFor(() => Lines.Find<Button>(Test, "Btn_Send").Enabled, 8000));
                     var Row = ((TelridorData)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));
                     Assert.Equal("215", SetupRow(Setup, Row));
                     Assert.False(D.DallasSetup_Read());
-                    Assert.Equal("30", Rig.Find<TextBox>(Dallas, "Txb_SensInterval").Text);
+                    Assert.Equal("30", Lines.Find<TextBox>(Dallas, "Txb_SensInterval").Text);
                 }
                 D.ConnectionClose();
             }
@@ -68,13 +69,13 @@ namespace CommunicLib.Tests.Telridor
                 S.Holding[33] = 65;                                    // BALLAST_TEMP_MAX
                 var D = new Dalretra1_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 using (var Fan = new Dalretra_InvFanControl())
                 using (var Setup = new Dalretra_SetupAllControl())
                 {
                     Fan.Dalretra = D; Setup.Dalretra = D;
                     Assert.False(D.InvFan_PID_Read());
-                    Assert.Equal("3000", Rig.Find<TextBox>(Fan, "Txb_Ts").Text);
+                    Assert.Equal("3000", Lines.Find<TextBox>(Fan, "Txb_Ts").Text);
                     var Row = ((Dalretra1Data)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));
                     Assert.Equal("65", SetupRow(Setup, Row));
@@ -92,14 +93,14 @@ namespace CommunicLib.Tests.Telridor
                 S.Holding[0x0E86] = 60;                                // Ballast TempMax
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
-                Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 using (var Ballast = new Dalretra3_BallastControl())
                 using (var Setup = new Dalretra3_SetupAllControl())
                 using (var Bout = new Rtu3_BoutAllControl())
                 {
                     Ballast.Dalretra = D; Setup.Dalretra = D; Bout.RtuDevice = D;
                     Assert.False(D.Ballast_Setup_Read());
-                    Assert.Equal("3", Rig.Find<TextBox>(Ballast, "Txb_TaskState").Text);
+                    Assert.Equal("3", Lines.Find<TextBox>(Ballast, "Txb_TaskState").Text);
                     var Row = ((Dalretra3Data)D.Data).ListSetup.First(X => X.Name == "BALLAST_TEMP_MAX");
                     Assert.False(D.Setup_Read(Row));
                     Assert.Equal("60", SetupRow(Setup, Row));

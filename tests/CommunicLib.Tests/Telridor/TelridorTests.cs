@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Devices;
@@ -10,6 +9,7 @@ using CommunicLib.Devices.Telridor;
 using CommunicLib.Devices.Telridor.Controls;
 using CommunicLib.Devices.Telridor.Data;
 using MiscLib.Calendars;
+using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
@@ -23,17 +23,6 @@ namespace CommunicLib.Tests.Telridor
         public static TcpSetup Setup(ModbusSlaveStandIn S) { return new TcpSetup { EP = new IPEndPoint(IPAddress.Loopback, S.Port) }; }
 
         public static void U32(ushort[] R, int At, uint V) { R[At] = (ushort)(V >> 16); R[At + 1] = (ushort)V; }
-
-        public static void F32(ushort[] R, int At, float V) { U32(R, At, BitConverter.ToUInt32(BitConverter.GetBytes(V), 0)); }
-
-        public static bool Until(Func<bool> Condition, int TimeoutMs = 8000)
-        {
-            var End = DateTime.Now.AddMilliseconds(TimeoutMs);
-            while (!Condition() && DateTime.Now < End) { Application.DoEvents(); Thread.Sleep(20); }
-            return Condition();
-        }
-
-        public static T Find<T>(Control Parent, string Name) where T : Control { return (T)Parent.Controls.Find(Name, true).First(); }
     }
 
     public class TelridorTests
@@ -42,7 +31,7 @@ namespace CommunicLib.Tests.Telridor
         {
             var D = new Telridor_Device();
             D.ConnectionSetup(Rig.Setup(S));
-            Assert.False(D.ConnectionOpen()); Assert.True(Rig.Until(D.ConnectionIsOpen));
+            Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
             return D;
         }
 
@@ -62,9 +51,9 @@ namespace CommunicLib.Tests.Telridor
                 {
                     D.AutomaticEnabled = true;
                     D.ThreadAutomaticStart();
-                    Assert.True(Rig.Until(() => Data.Master.GroupState == DeviceDataGroupStates.Readed
+                    Assert.True(Lines.WaitFor(() => Data.Master.GroupState == DeviceDataGroupStates.Readed
                                              && Data.HR20Setup.GroupState == DeviceDataGroupStates.Readed
-                                             && Data.BusPower.GroupState == DeviceDataGroupStates.Readed));
+                                             && Data.BusPower.GroupState == DeviceDataGroupStates.Readed, 8000));
                     D.ThreadAutomaticStop();
                     Assert.Equal(5, Data.Master.MasterState);
                     Assert.Equal(-200, Data.Master.Temp[0].RAW);
@@ -96,8 +85,8 @@ namespace CommunicLib.Tests.Telridor
                 {
                     C.Telridor = D;
                     Assert.False(D.HR20OneMonitor_Read(2));
-                    var One = Rig.Find<Telridor_HR20OneControl>(C, "HR20One02");
-                    Assert.Equal("1234", Rig.Find<TextBox>(One, "Txb_ID").Text);
+                    var One = Lines.Find<Telridor_HR20OneControl>(C, "HR20One02");
+                    Assert.Equal("1234", Lines.Find<TextBox>(One, "Txb_ID").Text);
                     Assert.Equal(21.5, ((TelridorData)D.Data).HR20All[2].OneMonitor.Master.TempWanted);
                 }
                 D.ConnectionClose();
@@ -112,7 +101,7 @@ namespace CommunicLib.Tests.Telridor
                 using (var C = new Telridor_HR20Control())
                 {
                     C.Telridor = D;
-                    var View = Rig.Find<CommunicLib.Devices.HR20.Controls.HR20_DataControl>(Rig.Find<Telridor_HR20OneControl>(C, "HR20One02"), "SystemView");
+                    var View = Lines.Find<CommunicLib.Devices.HR20.Controls.HR20_DataControl>(Lines.Find<Telridor_HR20OneControl>(C, "HR20One02"), "SystemView");
                     View.GetType().GetMethod("Btn_ModeAuto_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(View, new object[] { View, EventArgs.Empty });
                     Assert.Equal(1, S.Holding[2570 + 32 * 2]);
                     Assert.Equal(0, S.Holding[2570 - 32]);
