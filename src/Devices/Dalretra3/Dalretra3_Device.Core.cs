@@ -197,7 +197,8 @@ namespace CommunicLib.Devices.Dalretra3
       OnSwitchFan_PID(((Dalretra3Data)Data).SwitchFan_PID);
       return Err;
     }
-      /// <summary> Чтение данных MCU: WorkMode, Version, SR, Vdd, Temp, FreeMem, Heap, ResetCount, RunTime (0x400, как у Dalretra1) </summary>
+
+    /// <summary> Чтение данных MCU: WorkMode, Version, SR, Vdd, Temp, FreeMem, Heap, ResetCount, RunTime (0x400, как у Dalretra1) </summary>
     public override bool McuStmApp_Read()
     {
       DeviceData_McuStmAppInfo M = ((Dalretra3Data)Data).McuStmApp;

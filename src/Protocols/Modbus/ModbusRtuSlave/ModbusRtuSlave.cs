@@ -97,22 +97,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuSlave
 		private ushort ComputeCRC(byte[] data, int length)
 		{
 			// CRC-16 with start value 0xFFFF and reflected polynomial 0xA001.
-			ushort crc = 0xFFFF;
-			for (int i = 0; i < length; i++)
-			{
-				crc ^= data[i];
-				for (int j = 0; j < 8; j++)
-				{
-					if ((crc & 1) != 0)
-					{
-						crc >>= 1;
-						crc ^= 0xA001;
-					}
-					else
-						crc >>= 1;
-				}
-			}
-			return crc;
+			return ModbusUtility.CalculateCrc(data, 0, length);
 		}
 
 		private ModbusFrame ParseFrame(byte[] frame)
