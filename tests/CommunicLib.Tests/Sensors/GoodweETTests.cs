@@ -49,7 +49,7 @@ namespace CommunicLib.Tests.Sensors
             R[35121] = 2301; R[35122] = unchecked((ushort)-35); R[35123] = 5002; R[35125] = unchecked((ushort)-800);
             R[35138] = 1200;                                // inverter total power
             R[35164] = unchecked((ushort)-150);
-            R[35174] = unchecked((ushort)-52);
+            R[35174] = unchecked((ushort)-52); R[35175] = 412; R[35176] = 587;
             R[35187] = (ushort)GoodweETData_WorkModes.OnGrid;
             Int32(R, 35191, 123456);                        // PV energy total
             R[36003] = (ushort)GoodweETData_Meter_ConnectStatus.Correctly;
@@ -211,6 +211,8 @@ namespace CommunicLib.Tests.Sensors
                 Assert.True(Lines.WaitFor(() =>
                     Lines.Find<DataValueSmallTextControl>(Info, "Dvst_SerialNumber").ValueStr == "ET5000SN00001234"
                     && Lines.Find<DataValueGauge2Control>(Info, "Dvg_TempAir").Value == -5.2f
+                    && Lines.Find<DataValueSmallTextControl>(Temp, "Dvst_TempModule").Value == 41.2
+                    && Lines.Find<DataValueSmallTextControl>(Temp, "Dvst_TempRadiator").Value == 58.7
                     && Lines.Find<DataValueGauge2Control>(Panels, "Dvg_PV1_Voltage").Value == 312.5f
                     && Lines.Find<DataValueGauge2Control>(Grid, "Dvg_Inv_Voltage").ValueR == 230.1f
                     && Lines.Find<DataValueGauge2Control>(Loads, "Dvg_Load_X_Power").ValueR == -150

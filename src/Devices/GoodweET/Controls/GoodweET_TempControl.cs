@@ -69,7 +69,19 @@ namespace CommunicLib.Devices.GoodweET.Controls
 
         void Handler_Data_Temperatures(Data.GoodweETData_Temperatures Temperatures)
         {
+            if (this.InvokeRequired)
+            {
+                // Marshals to the UI thread in the same way as GoodweET_DeviceInfoControl.
+                this.BeginInvoke(new Data.Delegate_GoodweETData_Temperatures(Handler_Data_Temperatures), Temperatures);
+            }
+            else
+            {
+                Dvst_TempAir.Value          = Temperatures.TempAir;
+                Dvst_TempModule.Value       = Temperatures.TempModule;
+                Dvst_TempRadiator.Value     = Temperatures.TempRadiator;
 
+                Tssl_UpdateDT.Text          = $"{Temperatures.GroupReadDT:yyyy-MM-dd HH:mm:ss}";
+            }
         }
 
         #endregion
