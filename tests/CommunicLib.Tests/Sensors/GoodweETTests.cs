@@ -218,6 +218,9 @@ namespace CommunicLib.Tests.Sensors
                     && Lines.Find<DataValueGauge2Control>(Loads, "Dvg_Load_X_Power").ValueR == -150
                     && Lines.Find<DataValueGauge2Control>(Meter, "Dvg_Meter_PowerActive").Value == 1500
                     && Lines.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
+                // The device raises the same ballast object again: the view follows its new mode.
+                Lines.Click(Ballast, "Tsb_ModeOff_Click");
+                Assert.Equal(GoodweETData_Ballast.Modes.Off, Lines.Find<ComboBox>(Lines.Find(Ballast, "BallastAView"), "Cmb_Mode").SelectedItem);
             }
         }
 

@@ -22,9 +22,6 @@ namespace CommunicLib.Devices.GoodweET.Controls {
         public Data.GoodweETData_Ballast Ballast {
             get { return _Ballast; }
             set {
-                // Reassigning the same instance does nothing, so changes made inside the current
-                // object only reach the fields after a different instance is assigned.
-                if (value == _Ballast) return;
                 _Ballast = value;
                 // A null value clears the stored reference but leaves the last shown values in the
                 // fields.
