@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
@@ -203,6 +204,7 @@ namespace CommunicLib.Tests.Sensors
             using (var Ballast = new GoodweET_BallastControl { GoodweET = D })
             {
                 foreach (Control C in new Control[] { Info, Panels, Grid, Loads, Temp, Meter, Ballast }) C.CreateControl();
+                Data(D).ListBallast[0].Perc = 19;
                 Task.Run(() =>
                 {
                     D.DeviceInfo_Read(); D.Panels_Read(); D.InverterGrid_Read(); D.Loads_Read(); D.Meter_Read(); D.Ballast_Read();
@@ -218,6 +220,9 @@ namespace CommunicLib.Tests.Sensors
                     && Lines.Find<DataValueGauge2Control>(Loads, "Dvg_Load_X_Power").ValueR == -150
                     && Lines.Find<DataValueGauge2Control>(Meter, "Dvg_Meter_PowerActive").Value == 1500
                     && Lines.Find<GoodweET_BallastOneControl>(Ballast, "BallastBView").Controls.Find("Txb_LevelUp", true)[0].Text == "300"));
+                // The chart's series is in %: Ballast A's point is its Perc.
+                var Series = Lines.Field<System.Collections.IList>(Lines.Field<global::MiscLib.DataChart.DataChartControl>(Ballast, "Dcc_Ballast"), "SeriesList");
+                Assert.Equal(19, Lines.Field<List<KeyValuePair<DateTime, double>>>(Series[0], "Points")[0].Value);
                 // The device raises the same ballast object again: the view follows its new mode.
                 Lines.Click(Ballast, "Tsb_ModeOff_Click");
                 Assert.Equal(GoodweETData_Ballast.Modes.Off, Lines.Find<ComboBox>(Lines.Find(Ballast, "BallastAView"), "Cmb_Mode").SelectedItem);

@@ -77,12 +77,12 @@ namespace CommunicLib.Devices.GoodweET.Controls
                case 0: // ballast A
                   BallastAView.Ballast = Ballast;
                   // Diag
-                  Dcc_Ballast.DataInsert("Ballast A", "%", System.Drawing.Color.Green, 1, Ballast.GroupReadDT, Ballast.Perc / 100);
+                  Dcc_Ballast.DataInsert("Ballast A", "%", System.Drawing.Color.Green, 1, Ballast.GroupReadDT, Ballast.Perc);
                   break;
                case 1: // ballast B
                   BallastBView.Ballast = Ballast;
                   // Diag
-                  Dcc_Ballast.DataInsert("Ballast B", "%", System.Drawing.Color.Blue, 1, Ballast.GroupReadDT, Ballast.Perc / 100);
+                  Dcc_Ballast.DataInsert("Ballast B", "%", System.Drawing.Color.Blue, 1, Ballast.GroupReadDT, Ballast.Perc);
                   break;
             }
             // statusStrip Update DT
