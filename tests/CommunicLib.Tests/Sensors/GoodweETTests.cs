@@ -229,6 +229,25 @@ namespace CommunicLib.Tests.Sensors
             }
         }
 
+        /// <summary>GoodweET_MonitorControl cannot be created under Mono (its Chart): its Refresh and Auto handlers run on an uninitialised instance bound to the device.</summary>
+        [Fact]
+        public void MonitorRefreshAndAutoReadTheGroups()
+        {
+            using (var S = Inverter())
+            using (var D = Device(S))
+            {
+                var M = (GoodweET_MonitorControl)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(GoodweET_MonitorControl));
+                GC.SuppressFinalize(M);
+                typeof(GoodweET_MonitorControl).GetField("_GoodweET", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(M, D);
+                Lines.Click(M, "Tsb_Refresh_Click");
+                Lines.Click(M, "Tstb_Auto_Tick");
+                Assert.Equal(2u, Data(D).Meter.Stat.SndCount);
+                Assert.Equal(1500, Data(D).Meter.X_ActivePower);
+                Assert.Equal(312.5, Data(D).Panels.PV1_Voltage);
+                Assert.Equal(DeviceDataGroupStates.Readed, Data(D).InverterComputed.GroupState);
+            }
+        }
+
         [Fact]
         public void RegulatorStepsDownOnExportFollowsOnOffAndStopsOnOldMeterData()
         {

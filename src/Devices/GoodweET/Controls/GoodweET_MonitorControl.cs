@@ -205,10 +205,17 @@ namespace CommunicLib.Devices.GoodweET.Controls
 
 		private void Tsb_Refresh_Click(object sender, EventArgs e)
 		{
+			GoodweET.Panels_Read();
+			GoodweET.InverterGrid_Read();
+			GoodweET.Loads_Read();
+			GoodweET.Meter_Read();
+			GoodweET.InverterComputed_Read();
+			GoodweET.Ballast_Read();
 		}
 
 		private void Tstb_Auto_Tick(object sender, EventArgs e)
 		{
+			Tsb_Refresh_Click(sender, e);
 		}
 	}
 }
