@@ -155,7 +155,7 @@ namespace CommunicLib.Devices.MeretSensor
                     i+=4;
                     M.SecondaryValue=bb.GetSingle(i, EndianBitConverter.Little);
 
-                    M.GroupStateSet(DeviceDataGroupStates.Readed);
+                    M.GroupStateNow(DeviceDataGroupStates.Readed);
                     OnLog(FileLog_Levels.Data, string.Format("[MR] Measure(R) {0}\n",M));
                 }
             }
@@ -210,7 +210,7 @@ namespace CommunicLib.Devices.MeretSensor
                             TypeStr+=Convert.ToChar(bb.GetChar(i));
                         }
                         M.TypeStr=TypeStr;
-                        M.GroupStateSet(DeviceDataGroupStates.Readed);
+                        M.GroupStateNow(DeviceDataGroupStates.Readed);
                     }
                     OnLog(FileLog_Levels.Data, "[MR] DeviceType(R) Type="+TypeStr+"\n");
                 }
@@ -266,7 +266,7 @@ namespace CommunicLib.Devices.MeretSensor
                                 break;
                         }
                         M.SnStr=SnStr;
-                        M.GroupStateSet(DeviceDataGroupStates.Readed);
+                        M.GroupStateNow(DeviceDataGroupStates.Readed);
                     }
                     OnLog(FileLog_Levels.Data, "[MR] DeviceSn(R) SN="+SnStr+"\n");
                 }
@@ -309,7 +309,7 @@ namespace CommunicLib.Devices.MeretSensor
                     // the three header bytes.
                     CA.Addr=bb.GetByte(i);
 
-                    CA.GroupStateSet(DeviceDataGroupStates.Readed);
+                    CA.GroupStateNow(DeviceDataGroupStates.Readed);
                     OnLog(FileLog_Levels.Data, string.Format("[MR] Config.Addr(R) Data Addr={0}\n",CA.Addr));
                 }
             }

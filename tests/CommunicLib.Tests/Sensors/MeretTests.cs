@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.MeretSensor;
 using CommunicLib.Devices.MeretSensor.Controls;
 using CommunicLib.Devices.MeretSensor.Data;
@@ -55,6 +56,7 @@ namespace CommunicLib.Tests.Sensors
                 Assert.Equal(1.25, Data.Measure.PrimaryValue);
                 Assert.Equal(-20.5, Data.Measure.SecondaryValue);
                 Assert.Equal(10, Data.ConfigAddr.Addr);
+                Assert.All(new DeviceDataGroup[] { Data.DeviceType, Data.DeviceSn, Data.Measure, Data.ConfigAddr }, G => Assert.Equal(1u, G.Stat.RcvCount));
             }
         }
 
