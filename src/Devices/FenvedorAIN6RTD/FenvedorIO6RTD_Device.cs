@@ -130,6 +130,8 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// </summary>
 		public FenvedorIO6RTD_Device():base() {
 			LogLevel = FileLog_Levels.Trace;
+			LConn = Connections.LineConnection.Create(Connections.LineConnection_Types.SerialPort);
+			ProtMaster = new ModbusRtuMaster() { LogLevel = FileLog_Levels.Error, LConn = LConn, CommTimeout = 800, RetryCount = 1 };
 			Data = new FenvedorIO6RTD_Data();
 			ConfigReaded = false;
 		}

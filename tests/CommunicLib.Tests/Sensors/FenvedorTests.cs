@@ -6,7 +6,6 @@ using CommunicLib.Devices.FenvedorAIN6RTD.Data;
 using CommunicLib.Devices.FenvedorIO6RTD.Controls;
 using CommunicLib.Devices.FenvedorIO8AII.Controls;
 using CommunicLib.Devices.FenvedorIO8AII.Data;
-using CommunicLib.Protocols.Modbus.ModbusRtuMaster;
 using MiscLib.DataValue.Controls;
 using CommunicLib.Tests.Core;
 using StandIns;
@@ -16,12 +15,11 @@ namespace CommunicLib.Tests.Sensors
 {
     public class FenvedorTests
     {
-        /// <summary>The host gives the module its master (the device creates none) and its config file.</summary>
+        /// <summary>The host gives the module its config file.</summary>
         private static FenvedorIO6RTD_Device Module(ModbusSlaveStandIn S, string Dir)
         {
             var D = new FenvedorIO6RTD_Device { ConfigPath = Dir, ConfigFile = Path.Combine(Dir, "ain6rtd.xml") };
             D.Setup_Read();
-            D.ProtMaster = new ModbusRtuMaster { CommTimeout = 800, RetryCount = 1 };
             Lines.Attach(D, S.Port);
             return D;
         }
