@@ -441,6 +441,15 @@ namespace CommunicLib.Devices.Telridor
 				case Telridor_Device_RequestTypes.DallasConfSN_Read:
 					DallasConfSN_Read();
 					break;
+				case Telridor_Device_RequestTypes.DallasMode_Write:
+					DallasMode_Write(DevR.RequestValue);
+					break;
+				case Telridor_Device_RequestTypes.DallasInterval_Write:
+					DallasInterval_Write(DevR.RequestValue);
+					break;
+				case Telridor_Device_RequestTypes.DallasConfSN_Write:
+					DallasConfSN_Write(DevR.Channel, DevR.RequestValue);
+					break;
 				//----------------
 				//Команда - Чтение данных HR20 - Установки
 				case Telridor_Device_RequestTypes.HR20Setup_Read:
@@ -490,6 +499,12 @@ namespace CommunicLib.Devices.Telridor
 				//Команда - Запись HR20OneMcuCsr
 				case Telridor_Device_RequestTypes.HR20One_McuCsr_Write:
 					HR20One_McuCsr_Write(DevR.Channel, DevR.RequestValue);
+					break;
+				case Telridor_Device_RequestTypes.HR20One_State_Write:
+					HR20One_State_Write(DevR.Channel, DevR.RequestValue);
+					break;
+				case Telridor_Device_RequestTypes.HR20One_WorkMode_Write:
+					HR20One_WorkMode_Write(DevR.Channel, DevR.RequestValue);
 					break;
 				//----------------
 				//Команда - Чтение BusPower
@@ -558,6 +573,9 @@ namespace CommunicLib.Devices.Telridor
 					break;
 				case Telridor_Device_RequestTypes.MasterMonitor_Read:
 					Monitor_Read();
+					break;
+				case Telridor_Device_RequestTypes.HolidayEnd_Read:
+					HolidayEnd_Read();
 					break;
 
 				//----------------

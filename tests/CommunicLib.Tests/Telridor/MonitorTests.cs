@@ -99,6 +99,8 @@ namespace CommunicLib.Tests.Telridor
             }
             R.TClient.Send(new Telridor_Device_Request { RequestType = Telridor_Device_RequestTypes.HR20One_TempWanted_Write, Channel = 1, RequestValue = 22.5 });
             Assert.True(Lines.WaitFor(() => R.TS.Holding[2571 + 32] == 45, 8000));
+            R.TClient.Send(new Telridor_Device_Request { RequestType = Telridor_Device_RequestTypes.HR20One_State_Write, Channel = 3, RequestValue = (ushort)5 });
+            Assert.True(Lines.WaitFor(() => R.TS.Holding[2560 + 96] == 5, 8000));
         }
 
         [Fact]
