@@ -137,8 +137,12 @@ namespace CommunicLib.Devices.Dalretra1
     case Monitor.Dalretra_Device_RequestTypes.HartTerminal_Write : HartTerminal_Write(DevR.RequestValue); break;
     case Monitor.Dalretra_Device_RequestTypes.HartMode_Write : HartMode_Write(DevR.RequestValue); break;
     case Monitor.Dalretra_Device_RequestTypes.HartInterval_Write : HartInterval_Write(DevR.RequestValue); break;
+    case Monitor.Dalretra_Device_RequestTypes.HartMonitor_Read : HartMonitor_Read(); break;
+    case Monitor.Dalretra_Device_RequestTypes.HartOneSetup_Option_Write : HartOneSetup_Option_Write(DevR.Channel, DevR.RequestValue); break;
+    case Monitor.Dalretra_Device_RequestTypes.HartOneSetup_CommParam_Write : HartOneSetup_CommParam_Write(DevR.Channel, DevR.RequestValue); break;
     case Monitor.Dalretra_Device_RequestTypes.HartOneSetup_Read : HartOneSetup_Read(DevR.Channel); break;
     case Monitor.Dalretra_Device_RequestTypes.HartOneMonitor_Read : HartOneMonitor_Read(DevR.Channel); break;
+    case Monitor.Dalretra_Device_RequestTypes.InvFan_PID_Read : InvFan_PID_Read(); break;
     case Monitor.Dalretra_Device_RequestTypes.EspModem_Read : EspModemSetup_Read(); break;
     // A successful modem write is followed by a read so listeners get the new setup.
     case Monitor.Dalretra_Device_RequestTypes.EspModem_Setup_Write : if (EspModemSetup_Write(DevR.RequestValue) == false) EspModemSetup_Read(); break;

@@ -115,6 +115,13 @@ namespace CommunicLib.Tests.Telridor
             }
             R.D1Client.Send(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.Ballast_Value_Write, RequestValue = (short)33 });
             Assert.True(Lines.WaitFor(() => R.D1S.Holding[3584] == 33, 8000));
+            Rig.U32(R.D1S.Holding, 512, 3000);                                   // Fan PID Ts
+            using (var F = new Dalretra_InvFanControl())
+            {
+                F.Dalretra = R.D1Local;
+                R.D1Client.Send(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.InvFan_PID_Read });
+                Assert.True(Lines.WaitFor(() => Lines.Find<TextBox>(F, "Txb_Ts").Text == "3000", 8000));
+            }
         }
 
         [Fact]
