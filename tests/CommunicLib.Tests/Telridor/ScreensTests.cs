@@ -74,7 +74,7 @@ namespace CommunicLib.Tests.Telridor
                 using (var Setup = new Dalretra_SetupAllControl())
                 {
                     Fan.Dalretra = D; Setup.Dalretra = D;
-                    Assert.False(D.InvFan_PID_Read());
+                    Lines.Click(Fan, "Tsb_InvFanRead_Click");
                     Assert.Equal("3000", Lines.Find<TextBox>(Fan, "Txb_Ts").Text);
                     var Row = ((Dalretra1Data)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));

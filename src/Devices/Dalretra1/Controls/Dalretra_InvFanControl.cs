@@ -50,6 +50,7 @@ namespace CommunicLib.Devices.Dalretra1.Controls
 #region Events button
         private void Tsb_InvFanRead_Click(object sender, EventArgs e)
         {
+            Dalretra.InvFan_PID_Read();
         }
 #endregion
 
