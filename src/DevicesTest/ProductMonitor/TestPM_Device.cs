@@ -284,9 +284,6 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             switch (DevR.RequestType)
                 {
                 case TestPM_Device_RequestTypes.Counter_Read:
-                    Info.Master.Counter++;
-                    Info.Master.Sec2Min = (DateTime.Now.Second + DateTime.Now.Millisecond / 1000.0) - 30.0;
-                    Info.Master.DTS = DateTime.Now;
                     Counter_Read();
                     break;
                 case TestPM_Device_RequestTypes.Text_Read:

@@ -54,6 +54,7 @@ namespace CommunicLib.Tests.Issue7
                 P.Mon.Event_TestDataLed += X => L = X;
                 var D = (TestPM_Data)P.Dev.Data;
                 double Led0 = D.Led.Value;
+                int Count0 = D.Master.Counter;
                 Assert.False(P.Mon.Text_Restart());
                 Assert.True(WaitFor(() => T != null && T.Value == 1.0));
                 Assert.False(P.Mon.Counter_Read());
@@ -61,6 +62,7 @@ namespace CommunicLib.Tests.Issue7
                 Assert.False(P.Mon.Led_Read());
                 Assert.True(WaitFor(() => M != null && T.Value != 1.0 && L != null));
                 Assert.Equal(D.Master.Counter, M.Counter);
+                Assert.Equal(Count0 + 1, M.Counter);
                 Assert.Equal(D.Master.Sec2Min, M.Sec2Min);
                 Assert.Equal(1.02, T.Value, 9);
                 Assert.Equal(Led0 + 2, L.Value);
