@@ -176,6 +176,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             var Info = Data as TestPM_Data;
             if (Info != null)
                 {
+                Setup = Info.ListSetup.Find(X => X.RegStart == Setup.RegStart);
                 Setup.GroupStateNow(DeviceDataGroupStates.Readed);
                 OnSetup(Setup);
                 return Setup != null ? false : true;
@@ -203,6 +204,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             var Info = Data as TestPM_Data;
             if (Info != null)
                 {
+                Info.ListSetup.Find(X => X.RegStart == Setup.RegStart).RAW = Setup.RAW;
                 return Setup != null ? false : true;
                 }
             return true;

@@ -75,15 +75,19 @@ namespace CommunicLib.Tests.Issue7
             {
                 var Got = new List<DeviceData_Setup>();
                 P.Mon.Event_Data_Setup += S => { lock (Got) Got.Add(S); };
+                var Sun = ((TestPM_Data)P.Mon.Data).ListSetup[1];
+                Sun.RAW = (short)1;                          // "On", as the setup screen's Write sets it
+                Assert.False(P.Mon.Setup_Write(Sun));
+                Sun.RAW = (short)0;                          // the reads answer from the device, not from the request
                 Assert.False(P.Mon.SetupAll_Read());
                 Assert.True(WaitFor(() => Got.Count == 2));
                 Assert.Equal("SunriseEnabled", Got[1].Name);
+                Assert.Contains("[1] - On", Got[1].ToString());
                 Assert.Equal(DeviceDataGroupStates.Readed, Got[1].GroupState);
                 Got.Clear();
-                var One = ((TestPM_Data)P.Mon.Data).ListSetup[0];
-                Assert.False(P.Mon.Setup_Read(One));
+                Assert.False(P.Mon.Setup_Read(Sun));
                 Assert.True(WaitFor(() => Got.Count == 1));
-                Assert.Equal(One.RegStart, Got[0].RegStart);
+                Assert.Contains("[1] - On", Got[0].ToString());
             }
         }
 
