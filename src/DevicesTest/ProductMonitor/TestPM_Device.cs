@@ -176,6 +176,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             var Info = Data as TestPM_Data;
             if (Info != null)
                 {
+                Setup = Info.ListSetup.Find(X => X.RegStart == Setup.RegStart);
                 Setup.GroupStateNow(DeviceDataGroupStates.Readed);
                 OnSetup(Setup);
                 return Setup != null ? false : true;
@@ -203,6 +204,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             var Info = Data as TestPM_Data;
             if (Info != null)
                 {
+                Info.ListSetup.Find(X => X.RegStart == Setup.RegStart).RAW = Setup.RAW;
                 return Setup != null ? false : true;
                 }
             return true;
@@ -284,9 +286,6 @@ namespace CommunicLib.DevicesTest.ProductMonitor
             switch (DevR.RequestType)
                 {
                 case TestPM_Device_RequestTypes.Counter_Read:
-                    Info.Master.Counter++;
-                    Info.Master.Sec2Min = (DateTime.Now.Second + DateTime.Now.Millisecond / 1000.0) - 30.0;
-                    Info.Master.DTS = DateTime.Now;
                     Counter_Read();
                     break;
                 case TestPM_Device_RequestTypes.Text_Read:
