@@ -42,7 +42,7 @@ namespace CommunicLib.Tests.Core
                     byte[] got = File.ReadAllBytes(outPath);
                     Assert.Equal(image, got.Take(image.Length));
                     Assert.True(got.Skip(image.Length).All(b => b == 0xFF));
-                    Assert.Equal(0, got.Length % 128);
+                    Assert.Equal((image.Length + 127) / 128 * 128, got.Length);
                     Assert.Equal(0, receiver.NakCount);
                     master.LConn.ConnectionClose();
                 }

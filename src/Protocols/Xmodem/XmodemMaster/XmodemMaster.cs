@@ -271,9 +271,9 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
                             this.OnProtStat();
                             ActualID++;
                             ActualPosition += 128;
-                            // Example: a 256-byte file sends packets at offsets 0, 128 and 256,
-                            // and EOT follows the ACK that moves the position to 384.
-                            if (ActualPosition >= (_BinarySize + 128))
+                            // Example: a 256-byte file sends packets at offsets 0 and 128,
+                            // and EOT follows the ACK that moves the position to 256.
+                            if (ActualPosition >= _BinarySize)
                                 Send(4);
                             else
                                 Send(1);
