@@ -92,11 +92,11 @@ namespace CommunicLib.Miscellaneous
                         {
                             case 0:
                                 // Gaps are filled with 0xFF before data is written; the stream
-                                // always ends at least one byte past the record's last data byte.
-                                if (binStream.Length <= (segment + offset + byteCount))
+                                // always reaches at least the record's last data byte.
+                                if (binStream.Length < (segment + offset + byteCount))
                                 {
                                     binStream.Position = binStream.Length;
-                                    while (binStream.Length <= (segment + offset + byteCount)) binStream.WriteByte(0xFF);
+                                    while (binStream.Length < (segment + offset + byteCount)) binStream.WriteByte(0xFF);
                                 }
                                 for (int i = 0; i < byteCount; i++)
                                 {

@@ -18,10 +18,11 @@ namespace CommunicLib.Tests.Core
             Directory.CreateDirectory(dir);
             byte[] bin = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(Path.Combine(dir, "fw.bin"), bin);
-            // Two data records of 16 bytes (00..0F at 0x0000, 10..1F at 0x0010), then end of file.
-            File.WriteAllText(Path.Combine(dir, "fw.hex"),
-                ":10000000000102030405060708090A0B0C0D0E0F78\r\n:10001000101112131415161718191A1B1C1D1E1F68\r\n:00000001FF\r\n");
-            byte[] hex = Enumerable.Range(0, 32).Select(i => (byte)i).ToArray();
+            // Eight data records of 16 bytes (00..0F at 0x0000 ... 70..7F at 0x0070; checksums 78, 68 ... 08),
+            // then end of file: 128 bytes, an image already on a block boundary.
+            byte[] hex = Enumerable.Range(0, 128).Select(i => (byte)i).ToArray();
+            File.WriteAllText(Path.Combine(dir, "fw.hex"), string.Concat(Enumerable.Range(0, 8).Select(r =>
+                $":1000{r * 16:X2}00{BitConverter.ToString(hex, r * 16, 16).Replace("-", "")}{0x78 - 16 * r:X2}\r\n")) + ":00000001FF\r\n");
 
             foreach (var (file, image) in new[] { ("fw.bin", bin), ("fw.hex", hex) })
             {
