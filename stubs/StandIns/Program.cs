@@ -1,6 +1,6 @@
 // Runs a stand-in as a program: StandIns <protocol> <port> [name=value ...]
 //   rtu | ascii   register=value ...          Modbus slave (holding registers)
-//   xmodem        file=path                   Xmodem receiver, writes what it gets to the file
+//   xmodem        file=path kind=crc          Xmodem receiver (kind crc, xmodem or 1k), writes what it gets to the file
 //   hart          address=n current=mA pv=x   HART field device
 //   iec           ident=text code=value ...   IEC 62056 meter (data rows in order)
 //   scpi          load=ohm                    SCPI power supply
@@ -34,7 +34,7 @@ namespace StandIns
                     foreach (var kv in values) slave.Holding[int.Parse(kv.Key)] = ushort.Parse(kv.Value);
                     port = slave.Port;
                     break;
-                case "xmodem": port = new XmodemReceiverStandIn(Value("file", "image.bin"), port).Port; break;
+                case "xmodem": port = new XmodemReceiverStandIn(Value("file", "image.bin"), port) { Kind = Value("kind", "crc") }.Port; break;
                 case "hart":
                     var hart = new HartDeviceStandIn(port) { PollingAddress = byte.Parse(Value("address", "0")), Current = Number("current", "12") };
                     hart.Values[0] = Number("pv", "0");

@@ -1,18 +1,22 @@
 // Stand-in for a device's Xmodem-CRC boot loader (the receiving side) over TCP on 127.0.0.1.
 // It asks with 'C' until the first block comes, checks each 133-byte block (SOH, number, its
 // complement, 128 data bytes, CRC-16 high byte first), answers ACK or NAK, and on EOT writes
-// what it got to OutputPath.
+// what it got to OutputPath. Told Kind "xmodem" it asks with NAK and takes a one-byte checksum;
+// told "1k" it takes STX blocks of 1024 data bytes.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace StandIns
 {
     public class XmodemReceiverStandIn : TcpStandIn
     {
-        private const byte SOH = 0x01, EOT = 0x04, ACK = 0x06, NAK = 0x15;
+        private const byte SOH = 0x01, STX = 0x02, EOT = 0x04, ACK = 0x06, NAK = 0x15;
         public string OutputPath;
+        /// <summary>"crc" (the default), "xmodem" or "1k", as the receiver is told.</summary>
+        public string Kind = "crc";
         /// <summary>The image received so far, block by block.</summary>
         public readonly MemoryStream Image = new MemoryStream();
         public int NakCount;
@@ -28,7 +32,7 @@ namespace StandIns
         {
             new Thread(() =>
             {
-                try { while (Running && !Started) { Write(client, new[] { (byte)'C' }); Thread.Sleep(500); } }
+                try { while (Running && !Started) { Write(client, new[] { Kind == "xmodem" ? NAK : (byte)'C' }); Thread.Sleep(500); } }
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
         }
@@ -46,16 +50,18 @@ namespace StandIns
                     Done.Set();
                     return;
                 }
-                if (Buf[0] != SOH) { Buf.RemoveAt(0); continue; }
+                int size = Kind == "1k" ? 1024 : 128, length = size + (Kind == "xmodem" ? 4 : 5);
+                if (Buf[0] != (Kind == "1k" ? STX : SOH)) { Buf.RemoveAt(0); continue; }
                 Started = true;
-                if (Buf.Count < 133) return;
-                byte[] block = Buf.GetRange(0, 133).ToArray();
-                Buf.RemoveRange(0, 133);
-                ushort crc = Crc(block, 3, 128);
-                bool ok = block[1] == (byte)~block[2] && block[131] == (crc >> 8) && block[132] == (crc & 0xFF);
+                if (Buf.Count < length) return;
+                byte[] block = Buf.GetRange(0, length).ToArray();
+                Buf.RemoveRange(0, length);
+                ushort crc = Crc(block, 3, size);
+                bool ok = block[1] == (byte)~block[2] && (Kind == "xmodem" ? block[size + 3] == (byte)block.Skip(3).Take(size).Sum(b => b)
+                    : block[size + 3] == (crc >> 8) && block[size + 4] == (crc & 0xFF));
                 if (ok && block[1] == Expected)
                 {
-                    Image.Write(block, 3, 128);
+                    Image.Write(block, 3, size);
                     Expected++;
                 }
                 else if (!ok || block[1] != (byte)(Expected - 1))

@@ -24,16 +24,19 @@ namespace CommunicLib.Tests.Core
             File.WriteAllText(Path.Combine(dir, "fw.hex"), string.Concat(Enumerable.Range(0, 8).Select(r =>
                 $":1000{r * 16:X2}00{BitConverter.ToString(hex, r * 16, 16).Replace("-", "")}{0x78 - 16 * r:X2}\r\n")) + ":00000001FF\r\n");
 
-            foreach (var (file, image) in new[] { ("fw.bin", bin), ("fw.hex", hex) })
+            // The type is chosen on the form; the receiver is told the same kind.
+            foreach (var (file, image, type, kind, block) in new[] { ("fw.bin", bin, XmodemTypes.XModem_CRC, "crc", 128),
+                ("fw.hex", hex, XmodemTypes.XModem, "xmodem", 128), ("fw.bin", bin, XmodemTypes.XModem_1K, "1k", 1024) })
             {
-                string outPath = Path.Combine(dir, file + ".received");
-                using (var receiver = new XmodemReceiverStandIn(outPath))
+                string outPath = Path.Combine(dir, file + kind);
+                using (var receiver = new XmodemReceiverStandIn(outPath) { Kind = kind })
                 {
                     var master = new XmodemMaster { LConn = Lines.Tcp(receiver.Port) };
                     bool? end = null;
                     master.Event_END += ok => end = ok;
                     using (var form = new XmodemMasterForm { XMmaster = master, FilePathName = Path.Combine(dir, file), AutoStart = true })
                     {
+                        Lines.Field<ComboBox>(form, "Cmb_ProtocolType").SelectedValue = type;
                         var guard = new System.Threading.Timer(_ => form.BeginInvoke((Action)form.Close), null, 10000, Timeout.Infinite);
                         form.ShowDialog();
                         guard.Dispose();
@@ -43,7 +46,7 @@ namespace CommunicLib.Tests.Core
                     byte[] got = File.ReadAllBytes(outPath);
                     Assert.Equal(image, got.Take(image.Length));
                     Assert.True(got.Skip(image.Length).All(b => b == 0xFF));
-                    Assert.Equal((image.Length + 127) / 128 * 128, got.Length);
+                    Assert.Equal((image.Length + block - 1) / block * block, got.Length);
                     Assert.Equal(0, receiver.NakCount);
                     master.LConn.ConnectionClose();
                 }

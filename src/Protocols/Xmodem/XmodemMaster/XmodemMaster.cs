@@ -128,7 +128,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
             }
         }
 
-        public XmodemTypes Type { get; set; }
+        public XmodemTypes Type { get; set; } = XmodemTypes.XModem_CRC;
 
         #endregion
 
@@ -181,7 +181,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
         /// <returns></returns>
         public bool ProtStart(int BinaryOffset)
         {
-            // Nothing is sent here; the transfer begins when the receiver sends 'C'.
+            // Nothing is sent here; the transfer begins when the receiver sends 'C' (NAK for XModem).
             Begin = false;
             ActualPosition = BinaryOffset;
             BufferPos = 0;
@@ -236,10 +236,11 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
                     switch (BB)
                     {
                         case 0x43: // 'C'
+                        case 0x15 when Type == XmodemTypes.XModem && Begin == false: // NAK starts XModem
                             OnLog(FileLog_Levels.Debug, String.Format("[XMODEM] Ready, Begin={0}\n", Begin));
                             Statistics.Rcv++;
                             this.OnProtStat();
-                            // Only the first 'C' starts the transfer at packet 1, offset 0. Later
+                            // Only the first 'C' (XModem: NAK) starts the transfer at packet 1, offset 0. Later
                             // ones count as errors, and after more than 10 Begin is cleared so the
                             // next 'C' restarts from the beginning.
                             if (Begin == false)
@@ -270,7 +271,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
                             Statistics.Rcv++;
                             this.OnProtStat();
                             ActualID++;
-                            ActualPosition += 128;
+                            ActualPosition += Type == XmodemTypes.XModem_1K ? 1024 : 128;
                             // Example: a 256-byte file sends packets at offsets 0 and 128,
                             // and EOT follows the ACK that moves the position to 256.
                             if (ActualPosition >= _BinarySize)
@@ -321,14 +322,16 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
             {
                 case 1:
                     // Packet layout: SOH, block number, 255 minus block number, 128 data bytes,
-                    // then the CRC high byte and low byte, 133 bytes in all.
-                    Tx = new byte[128 + 5];
-                    byte[] nBuf = new byte[128];
+                    // then the CRC high byte and low byte, 133 bytes in all. XModem ends with the
+                    // one-byte checksum instead; XModem-1K starts with STX and has 1024 data bytes.
+                    int Size = Type == XmodemTypes.XModem_1K ? 1024 : 128;
+                    Tx = new byte[Size + (Type == XmodemTypes.XModem ? 4 : 5)];
+                    byte[] nBuf = new byte[Size];
                     q = 0;
-                    Tx[q++] = 0x01;
+                    Tx[q++] = (byte)(Size == 1024 ? 0x02 : 0x01);
                     Tx[q++] = ActualID;
                     Tx[q++] = (byte)(0xFF - ActualID);
-                    for (int y = 0; y < 128; y++)
+                    for (int y = 0; y < Size; y++)
                     {
                         if ((ActualPosition + y) < _BinaryBuff.Length)
                         {
@@ -337,13 +340,20 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
                         else
                         {
                             // Bytes past the end of the image are padded with 0xFF to fill the
-                            // 128-byte block.
+                            // block.
                             Tx[q++] = nBuf[y] = 0xFF;
                         }
                     }
-                    ushort CRC = Xmodem_CRC(128, nBuf);
-                    Tx[q++] = (byte)((CRC >> 8) & 0xFF);
-                    Tx[q++] = (byte)(CRC & 0xFF);
+                    if (Type == XmodemTypes.XModem)
+                    {
+                        Tx[q++] = Xmodem_CHS(Size, nBuf);
+                    }
+                    else
+                    {
+                        ushort CRC = Xmodem_CRC(Size, nBuf);
+                        Tx[q++] = (byte)((CRC >> 8) & 0xFF);
+                        Tx[q++] = (byte)(CRC & 0xFF);
+                    }
                     LConn.Send(Tx);
                     OnLog(FileLog_Levels.Debug, $"XMODEM Send PID={ActualID} SOH {q}Bytes\n");
                     Statistics.Snd++;
