@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CommunicLib.Devices.ModbusGeneric;
 using CommunicLib.Devices.ModbusGeneric.Controls;
+using CommunicLib.Protocols.Modbus;
 using StandIns;
 using Xunit;
 
@@ -39,6 +40,13 @@ namespace CommunicLib.Tests.Core
                     ushort crc = ModbusSlaveStandIn.Crc(new byte[] { 1, 3, 8, 0x12, 0x34, 0xAB, 0xCD, 6, 7, 8, 9 }, 11);
                     Assert.Equal(new[] { "12", "AB", "8", ((byte)crc).ToString("X") }, shown);
                     Assert.Equal("01-03-08-12-34-AB-CD-06-07-08-09", ((TextBox)view.Controls.Find("Txb_RcvPacketRAW", true)[0]).Text.Substring(0, 32));
+                    // A register written as typed: the shorter second entry replaces the first.
+                    Lines.Find<ComboBox>(view, "Cmb_Function").SelectedItem = Modbus_Functions.WriteSingleRegister;
+                    Lines.Find<NumericUpDown>(view, "Nud_RegStart").Value = 0x3D;
+                    Lines.Find(view, "Txb_WriteData").Text = "00-2A-01-00";
+                    Lines.Find(view, "Txb_WriteData").Text = "0B-B8";
+                    Lines.Click(view, "Btn_Send_Click");
+                    Assert.True(Lines.WaitFor(() => slave.Holding[0x3D] == 0x0BB8));
                 }
                 finally { device.ConnectionClose(); }
             }

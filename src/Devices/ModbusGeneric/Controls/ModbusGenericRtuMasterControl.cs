@@ -261,7 +261,7 @@ namespace CommunicLib.Devices.ModbusGeneric.Controls
                 // "01-0A-FF". Empty text fails to parse and shows the warning icon.
                 byte[] TempBuff = Txb_WriteData.Text.Split('-').Select(h => byte.Parse(h, NumberStyles.HexNumber)).ToArray();
                 Pic_WriteData.Visible = false;
-                RegData.SetBlock(0, TempBuff);
+                RegData.SetRAW(TempBuff);
                 Lbl_WriteDataLen.Text = string.Format("Len={0}", RegData.Size);
             }
             catch
