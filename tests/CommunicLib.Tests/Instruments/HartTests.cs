@@ -105,6 +105,10 @@ namespace CommunicLib.Tests.Instruments
                 _ = ident.Handle; _ = monitor.Handle;
                 Field<ToolStripButton>(ident, "Tsb_IdentificationRead").PerformClick();
                 Assert.Equal("[185] LANBEREX Sensors", Field<TextBox>(ident, "Txb_Manufacturer").Text);
+                Field<ToolStripButton>(ident, "Tsb_IdentAuto").PerformClick();     // Auto repeats the read
+                sensor.SwRev = 9;
+                Assert.True(WaitFor(() => Field<TextBox>(ident, "Txb_SwRevision").Text == "9"));
+                Field<ToolStripButton>(ident, "Tsb_IdentAuto").PerformClick();
 
                 var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 click.Invoke(Field<Button>(thread, "BtnStart"), new object[] { EventArgs.Empty });

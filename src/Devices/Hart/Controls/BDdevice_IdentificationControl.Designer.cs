@@ -17,6 +17,7 @@ namespace CommunicLib.Devices.Hart.Controls
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BDdevice_IdentificationControl));
             this.GrbAdress = new System.Windows.Forms.GroupBox();
             this.Btn_ShortAddrWrite = new System.Windows.Forms.Button();
@@ -47,6 +48,7 @@ namespace CommunicLib.Devices.Hart.Controls
             this.Grb_SN = new System.Windows.Forms.GroupBox();
             this.Lbl_SN = new System.Windows.Forms.Label();
             this.Txb_SN = new System.Windows.Forms.TextBox();
+            this.Tmr_IdentAuto = new System.Windows.Forms.Timer(this.components);
             this.GrbAdress.SuspendLayout();
             this.GrbIdentification.SuspendLayout();
             this.Tsp_Identification.SuspendLayout();
@@ -325,6 +327,11 @@ namespace CommunicLib.Devices.Hart.Controls
             this.Txb_SN.Size = new System.Drawing.Size(100, 20);
             this.Txb_SN.TabIndex = 22;
             // 
+            // Tmr_IdentAuto
+            // 
+            this.Tmr_IdentAuto.Interval = 1000;
+            this.Tmr_IdentAuto.Tick += new System.EventHandler(this.Tmr_IdentAuto_Tick);
+            // 
             // BDdevice_IdentificationControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -379,5 +386,6 @@ namespace CommunicLib.Devices.Hart.Controls
         private System.Windows.Forms.TextBox Txb_SN;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton Tsb_InformationRead;
+        private System.Windows.Forms.Timer Tmr_IdentAuto;
     }
 }

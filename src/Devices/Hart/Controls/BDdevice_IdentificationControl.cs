@@ -192,7 +192,17 @@ namespace CommunicLib.Devices.Hart.Controls
 
         private void Tsb_IdentAuto_Click(object sender, EventArgs e)
         {
+            // CheckOnClick has already flipped Checked before Click is raised, so the timer
+            // follows the new state.
+            Tmr_IdentAuto.Enabled = Tsb_IdentAuto.Checked;
+        }
 
+        /// <summary>
+        /// While Auto is checked this fires every 1000 ms and repeats the identification read.
+        /// </summary>
+        private void Tmr_IdentAuto_Tick(object sender, EventArgs e)
+        {
+            BD.Identification_Read();
         }
 
         private void Tsb_InformationRead_Click(object sender, EventArgs e)
