@@ -94,6 +94,9 @@ namespace CommunicLib.Devices.Agilent
 				V = Double.NaN;
 
 			}
+			Data.Agilent_Data_Value NewValue = new Data.Agilent_Data_Value() { Value = V*((AgilentData)Data).Factor };
+			NewValue.GroupStateNow (BaseData.DeviceDataGroupStates.Readed);
+			OnValueRead (NewValue);
 		}
 		public bool ValueRead()
 		{

@@ -86,6 +86,9 @@ namespace CommunicLib.Tests.Instruments
                 Assert.Equal(3.3, Field<DataValueText2Control>(monitor, "Dvt_Value").Value, 6);
                 Assert.Equal(3.3, Field<DataValueText2Control>(usingCtl, "Dvt_Value").Value, 6);
                 Assert.Equal("V", Field<DataValueText2Control>(usingCtl, "Dvt_ValueAvg").Unit);
+                dmm.DcVolts = 4.5;
+                Click(monitor, "Tsb_Read_Click");     // "Read?"
+                Assert.Equal(4.5, Field<DataValueText2Control>(monitor, "Dvt_Value").Value, 6);
             }
         }
 
