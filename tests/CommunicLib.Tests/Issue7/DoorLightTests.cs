@@ -4,6 +4,7 @@ using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.DoorLight;
 using CommunicLib.Devices.DoorLight.Controls;
 using CommunicLib.Devices.DoorLight.Data;
+using MiscLib.Clocks.Controls;
 using StandIns;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
@@ -91,7 +92,9 @@ namespace CommunicLib.Tests.Issue7
                 Assert.True(WaitFor(() => Find(Find(Ctl, "Input2"), "txt_Value").Text == "42"));
                 Assert.Equal("9", Find(Find(Ctl, "Input3"), "txt_Counter").Text);
                 Assert.Equal("1", Find(Find(Ctl, "Output2"), "txt_Value").Text);
-                Assert.Equal(Dtc, Ctl.Controls.Find("McuRttView", true)[0] is CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl V ? V.McuRtt.DTC : 0);
+                var V = Find<CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl>(Ctl, "McuRttView");
+                Assert.Equal(Dtc, V.McuRtt.DTC);
+                Assert.InRange((DateTime.Now - Field<ClockAnalog3Control>(V, "Cla_McuRtt").DateTimeDiff - Now).TotalSeconds, -5, 5);
 
                 ((Button)Find(Find(Ctl, "Output0"), "Btn_ON")).PerformClick();
                 Assert.Equal(1, Slave.Holding[3]);

@@ -30,12 +30,12 @@ namespace CommunicLib.Devices.Mcu.McuRtt
         }
 
         /// <summary>
-        /// Difference between Mcu and Host Rtt
+        /// Difference between Host and Mcu Rtt
         /// </summary>
         public TimeSpan Diff
         {
-            // Positive when the MCU clock is ahead of the host time recorded at read.
-            get => DTS - GroupReadDT;
+            // Positive when the MCU clock is behind the host time recorded at read.
+            get => GroupReadDT - DTS;
         }
 
         /// <summary>
