@@ -87,6 +87,7 @@ namespace CommunicLib.Devices.DoorBell
 
                     _Data.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.Readed);
                     _Data.Version.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.Readed);
+                    _Data.McuSR.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.Readed);
                     OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] McuStmApp(R) OK, {_Data} Stat {_Data.Stat}\n");
                 } // End using (MiscLib.BinaryBuffer.BinaryBuffer _binarybuffer = 
             } // End if (_Error == false) 
@@ -94,6 +95,7 @@ namespace CommunicLib.Devices.DoorBell
             {
                 _Data.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.NotReaded);
                 _Data.Version.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.NotReaded);
+                _Data.McuSR.GroupStateNow(CommunicLib.Devices.BaseData.DeviceDataGroupStates.NotReaded);
                 OnLog(MiscLib.FileLogs.FileLog_Levels.Error, $"[DoorBell] McuStmApp(R) Error\n");
             } // End else if (_Error == false)
 

@@ -177,10 +177,11 @@ namespace CommunicLib.Devices.FAT5
                     Info.ResetCount = RX.GetUInt16(P); P += 2;
                     Info.RunTime = RX.GetUInt32(P); P += 4;
 
-                    // Both the info group and its nested Version group are marked Readed, so the
-                    // background loop stops re-requesting either one.
+                    // The info group and its nested Version and McuSR groups are marked Readed, so the
+                    // background loop stops re-requesting any of them.
                     Info.GroupStateNow(DeviceDataGroupStates.Readed);
                     Info.Version.GroupStateNow(DeviceDataGroupStates.Readed);
+                    Info.McuSR.GroupStateNow(DeviceDataGroupStates.Readed);
 
                     OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[{0}] McuStmApp(R) OK, {1} Stat {2}\n",
                         DeviceName, Info, Info.Stat));
@@ -192,6 +193,7 @@ namespace CommunicLib.Devices.FAT5
                 // whatever values were last stored.
                 Info.GroupStateNow(DeviceDataGroupStates.NotReaded);
                 Info.Version.GroupStateNow(DeviceDataGroupStates.NotReaded);
+                Info.McuSR.GroupStateNow(DeviceDataGroupStates.NotReaded);
                 OnLog(MiscLib.FileLogs.FileLog_Levels.Main, "[" + DeviceName + "] McuStmApp(R) Error\n");
             }
 

@@ -25,7 +25,7 @@ namespace CommunicLib.Tests.Rtu
         {
             using (var L = new RtuLine(new FAT5_Device { CommAddr = 7 }, null))
             {
-                ushort[] App = { 4, 0x0105, 0, 3300, 25, 5000, 1200, 9 };
+                ushort[] App = { 4, 0x0105, 0x55, 3300, 25, 5000, 1200, 9 };
                 System.Array.Copy(App, 0, L.Slave.Holding, 1024, App.Length);
                 L.Slave.Holding[1048] = 0xFFF6;
                 L.Slave.Holding[1200] = 2400;
@@ -36,6 +36,7 @@ namespace CommunicLib.Tests.Rtu
                 var App2 = Lines.Field<DeviceData_McuStmAppControl>(View, "McuStmAppView");
                 Assert.Equal("V1.05", Lines.Field<TextBox>(App2, "Txb_Version").Text);
                 Assert.Equal("3 300 mV", Lines.Field<TextBox>(App2, "Txb_MCU_Vdd").Text);
+                Assert.Equal(" WWDG SFT PIN", Lines.Field<TextBox>(App2, "Txb_MCU_SR").Text);
                 var Rtt = Lines.Field<DeviceData_McuRttCalControl>(View, "McuRttCalView");
                 Assert.Equal("-10", Lines.Field<TextBox>(Rtt, "Txb_RtcCal").Text);
             }

@@ -62,9 +62,11 @@ namespace CommunicLib.Tests.Rtu
                 Assert.False(((DoorBell_Device)L.Device).McuStmApp_Read());
                 Assert.True(Version.NeedReplace());
                 L.Slave.Holding[1025] = 0x0105;
+                L.Slave.Holding[1026] = 0x0002;
                 Assert.False(((DoorBell_Device)L.Device).McuStmApp_Read());
                 Assert.False(Version.NeedReplace());
                 Assert.Equal(5u, Version.Minor);
+                Assert.Equal(" POR", ((DoorBellData)L.Device.Data).McuStmApp.McuSR.ToString());
             }
         }
 
