@@ -24,6 +24,7 @@ using CommunicLib.Devices.Mcu.McuWorkMode;
 using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.Mcu.McuStmApp;
 using CommunicLib.Devices.Mcu.McuRtt;
+using CommunicLib.Devices.Mcu.McuRttCal;
 using CommunicLib.Devices.RTU1.Data;
 using CommunicLib.Devices.StairLight.Data;
 
@@ -358,6 +359,76 @@ namespace CommunicLib.Devices.StairLight
 
 
         #endregion McuRtt
+
+
+        #region McuRtcCalib
+
+        /// <summary>
+        /// The clock calibration is one signed register, MCU_RtcCal (0x0418), read and written
+        /// separately from McuStmApp.
+        /// </summary>
+        public override bool McuRtcCalib_Read()
+        {
+            ushort _RegAddr = (ushort)StairLight_Registers.MCU_RtcCal;
+            ushort _Count = 1;
+            DeviceData_McuRtcCalib RtcCal = (Data as StairLightData).McuRtcCalib;
+
+            RtcCal.Stat.SndCount++;
+
+            bool _Res = (ProtMaster as ModbusRtuMaster).RegisterRead(
+                CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, _RegAddr, _Count);
+
+            if (!_Res)
+            {
+                using (BinaryBuffer _Buf = (ProtMaster as ModbusRtuMaster).RegisterReadData(EndianBitConverter.Big))
+                {
+                    OnLog(FileLog_Levels.Debug, $"[StairLight] McuRtcCalib(R) OK, Dump:{_Buf}\n");
+
+                    RtcCal.RTC_Cal = _Buf.GetInt16(3);
+
+                    RtcCal.GroupStateNow(DeviceDataGroupStates.Readed);
+
+                    OnLog(FileLog_Levels.Info, $"[StairLight] McuRtcCalib(R) {RtcCal} Stat={RtcCal.Stat}\n");
+                }
+            }
+            else
+            {
+                RtcCal.GroupStateNow(DeviceDataGroupStates.NotReaded);
+
+                OnLog(FileLog_Levels.Error, $"[StairLight] McuRtcCalib(R) Error\n");
+            }
+
+            OnMcuRtcCalib(RtcCal);
+
+            return _Res;
+        }
+
+        public override bool McuRtcCalib_Write(short NewCal)
+        {
+            OnLog(FileLog_Levels.Info, $"[StairLight] McuRtcCalib(W) {NewCal}\n");
+
+            bool _Res = true;
+            using (BinaryBuffer _Values = new BinaryBuffer(2, EndianBitConverter.Big))
+            {
+                _Values.SetInt16(0, NewCal);
+
+                _Res = (ProtMaster as ModbusRtuMaster).RegisterWrite(
+                    CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)StairLight_Registers.MCU_RtcCal, 1, _Values);
+            }
+
+            if (!_Res)
+            {
+                OnLog(FileLog_Levels.Info, $"[StairLight] McuRtcCalib(W) OK\n");
+            }
+            else
+            {
+                OnLog(FileLog_Levels.Error, $"[StairLight] McuRtcCalib(W) Error\n");
+            }
+
+            return _Res;
+        }
+
+        #endregion McuRtcCalib
 
 
         #region Light

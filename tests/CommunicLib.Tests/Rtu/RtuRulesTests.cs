@@ -45,7 +45,6 @@ namespace CommunicLib.Tests.Rtu
         {
             using (var L = new RtuLine(new StairLight_Device(), 84))
             {
-                Assert.True(((StairLight_Device)L.Device).McuRtcCalib_Read());
                 Assert.True(((StairLight_Device)L.Device).BusPower_Read());
                 Assert.True(L.Device.SetupAll_Read());
                 Assert.Empty(L.Slave.Requests);

@@ -53,6 +53,7 @@ namespace CommunicLib.Tests.Rtu
                 Array.Copy(App, 0, L.Slave.Holding, 0x400, App.Length);
                 L.Set32(0x408, 86400);
                 L.Set32(0, 789004800); // 2025-01-01 00:00:00 in seconds since 2000
+                L.Slave.Holding[1048] = 0xFFF6;
                 var View = RtuLine.Open(new StairLight_McuStmControl { Rtu1Device = Dev });
 
                 Lines.Click(View, "Tsb_McuAllRead_Click");
@@ -65,6 +66,11 @@ namespace CommunicLib.Tests.Rtu
                 Assert.Equal(25, StmApp.Temperature);
                 Assert.Equal(9, StmApp.ResetCount);
                 Assert.Equal(new DateTime(2025, 1, 1), ((StairLightData)Dev.Data).McuRtt.DTS);
+                var Cal = Lines.Field<Control>(View, "McuRttCalView");
+                Assert.True(Lines.WaitFor(() => Lines.Field<TextBox>(Cal, "Txb_RtcCal").Text == "-10"));
+                Lines.Field<TextBox>(Cal, "Txb_RtcCal").Text = "5";
+                Lines.Click(Cal, "Btn_RtcCalWrite_Click");
+                Assert.Equal(5, L.Slave.Holding[1048]);
 
                 Assert.False(Dev.McuRtt_Write(new DateTime(2026, 1, 1)));
                 Assert.Equal(820540800u, L.Get32(0));
