@@ -9,6 +9,7 @@ using CommunicLib.Devices.Dalretra3.Controls;
 using CommunicLib.Devices.Dalretra3.Data;
 using CommunicLib.Devices.Mcu.McuSetup;
 using CommunicLib.Devices.RTU.Dallas.Controls;
+using CommunicLib.Devices.RTU.McuStm.Controls;
 using CommunicLib.Devices.RTU1.Test;
 using CommunicLib.Devices.RTU3.Bout.Controls;
 using CommunicLib.Devices.Telridor;
@@ -91,14 +92,16 @@ namespace CommunicLib.Tests.Telridor
             {
                 S.Holding[0x0E85] = 3;                                 // Ballast TaskState
                 S.Holding[0x0E86] = 60;                                // Ballast TempMax
+                S.Holding[0x403] = 3300;                               // MCU Vdd
                 var D = new Dalretra3_Device();
                 D.ConnectionSetup(Rig.Setup(S));
                 Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
                 using (var Ballast = new Dalretra3_BallastControl())
                 using (var Setup = new Dalretra3_SetupAllControl())
                 using (var Bout = new Rtu3_BoutAllControl())
+                using (var Mcu = new Rtu_McuStmControl())
                 {
-                    Ballast.Dalretra = D; Setup.Dalretra = D; Bout.RtuDevice = D;
+                    Ballast.Dalretra = D; Setup.Dalretra = D; Bout.RtuDevice = D; Mcu.RtuDevice = D;
                     Assert.False(D.Ballast_Setup_Read());
                     Assert.Equal("3", Lines.Find<TextBox>(Ballast, "Txb_TaskState").Text);
                     var Row = ((Dalretra3Data)D.Data).ListSetup.First(X => X.Name == "BALLAST_TEMP_MAX");
@@ -106,6 +109,8 @@ namespace CommunicLib.Tests.Telridor
                     Assert.Equal("60", SetupRow(Setup, Row));
                     Assert.False(D.BoutOne_AutoSetup_Read(1));
                     Assert.Equal("AutoSetup #1", StatusText(Bout, "Tssl_BoutAutoSetup"));
+                    Assert.False(D.McuStmApp_Read());
+                    Assert.Equal("3 300 mV", Lines.Find<TextBox>(Mcu, "Txb_MCU_Vdd").Text);
                 }
                 D.ConnectionClose();
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using CommunicLib.Devices.Mcu.McuPID;
 using CommunicLib.Devices.Mcu.McuSetup;
 using CommunicLib.Devices.Mcu.McuStmApp;
+using CommunicLib.Devices.Mcu.McuVersion;
 using CommunicLib.Devices.RTU.Bin;
 using CommunicLib.Devices.RTU.BusPower;
 using CommunicLib.Devices.RTU.Dallas;
@@ -50,6 +51,7 @@ namespace CommunicLib.Devices.Dalretra3.Data
     public Dalretra3Data()
     {
       McuStmApp = new DeviceData_McuStmAppInfo() { GroupReadInterval = new TimeSpan(0, 1, 0) };
+      McuStmApp.Version.MinRAW = DeviceData_McuVersion.McuVersionBuild(2, 14);
       McuRtt.MaxDiff = 60;
       McuRtt.GroupReadInterval = new TimeSpan(0, 0, 15);
       McuRtcCalib.GroupReadInterval = new TimeSpan(0, 5, 0);
