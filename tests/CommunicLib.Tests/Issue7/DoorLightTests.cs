@@ -119,7 +119,7 @@ namespace CommunicLib.Tests.Issue7
         }
 
         [Fact]
-        public void DoorLight_McuAvrControlShowsVersionCsrVcc()
+        public void DoorLight_McuAvrControlShowsVersionCsrVccAndClock()
         {
             using (var Slave = new ModbusSlaveStandIn { Address = 5 })
             using (var Dev = Open(new DoorLight_Device(), Slave.Port))
@@ -129,11 +129,17 @@ namespace CommunicLib.Tests.Issue7
                 Slave.Holding[0x400] = 0x020A;
                 Slave.Holding[0x401] = 0;
                 Slave.Holding[0x402] = 4950;
+                Slave.Holding[1] = 90;
                 Ctl.DoorLight = Dev;
                 Click(Ctl, "Tsp_Mcu", "Tsb_McuAllRead");
                 Assert.True(WaitFor(() => Find(Ctl, "Txb_MCU_Vdd").Text == "Vcc=4950"));
                 Assert.Equal("V2.10", Find(Ctl, "Txb_Version").Text);
                 Assert.Equal("All OK", Find(Ctl, "Txb_MCU_SR").Text);
+                var V = Find<CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl>(Ctl, "McuRttView");
+                ((Button)Find(V, "Btn_McuRttRead")).PerformClick();
+                Assert.Equal(90u, V.McuRtt.DTC);
+                ((Button)Find(V, "Btn_McuRttSync")).PerformClick();
+                Assert.True(Slave.Holding[0] > 0);
             }
         }
 

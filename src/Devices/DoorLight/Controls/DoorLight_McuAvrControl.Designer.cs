@@ -81,6 +81,8 @@ namespace CommunicLib.Devices.DoorLight.Controls {
       this.McuRttView.Name = "McuRttView";
       this.McuRttView.Size = new System.Drawing.Size(878, 88);
       this.McuRttView.TabIndex = 19;
+      this.McuRttView.Read_Click += new System.EventHandler(this.McuRttView_ReadClick);
+      this.McuRttView.Sync_Click += new System.EventHandler(this.McuRttView_SyncClick);
       // 
       // Grb_MCU
       // 

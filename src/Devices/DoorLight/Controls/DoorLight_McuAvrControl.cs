@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using MiscLib;
 using CommunicLib.Devices.Mcu.McuVersion;
+using CommunicLib.Devices.Mcu.McuRtt;
 using CommunicLib.Devices.DoorLight.Data;
 
 namespace CommunicLib.Devices.DoorLight.Controls {
@@ -16,8 +17,8 @@ namespace CommunicLib.Devices.DoorLight.Controls {
     #region Properties...
 
     /// <summary>
-    /// Assigning a device subscribes this control to its McuVersion event; a null value only clears
-    /// the field.
+    /// Assigning a device subscribes this control to its McuVersion and McuRtt events; a null value
+    /// only clears the field.
     /// </summary>
     public DoorLight_Device DoorLight {
       get { return _DoorLight; }
@@ -25,6 +26,7 @@ namespace CommunicLib.Devices.DoorLight.Controls {
         _DoorLight = value;
         if (value != null) {
           value.Event_McuVersion += Handler_Data_McuVersion;
+          value.Event_Data_McuRtt += Handler_Data_McuRtt;
           value.Event_StatusMessage += Handler_StatusMessage;
         }
       }
@@ -40,6 +42,14 @@ namespace CommunicLib.Devices.DoorLight.Controls {
         return;
       }
       Txb_Version.Text = McuVersion.ToString();
+    }
+
+    void Handler_Data_McuRtt(DeviceData_McuRtt McuRtt) {
+      if (InvokeRequired) {
+        BeginInvoke(new Delegate_DeviceData_McuRtt(Handler_Data_McuRtt), new object[] { McuRtt });
+        return;
+      }
+      McuRttView.McuRtt = McuRtt;
     }
 
     /// <summary>
@@ -83,6 +93,15 @@ namespace CommunicLib.Devices.DoorLight.Controls {
       // Writing zero clears the processor status register. DoorLight must be assigned before this
       // button is used.
       this.DoorLight.McuCsr_Write(0);
+    }
+
+    private void McuRttView_ReadClick(object sender, EventArgs e) {
+      this.DoorLight.DateTime_Read();
+    }
+
+    private void McuRttView_SyncClick(object sender, EventArgs e) {
+      // Sends the PC's local time, not UTC.
+      this.DoorLight.DateTime_Write(DateTime.Now);
     }
 
   }
