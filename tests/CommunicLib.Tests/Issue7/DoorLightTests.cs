@@ -4,6 +4,7 @@ using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.DoorLight;
 using CommunicLib.Devices.DoorLight.Controls;
 using CommunicLib.Devices.DoorLight.Data;
+using MiscLib.Clocks.Controls;
 using StandIns;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
@@ -91,7 +92,9 @@ namespace CommunicLib.Tests.Issue7
                 Assert.True(WaitFor(() => Find(Find(Ctl, "Input2"), "txt_Value").Text == "42"));
                 Assert.Equal("9", Find(Find(Ctl, "Input3"), "txt_Counter").Text);
                 Assert.Equal("1", Find(Find(Ctl, "Output2"), "txt_Value").Text);
-                Assert.Equal(Dtc, Ctl.Controls.Find("McuRttView", true)[0] is CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl V ? V.McuRtt.DTC : 0);
+                var V = Find<CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl>(Ctl, "McuRttView");
+                Assert.Equal(Dtc, V.McuRtt.DTC);
+                Assert.InRange((DateTime.Now - Field<ClockAnalog3Control>(V, "Cla_McuRtt").DateTimeDiff - Now).TotalSeconds, -5, 5);
 
                 ((Button)Find(Find(Ctl, "Output0"), "Btn_ON")).PerformClick();
                 Assert.Equal(1, Slave.Holding[3]);
@@ -116,7 +119,7 @@ namespace CommunicLib.Tests.Issue7
         }
 
         [Fact]
-        public void DoorLight_McuAvrControlShowsVersionCsrVcc()
+        public void DoorLight_McuAvrControlShowsVersionCsrVccAndClock()
         {
             using (var Slave = new ModbusSlaveStandIn { Address = 5 })
             using (var Dev = Open(new DoorLight_Device(), Slave.Port))
@@ -126,11 +129,17 @@ namespace CommunicLib.Tests.Issue7
                 Slave.Holding[0x400] = 0x020A;
                 Slave.Holding[0x401] = 0;
                 Slave.Holding[0x402] = 4950;
+                Slave.Holding[1] = 90;
                 Ctl.DoorLight = Dev;
                 Click(Ctl, "Tsp_Mcu", "Tsb_McuAllRead");
                 Assert.True(WaitFor(() => Find(Ctl, "Txb_MCU_Vdd").Text == "Vcc=4950"));
                 Assert.Equal("V2.10", Find(Ctl, "Txb_Version").Text);
                 Assert.Equal("All OK", Find(Ctl, "Txb_MCU_SR").Text);
+                var V = Find<CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRttControl>(Ctl, "McuRttView");
+                ((Button)Find(V, "Btn_McuRttRead")).PerformClick();
+                Assert.Equal(90u, V.McuRtt.DTC);
+                ((Button)Find(V, "Btn_McuRttSync")).PerformClick();
+                Assert.True(Slave.Holding[0] > 0);
             }
         }
 

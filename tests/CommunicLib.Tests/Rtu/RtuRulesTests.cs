@@ -45,7 +45,6 @@ namespace CommunicLib.Tests.Rtu
         {
             using (var L = new RtuLine(new StairLight_Device(), 84))
             {
-                Assert.True(((StairLight_Device)L.Device).McuRtcCalib_Read());
                 Assert.True(((StairLight_Device)L.Device).BusPower_Read());
                 Assert.True(L.Device.SetupAll_Read());
                 Assert.Empty(L.Slave.Requests);
@@ -62,9 +61,11 @@ namespace CommunicLib.Tests.Rtu
                 Assert.False(((DoorBell_Device)L.Device).McuStmApp_Read());
                 Assert.True(Version.NeedReplace());
                 L.Slave.Holding[1025] = 0x0105;
+                L.Slave.Holding[1026] = 0x0002;
                 Assert.False(((DoorBell_Device)L.Device).McuStmApp_Read());
                 Assert.False(Version.NeedReplace());
                 Assert.Equal(5u, Version.Minor);
+                Assert.Equal(" POR", ((DoorBellData)L.Device.Data).McuStmApp.McuSR.ToString());
             }
         }
 
