@@ -63,6 +63,9 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 ((Button)Find(Ctl, "Btn_PrimaryRead")).PerformClick();
                 Assert.Equal(21.5f.ToString(), Find(Ctl, "Txb_MeasureValue").Text);
+                SetFloat(Slave.Holding, 0x20, 22.5f);
+                Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_MeasureValue").Text == 22.5f.ToString()));
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 1;
                 ((Button)Find(Ctl, "Btn_AddrRead")).PerformClick();
                 Assert.Equal("1", Find(Ctl, "Txb_Addr").Text);

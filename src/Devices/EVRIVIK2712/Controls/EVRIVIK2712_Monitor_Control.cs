@@ -56,7 +56,8 @@ namespace CommunicLib.Devices.EVRIVIK2712.Controls
         private void MonitorRead()
         {
             CommStart(Tls_Monitor);
-            EVRIVIK2712.Monitor_Read();
+            if (!EVRIVIK2712.Monitor_Read())
+                BeginInvoke(new MethodInvoker(() => Txb_MeasureValue.Text = ((EVRIVIK2712Data)_EVRIVIK2712.Data).MeasureValue.MeasureValue.ToString()));
             CommEnd(Tls_Monitor);           
         }
 
