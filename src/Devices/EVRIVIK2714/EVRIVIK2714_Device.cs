@@ -399,6 +399,10 @@ namespace CommunicLib.Devices.EVRIVIK2714
                         if (RH > 100) RH = 100;
                         if (RH < 0.1) RH = (float)0.10;
                         dataMntr.H2 = RH;
+                        dataMntr.T2C = dataMntr.T2 * dataCalib.KT2 + dataCalib.QT2;
+                        dataMntr.H2C = dataMntr.H2 * dataCalib.KH2 + dataCalib.QH2;
+                        dataMntr.DewPoint = MiscLib.Misc.SHTxx.CalcDewpoint(dataMntr.T2, dataMntr.H2);
+                        dataMntr.DewPointC = MiscLib.Misc.SHTxx.CalcDewpoint(dataMntr.T2C, dataMntr.H2C);
 
 
                         dataMntr.T1E = (dataMntr.Ea / 64);

@@ -93,6 +93,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Assert.Equal(25.0f, M.T1);
                 Assert.Equal(20.35f, M.T2, 3);
                 Assert.Equal(49.8455f, M.H2, 3);
+                Assert.Equal(9.53, M.DewPoint, 2);
                 Assert.Equal(new[] { 1, 2, 3 }, new[] { M.T1E, M.H2E, M.T2E });
                 Assert.Equal(DeviceDataGroupStates.Readed, M.GroupState);
             }
