@@ -191,6 +191,13 @@ namespace CommunicLib.Tests.EvrivikA
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 2;
                 ((Button)Find(Ctl, "Btn_CalibManufaturerRead")).PerformClick();
                 Assert.Equal(4f.ToString("0.000000"), Find(Ctl, "Txb_Manufacturer_KT2").Text);
+                SetFloat(Slave.Holding, 124, 1.5f);   // manufacturer's KT1, restored to the user's at 43
+                using (var Answer = new Timer { Interval = 100, Enabled = true })
+                {
+                    Answer.Tick += (s, e) => { for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].DialogResult = DialogResult.Yes; };
+                    ((Button)Find(Ctl, "Btn_UserFromManufacturer")).PerformClick();
+                }
+                Assert.Equal(1.5f, GetFloat(Slave.Holding, 43));
             }
         }
 

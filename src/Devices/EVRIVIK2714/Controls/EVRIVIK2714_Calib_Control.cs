@@ -134,7 +134,11 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls
             // Answering No returns before anything else runs.
             if (MessageBox.Show("Are you sure to restore manufacturer's calibration constants?", "SensorConfig", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
 
-            MessageBox.Show("Manufacturer's calibration constants have been successfully restored.", "SensorConfig", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            EVRIVIK2714Data_Calib Calib = ((EVRIVIK2714Data)EVRIVIK2714.Data).CalibManufaturer;
+            if (EVRIVIK2714.CalibManufacturer_Read() || EVRIVIK2714.CalibUser_Write(DateTime.Now, Calib.KT1, Calib.QT1))
+                MessageBox.Show("Manufacturer's calibration constants have not been restored.", "SensorConfig", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show("Manufacturer's calibration constants have been successfully restored.", "SensorConfig", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         private void Btn_UserCalib_Write_Click(object sender, EventArgs e)
         {
