@@ -237,6 +237,13 @@ namespace CommunicLib.Tests.EvrivikA
                 Assert.Equal("300", Find(Ctl, "Txb_PrimaryValue").Text);
                 Click(Ctl, "Tls_Setup", "Tsb_SetupRead");
                 Assert.Equal("17", Find(Ctl, "Txb_ConfigAddr").Text);
+                Slave.Holding[1] = 18;
+                Slave.Holding[2] = 301;
+                ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 1;
+                ((Button)Find(Ctl, "Btn_ReadAll")).PerformClick();
+                Assert.Equal("18", Find(Ctl, "Txb_ConfigAddr").Text);
+                Click(Ctl, "Tls_Monitor", "toolStripButtonTimer1");   // Automatic on: reads each tick
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_PrimaryValue").Text == "301"));
             }
         }
     }

@@ -49,6 +49,7 @@ namespace CommunicLib.Devices.EVRIVIK2761.Controls
 
     private void Btn_ReadAll_Click(object sender, EventArgs e)
     {
+      EVRIVIK2761.ConfigAddr_Read();
     }
 
     private void Tsb_SetupRead_Click(object sender, EventArgs e)

@@ -89,6 +89,7 @@ namespace CommunicLib.Devices.EVRIVIK2761.Controls
             // 
             this.toolStripButtonTimer1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonTimer1.Image")));
             this.toolStripButtonTimer1.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonTimer1.Interval = System.TimeSpan.Parse("00:00:01");
             this.toolStripButtonTimer1.Name = "toolStripButtonTimer1";
             this.toolStripButtonTimer1.Size = new System.Drawing.Size(144, 22);
             this.toolStripButtonTimer1.Text = "toolStripButtonTimer1";

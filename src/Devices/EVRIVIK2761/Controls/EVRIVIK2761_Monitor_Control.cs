@@ -48,6 +48,7 @@ namespace CommunicLib.Devices.EVRIVIK2761.Controls
     public EVRIVIK2761_Monitor_Control()
     {
       InitializeComponent();
+      toolStripButtonTimer1.Tick += (s, e) => Pes_Auto_OnHandler();
     }
 
     private void Btn_MonitorRead_Click(object sender, EventArgs e)
