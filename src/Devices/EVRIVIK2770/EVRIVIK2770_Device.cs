@@ -56,6 +56,7 @@ namespace CommunicLib.Devices.EVRIVIK2770
         /// </summary>
         public void AutoThreadStart()
         {
+            AutoThreadConfig();
             AutomaticThread = new Thread(AutoThreadBody);
             AutomaticThread.Start();
         }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CommunicLib.Devices.EVRIVIK2770;
 using CommunicLib.Devices.EVRIVIK2770.Controls;
+using CommunicLib.Devices.EVRIVIK2770.Data;
 using CommunicLib.Devices.EVRIVIK2770.Tester;
 using StandIns;
 using Xunit;
@@ -47,6 +48,22 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.True(WaitFor(() => Out1.Value));
                 }
                 finally { Dev.ConnectionClose(); }
+            }
+        }
+
+        [Fact]
+        public void AutoThreadPollsTheInputs()
+        {
+            using (var Slave = Module())
+            {
+                Slave.Holding[32] = 0x81;
+                var Dev = Attach(new EVRIVIK2770_Device { CommAddr = 4, AutomaticEnabled = true }, Slave.Port);
+                try
+                {
+                    Dev.AutoThreadStart();
+                    Assert.True(WaitFor(() => ((EVRIVIK2770Data)Dev.Data).BinAll.Inputs == 0x81));
+                }
+                finally { Dev.AutoThreadStop(); Dev.ConnectionClose(); }
             }
         }
 
