@@ -112,5 +112,31 @@ namespace CommunicLib.Tests.EvrivikB
                 finally { Dev.ConnectionClose(); }
             }
         }
+
+        [Fact]
+        public void McuUpdateSendsFirmwareThroughTheLoaderAndReadsTheVersion()
+        {
+            string Fw = System.IO.Path.GetTempFileName();
+            var Image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+            System.IO.File.WriteAllBytes(Fw, Image);
+            using (var Loader = new ModbusLoaderStandIn(1024))
+            {
+                Loader.Slave.Address = 3;
+                Loader.Slave.Holding[1024] = 4;
+                Loader.Slave.Holding[12] = 1; Loader.Slave.Holding[13] = 3; Loader.Slave.Holding[14] = 16;
+                var Dev = Attach(new EVRIVIK2780_Device { CommAddr = 3 }, Loader.Port);
+                var Mcu = Bind(new EVRIVIK2780_McuControl(), "CommDev", Dev);
+                var View = Field<CommunicLib.Devices.Mcu.McuVersion.DeviceData_McuVersionControl>(Mcu, "McuVersionView");
+                try
+                {
+                    View.FilePathName = Fw;
+                    Click(Mcu, "McuVersionView_UpdateClick");
+                    Assert.True(WaitFor(() => Loader.Done.WaitOne(0), 15000));
+                    Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
+                    Assert.True(WaitFor(() => Field<TextBox>(View, "Txb_McuVersion").Text.StartsWith("V1.03.0016"), 8000));
+                }
+                finally { Dev.ConnectionClose(); System.IO.File.Delete(Fw); }
+            }
+        }
     }
 }

@@ -120,6 +120,18 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
 
         private void McuVersionView_UpdateClick(object sender, EventArgs e)
         {
+            Task.Run(() =>
+            {
+                if (CommDev.McuWorkMode_Write(DeviceData_McuWorkModes.Loader) == false)
+                {
+                    System.Threading.Thread.Sleep(4000);
+                    CommDev.ProtMaster.ProtStop();
+                    new Protocols.Xmodem.XmodemMaster.XmodemMasterForm() { XMmaster = CommDev.XMmaster, FilePathName = McuVersionView.FilePathName, AutoStart = true }.ShowDialog();
+                    CommDev.ProtMaster.ProtStart();
+                    System.Threading.Thread.Sleep(4000);
+                    CommDev.Version_Read();
+                }
+            });
         }
         #endregion
 
