@@ -120,6 +120,27 @@ namespace CommunicLib.Devices.EVRIVIK3105
             return success;
         }
         /// <summary>
+        /// Writes the address into holding register 1, the register CommAddr_Read reads.
+        /// </summary>
+        internal bool CommAddr_Write(ushort NewAddr)
+        {
+          // A. Parameters
+            ushort registerAddress = 1;
+            ushort registerQuantity = 1;
+            bool success = true;
+
+            using (BinaryBuffer dataBuffer = new BinaryBuffer(2 * registerQuantity, EndianBitConverter.Big))
+            {
+              // B. Setup the command data buffer
+                dataBuffer.SetUInt16(0, NewAddr);
+
+              // C. Write
+                success = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer);
+            }
+
+            return success;
+        }
+        /// <summary>
         /// Reads one holding register at address 16, the same register CommSpeed_Write sets.
         /// </summary>
         internal bool CommSpeed_Read()

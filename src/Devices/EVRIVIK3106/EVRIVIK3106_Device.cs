@@ -90,6 +90,22 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
             return Res;
         }
 
+        /// <summary>
+        /// Write Communication address
+        /// </summary>
+        internal bool CommAddr_Write(ushort NewAddr) {
+            ushort Addr = 1;
+            ushort Quantity = 1;
+            bool Res = true;
+
+            using (BinaryBuffer LBuf = new BinaryBuffer(2 * Quantity, EndianBitConverter.Big)) {
+                LBuf.SetUInt16(0, NewAddr);
+                Res = ((Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, Addr, Quantity, LBuf);
+            }
+
+            return Res;
+        }
+
 #endregion Communication Address
 
 #region Communication Speed

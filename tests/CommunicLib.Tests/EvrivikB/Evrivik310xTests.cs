@@ -42,6 +42,9 @@ namespace CommunicLib.Tests.EvrivikB
                     Field<ComboBox>(Config, "Cmb_CommSpeed").SelectedValue = SerialPortConn_Speeds.Speed9600;
                     Click(Config, "Btn_BaudrateWrite_Click");
                     Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[16]);
+                    Field<TextBox>(Config, "Txb_Addr").Text = "9";
+                    Click(Config, "Btn_AddrWrite_Click");
+                    Assert.Equal(9, Slave.Holding[1]);
                     Click(Monitor, "Btn_McuResetWrite_Click");
                     Assert.Equal(0xFFFF, Slave.Holding[254]);
                 }
@@ -69,6 +72,9 @@ namespace CommunicLib.Tests.EvrivikB
                     Field<ComboBox>(Config, "Cmb_CommSpeed").SelectedValue = SerialPortConn_Speeds.Speed9600;
                     Click(Config, "Btn_BaudrateWrite_Click");
                     Assert.Equal((ushort)SerialPortConn_Speeds.Speed9600, Slave.Holding[16]);
+                    Field<TextBox>(Config, "Txb_Addr").Text = "9";
+                    Click(Config, "Btn_AddrWrite_Click");
+                    Assert.Equal(9, Slave.Holding[1]);
                     Click(Monitor, "Btn_McuResetWrite_Click");
                     Assert.Equal(0xFFFF, Slave.Holding[254]);
                 }

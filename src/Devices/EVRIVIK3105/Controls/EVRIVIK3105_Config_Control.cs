@@ -85,7 +85,7 @@ namespace CommunicLib.Devices.EVRIVIK3105.Controls
         }
 
         private void Btn_AddrWrite_Click(object sender, EventArgs e) {
-
+            this.EVRIVIK3105.CommAddr_Write(Convert.ToUInt16(this.Txb_Addr.Text));
         }
 
         private void Btn_BaudrateWrite_Click(object sender, EventArgs e) {

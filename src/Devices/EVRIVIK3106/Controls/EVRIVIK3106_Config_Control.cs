@@ -66,6 +66,7 @@ namespace CommunicLib.Devices.EVRIVIK3106.Controls {
         /// Write Address
         /// </summary>
         private void Btn_AddrWrite_Click(object sender, EventArgs e) {
+            EVRIVIK3106.CommAddr_Write(Convert.ToUInt16(Txb_Addr.Text));
         }
 #endregion Communication Address
 
