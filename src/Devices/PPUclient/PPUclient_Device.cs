@@ -74,6 +74,7 @@ namespace CommunicLib.Devices.PPUclient
       ushort num = 1;
       PPUclient_Data_Version version = ((PPUclient_Data) this.Data).Version;
       ++version.Stat.SndCount;
+      ((ModbusRtuMaster) this.ProtMaster).ResponsePacketSizeCheck = false;
       // RegisterRead returns false on success, hence the inverted test below.
       bool flag = ((ModbusRtuMaster) this.ProtMaster).RegisterRead(this.CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, addr, num);
       if (!flag)

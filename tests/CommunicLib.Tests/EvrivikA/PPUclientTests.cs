@@ -76,16 +76,16 @@ namespace CommunicLib.Tests.EvrivikA
             {
                 var Data = (PPUclient_Data)Dev.Data;
                 Dev.ProtSetup();
-                Slave.Current[1] = new byte[50];
-                Assert.True(Dev.Current_Read(1));
-                Assert.Equal(DeviceDataGroupStates.NotReaded, Data.Current.GroupState);
-                // With the size check off after Current_Read, a one-byte version is taken, three bytes are not.
+                // On a fresh device a one-byte version is taken, three bytes are not.
                 Slave.Version = new byte[] { 9 };
                 Assert.False(Dev.Version_Read());
                 Assert.Equal(9, Data.Version.Version);
                 Slave.Version = new byte[] { 1, 2, 3 };
                 Assert.True(Dev.Version_Read());
                 Assert.Equal(DeviceDataGroupStates.NotReaded, Data.Version.GroupState);
+                Slave.Current[1] = new byte[50];
+                Assert.True(Dev.Current_Read(1));
+                Assert.Equal(DeviceDataGroupStates.NotReaded, Data.Current.GroupState);
             }
         }
     }
