@@ -63,6 +63,9 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 ((Button)Find(Ctl, "Btn_PrimaryRead")).PerformClick();
                 Assert.Equal(21.5f.ToString(), Find(Ctl, "Txb_MeasureValue").Text);
+                SetFloat(Slave.Holding, 0x20, 22.5f);
+                Click(Ctl, "Tls_Monitor", "Tsb_MonitorRead");
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_MeasureValue").Text == 22.5f.ToString()));
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 1;
                 ((Button)Find(Ctl, "Btn_AddrRead")).PerformClick();
                 Assert.Equal("1", Find(Ctl, "Txb_Addr").Text);
@@ -90,6 +93,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Assert.Equal(25.0f, M.T1);
                 Assert.Equal(20.35f, M.T2, 3);
                 Assert.Equal(49.8455f, M.H2, 3);
+                Assert.Equal(9.53, M.DewPoint, 2);
                 Assert.Equal(new[] { 1, 2, 3 }, new[] { M.T1E, M.H2E, M.T2E });
                 Assert.Equal(DeviceDataGroupStates.Readed, M.GroupState);
             }
@@ -187,6 +191,13 @@ namespace CommunicLib.Tests.EvrivikA
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 2;
                 ((Button)Find(Ctl, "Btn_CalibManufaturerRead")).PerformClick();
                 Assert.Equal(4f.ToString("0.000000"), Find(Ctl, "Txb_Manufacturer_KT2").Text);
+                SetFloat(Slave.Holding, 124, 1.5f);   // manufacturer's KT1, restored to the user's at 43
+                using (var Answer = new Timer { Interval = 100, Enabled = true })
+                {
+                    Answer.Tick += (s, e) => { for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].DialogResult = DialogResult.Yes; };
+                    ((Button)Find(Ctl, "Btn_UserFromManufacturer")).PerformClick();
+                }
+                Assert.Equal(1.5f, GetFloat(Slave.Holding, 43));
             }
         }
 
@@ -226,6 +237,13 @@ namespace CommunicLib.Tests.EvrivikA
                 Assert.Equal("300", Find(Ctl, "Txb_PrimaryValue").Text);
                 Click(Ctl, "Tls_Setup", "Tsb_SetupRead");
                 Assert.Equal("17", Find(Ctl, "Txb_ConfigAddr").Text);
+                Slave.Holding[1] = 18;
+                Slave.Holding[2] = 301;
+                ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 1;
+                ((Button)Find(Ctl, "Btn_ReadAll")).PerformClick();
+                Assert.Equal("18", Find(Ctl, "Txb_ConfigAddr").Text);
+                Click(Ctl, "Tls_Monitor", "toolStripButtonTimer1");   // Automatic on: reads each tick
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_PrimaryValue").Text == "301"));
             }
         }
     }
