@@ -10,6 +10,8 @@ using CommunicLib.Protocols.Modbus.ModbusAsciiMaster;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Mcu.McuPID;
 using CommunicLib.Devices.Mcu.McuStmApp;
+using CommunicLib.Devices.RTU.Bout;
+using CommunicLib.Devices.RTU.Hart;
 using CommunicLib.Devices.RTU3;
 using CommunicLib.Devices.RTU3.Ain;
 using CommunicLib.Devices.RTU3.Bin;
@@ -18,7 +20,7 @@ using CommunicLib.Devices.Dalretra3.Data;
 
 namespace CommunicLib.Devices.Dalretra3
 {
-  /// <summary> Прибор Dalretra3: конструктор, соединение, балласт и вентиляторы </summary>
+  /// <summary> Прибор Dalretra3: конструктор, соединение, балласт и вентиляторы, MCU, выходы, Hart </summary>
   public partial class Dalretra3_Device : RTU3_Device, IModbusMaster, ITcpClient, IMcuStmAppInfo, IRtu3Bout, IRtu3Bin, IRtu3Ain
   {
     /// <summary> Настройки соединения WAN </summary>
@@ -274,6 +276,212 @@ namespace CommunicLib.Devices.Dalretra3
       }
       OnBusPower(Bus);
       return Bus.GroupState != DeviceDataGroupStates.Readed;
+    }
+  
+
+    /// <summary> Запись режима работы (0x400, как у Dalretra1) </summary>
+    public override bool McuWorkMode_Write(Mcu.McuWorkMode.DeviceData_McuWorkModes NewWorkMode)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] WorkMode(W) {NewWorkMode}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, (ushort)NewWorkMode);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.MCU_WorkMode, 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] WorkMode(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Чтение одного выхода: блок 0x20 регистров от 0x200; Setup +0, Output +2, OnTotalTime +3, OnTimes +5 </summary>
+    public override bool BoutOne_Data_Read(int Channel)
+    {
+      RtuData_BoutSetupOutput SO = ((Dalretra3Data)Data).BoutAll[Channel].SetupOutput;
+      using (BinaryBuffer RRBin = Regs_Read($"BoutOne_Data #{Channel}", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 0), 7, SO))
+      {
+        if (RRBin != null)
+        {
+          SO.Channel = Channel;
+          SO.Setup = (RtuData_BoutSetups)RRBin.GetUInt32(3);
+          SO.Output = RRBin.GetUInt16(7);
+          SO.OnTotalTime = RRBin.GetUInt32(9);
+          SO.OnTimes = RRBin.GetUInt32(13);
+          SO.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Data(R) ID={Channel} Setup={SO.Setup} Output={SO.Output} Stat {SO.Stat}\n");
+        }
+      }
+      OnBoutOne_SetupOutput(Channel, SO);
+      return SO.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Запись настройки одного выхода (+0, 2 регистра) </summary>
+    public override bool BoutOne_Setup_Write(int Channel, uint NewSetup)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Setup(W) ID={Channel} NewSetup={NewSetup}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
+      {
+        BB.SetUInt32(0, NewSetup);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 0), 2, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Setup(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись выхода одного выхода (+2) </summary>
+    public override bool BoutOne_Output_Write(int Channel, ushort Value)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Output(W) ID={Channel} Value={Value}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, Value);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 2), 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Output(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись общего времени работы одного выхода (+3, 2 регистра) </summary>
+    public override bool BoutOne_TotalTime_Write(int Channel, uint NewValue)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_TotalTime(W) ID={Channel} Value={NewValue}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
+      {
+        BB.SetUInt32(0, NewValue);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 3), 2, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_TotalTime(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись числа включений одного выхода (+5, 2 регистра) </summary>
+    public override bool BoutOne_Times_Write(int Channel, uint NewValue)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Times(W) ID={Channel} Value={NewValue}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
+      {
+        BB.SetUInt32(0, NewValue);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 5), 2, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Times(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись режима опросов Hart (2049) </summary>
+    public override bool HartMode_Write(RtuData_HartSetup_Modes NewMode)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartMode(W) {NewMode}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, (ushort)NewMode);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.Hart_Mode, 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartMode(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись интервала опросов Hart (2050) </summary>
+    public override bool HartInterval_Write(ushort NewInterval)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartInterval(W) {NewInterval}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, NewInterval);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.Hart_Interval, 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartInterval(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Чтение состояния модема Hart: Installed, CommOK (2056, как у Dalretra1) </summary>
+    public override bool HartMonitor_Read()
+    {
+      RtuData_HartMonitor Hm = ((Dalretra3Data)Data).HartMonitor;
+      using (BinaryBuffer RRBin = Regs_Read("HartMonitor", 2056, 2, Hm))
+      {
+        if (RRBin != null)
+        {
+          Hm.Installed = RRBin.GetInt16(3);
+          Hm.CommOK = RRBin.GetInt16(5);
+          Hm.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartMonitor(R) OK, {Hm} Stat {Hm.Stat}\n");
+        }
+      }
+      OnHartMonitor(Hm);
+      return Hm.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Чтение настроек одного канала Hart: Option, CommParam (Hart_Setup00 + 2 * Channel) </summary>
+    public override bool HartOneSetup_Read(int Channel)
+    {
+      RtuData_HartOneSetup One = ((Dalretra3Data)Data).HartAll[Channel].Setup;
+      using (BinaryBuffer RRBin = Regs_Read($"HartOneSetup #{Channel}", (ushort)((ushort)Dalretra3_Registers.Hart_Setup00 + 2 * Channel), 2, One))
+      {
+        if (RRBin != null)
+        {
+          One.Option = RRBin.GetUInt16(3);
+          One.CommParam = RRBin.GetUInt16(5);
+          One.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup(R) OK, Setup {One}, Stat {One.Stat}\n");
+        }
+      }
+      OnHartOneSetup(Channel, One);
+      return One.GroupState != DeviceDataGroupStates.Readed;
+    }
+
+    /// <summary> Запись Option одного канала Hart </summary>
+    public override bool HartOneSetup_Option_Write(int Channel, ushort HartOneSetup)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.Option(W) ID={Channel} RAW={HartOneSetup}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, HartOneSetup);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.Hart_Setup00 + 2 * Channel), 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.Option(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Запись CommParam одного канала Hart </summary>
+    public override bool HartOneSetup_CommParam_Write(int Channel, ushort OneCommParam)
+    {
+      OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.CommParam(W) Ch={Channel} CommParam={OneCommParam:X4}\n");
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
+      {
+        BB.SetUInt16(0, OneCommParam);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.Hart_CommParam00 + 2 * Channel), 1, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.CommParam(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
+    /// <summary> Чтение монитора одного канала Hart: State, LastReadDTC, SndCount, RcvCount, ValuePrimary, ValueSecondary (Hart_Dev00_State + 0x20 * Channel) </summary>
+    public override bool HartOneMonitor_Read(int Channel)
+    {
+      RtuData_HartOneMonitor One = ((Dalretra3Data)Data).HartAll[Channel].Monitor;
+      using (BinaryBuffer RRBin = Regs_Read($"HartOneMonitor #{Channel}", (ushort)((ushort)Dalretra3_Registers.Hart_Dev00_State + 0x20 * Channel), 0xB, One))
+      {
+        if (RRBin != null)
+        {
+          One.State = (RtuData_Hart_States)RRBin.GetUInt16(3);
+          One.LastReadDTC = RRBin.GetUInt32(5);
+          One.SndCount = RRBin.GetUInt32(9);
+          One.RcvCount = RRBin.GetUInt32(13);
+          One.ValuePrimary = RRBin.GetSingle(17);
+          One.ValueSecondary = RRBin.GetSingle(21);
+          One.GroupStateNow(DeviceDataGroupStates.Readed);
+          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneMonitor(R) OK, Stat {One.Stat}\n");
+        }
+      }
+      OnHartOneMonitor(Channel, One);
+      return One.GroupState != DeviceDataGroupStates.Readed;
     }
   }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
 using CommunicLib.Devices.Dalretra1;
@@ -6,7 +7,13 @@ using CommunicLib.Devices.Dalretra1.Data;
 using CommunicLib.Devices.Dalretra3;
 using CommunicLib.Devices.Dalretra3.Controls;
 using CommunicLib.Devices.Dalretra3.Data;
+using CommunicLib.Devices.Dalretra1.Monitor;
+using CommunicLib.Devices.RTU.Bout;
+using CommunicLib.Devices.RTU.Controls;
+using CommunicLib.Devices.RTU.Hart;
+using CommunicLib.Devices.RTU3.Bout.Controls;
 using CommunicLib.Tests.Core;
+using StandIns;
 using Xunit;
 
 namespace CommunicLib.Tests.Telridor
@@ -79,6 +86,77 @@ namespace CommunicLib.Tests.Telridor
                 }
                 Assert.False(D.Ballast_Setup_Limit_Write(80));
                 Assert.Equal(80, S.Holding[3719]);
+                D.ConnectionClose();
+            }
+        }
+    
+
+        private static Dalretra3_Device Open3(ModbusSlaveStandIn S)
+        {
+            var D = new Dalretra3_Device();
+            D.ConnectionSetup(Rig.Setup(S));
+            Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
+            return D;
+        }
+
+        [Fact]
+        public void Dalretra3OutputsScreenReadsAndSwitchesTheChannelBlocks()
+        {
+            using (var S = Rig.Slave())
+            {
+                S.Holding[0x0E82] = 2;                                     // Ballast ChannelOutput
+                Rig.U32(S.Holding, 0x0240, 1); S.Holding[0x0242] = 0x3228; // BOUT C: Pwm, 40% (50%)
+                Rig.U32(S.Holding, 0x0243, 90061); Rig.U32(S.Holding, 0x0245, 7);
+                var D = Open3(S);
+                using (var Bout = new Rtu3_BoutAllControl())
+                using (var Ballast = new Dalretra3_BallastControl())
+                {
+                    Bout.RtuDevice = D; Ballast.Dalretra = D;
+                    Assert.False(D.Ballast_Setup_Read());
+                    Lines.Click(Bout, "Tsb_AllRead_Click");
+                    var Row = Lines.Field<TableLayoutPanel>(Bout, "Tlp_BoutAll").Controls.OfType<Rtu_BoutOneControl>().First(V => V.Channel == 2);
+                    Assert.Equal("PWM - 40% (50%)", Lines.Find<TextBox>(Row, "Txb_Output").Text);
+                    Assert.Equal("7", Lines.Find<TextBox>(Row, "Txb_OnTimes").Text);
+                    Assert.Equal("Output BOUT #2 - Pwm", Lines.Field<Control>(Ballast, "Dvg_Output").Text);
+                    Lines.Click(Bout, "Tsb_AllOnWrite_Click");
+                    Assert.All(new[] { 0, 1, 2, 3 }, n => Assert.Equal(100, S.Holding[0x0202 + 0x20 * n]));
+                    Lines.Find<ComboBox>(Row, "Cmb_Setup").SelectedItem = RtuData_BoutSetups.Servo;
+                    Lines.Click(Row, "Btn_SetupSet_Click");
+                    Lines.Click(Row, "Btn_OutputOff_Click");
+                    Assert.Equal(2, S.Holding[0x0241]);
+                    Assert.Equal(0, S.Holding[0x0242]);
+                }
+                D.ConnectionClose();
+            }
+        }
+
+        [Fact]
+        public void Dalretra3RemoteWorkModeAndHartRequestsReachTheRegisters()
+        {
+            using (var S = Rig.Slave())
+            {
+                S.Holding[2056] = 1;                                       // HART modem installed
+                S.Holding[0x0825] = 0x0102;                                // channel 2 CommParam
+                S.Holding[0x0A20] = 2; Rig.U32(S.Holding, 0x0A23, 9);       // channel 1: State OK, SndCount
+                Lines.SetFloat(S.Holding, 0x0A27, 4.5f);                    // channel 1 ValuePrimary
+                var D = Open3(S);
+                var Data = (Dalretra3Data)D.Data;
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.McuWorkMode_Write, RequestValue = CommunicLib.Devices.Mcu.McuWorkMode.DeviceData_McuWorkModes.Application1 });
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.HartMode_Write, RequestValue = RtuData_HartSetup_Modes.On });
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.HartInterval_Write, RequestValue = (ushort)30 });
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.HartOneSetup_Option_Write, Channel = 2, RequestValue = (ushort)5 });
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.HartOneMonitor_Read, Channel = 1 });
+                D.RemoteRequest(new Dalretra_Device_Request { RequestType = Dalretra_Device_RequestTypes.HartMonitor_Read });
+                Assert.Equal(4, S.Holding[0x0400]);
+                Assert.Equal(1, S.Holding[2049]);
+                Assert.Equal(30, S.Holding[2050]);
+                Assert.Equal(5, S.Holding[0x0824]);
+                Assert.Equal(5, Data.HartAll[2].Setup.Option);
+                Assert.Equal(0x0102, Data.HartAll[2].Setup.CommParam);
+                Assert.Equal(RtuData_Hart_States.OK, Data.HartAll[1].Monitor.State);
+                Assert.Equal(9u, Data.HartAll[1].Monitor.SndCount);
+                Assert.Equal(4.5, Data.HartAll[1].Monitor.ValuePrimary);
+                Assert.Equal(1, Data.HartMonitor.Installed);
                 D.ConnectionClose();
             }
         }
