@@ -84,6 +84,19 @@ namespace CommunicLib.Devices.Dalretra3
       return RRBin;
     }
 
+    /// <summary> Запись одного (uint16) или двух (uint32) регистров по адресу CommAddr; false = OK </summary>
+    bool Regs_Write(string Name, ushort RegAddr, ushort RegLen, uint Value)
+    {
+      bool Err;
+      using (BinaryBuffer BB = new BinaryBuffer(2 * RegLen, EndianBitConverter.Big))
+      {
+        if (RegLen == 2) BB.SetUInt32(0, Value); else BB.SetUInt16(0, (ushort)Value);
+        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, RegAddr, RegLen, BB);
+      }
+      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] {Name}(W) {(Err ? "Error" : "OK")}\n");
+      return Err;
+    }
+
     public virtual bool Ballast_Setup_Read()
     {
       Dalretra3Data_BallastSetup B = ((Dalretra3Data)Data).Ballast_Setup;
@@ -283,21 +296,14 @@ namespace CommunicLib.Devices.Dalretra3
     public override bool McuWorkMode_Write(Mcu.McuWorkMode.DeviceData_McuWorkModes NewWorkMode)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] WorkMode(W) {NewWorkMode}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, (ushort)NewWorkMode);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.MCU_WorkMode, 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] WorkMode(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("WorkMode", (ushort)Dalretra3_Registers.MCU_WorkMode, 1, (ushort)NewWorkMode);
     }
 
     /// <summary> Чтение одного выхода: блок 0x20 регистров от 0x200; Setup +0, Output +2, OnTotalTime +3, OnTimes +5 </summary>
     public override bool BoutOne_Data_Read(int Channel)
     {
       RtuData_BoutSetupOutput SO = ((Dalretra3Data)Data).BoutAll[Channel].SetupOutput;
-      using (BinaryBuffer RRBin = Regs_Read($"BoutOne_Data #{Channel}", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 0), 7, SO))
+      using (BinaryBuffer RRBin = Regs_Read($"BoutOne_Data #{Channel}", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel), 7, SO))
       {
         if (RRBin != null)
         {
@@ -318,84 +324,42 @@ namespace CommunicLib.Devices.Dalretra3
     public override bool BoutOne_Setup_Write(int Channel, uint NewSetup)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Setup(W) ID={Channel} NewSetup={NewSetup}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
-      {
-        BB.SetUInt32(0, NewSetup);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 0), 2, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Setup(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("BoutOne_Setup", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel), 2, NewSetup);
     }
 
     /// <summary> Запись выхода одного выхода (+2) </summary>
     public override bool BoutOne_Output_Write(int Channel, ushort Value)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Output(W) ID={Channel} Value={Value}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, Value);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 2), 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Output(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("BoutOne_Output", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 2), 1, Value);
     }
 
     /// <summary> Запись общего времени работы одного выхода (+3, 2 регистра) </summary>
     public override bool BoutOne_TotalTime_Write(int Channel, uint NewValue)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_TotalTime(W) ID={Channel} Value={NewValue}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
-      {
-        BB.SetUInt32(0, NewValue);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 3), 2, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_TotalTime(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("BoutOne_TotalTime", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 3), 2, NewValue);
     }
 
     /// <summary> Запись числа включений одного выхода (+5, 2 регистра) </summary>
     public override bool BoutOne_Times_Write(int Channel, uint NewValue)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Times(W) ID={Channel} Value={NewValue}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(4, EndianBitConverter.Big))
-      {
-        BB.SetUInt32(0, NewValue);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 5), 2, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_Times(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("BoutOne_Times", (ushort)((ushort)Dalretra3_Registers.BoutA_Setup + 0x20 * Channel + 5), 2, NewValue);
     }
 
     /// <summary> Запись режима опросов Hart (2049) </summary>
     public override bool HartMode_Write(RtuData_HartSetup_Modes NewMode)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartMode(W) {NewMode}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, (ushort)NewMode);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.Hart_Mode, 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartMode(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("HartMode", (ushort)Dalretra3_Registers.Hart_Mode, 1, (ushort)NewMode);
     }
 
     /// <summary> Запись интервала опросов Hart (2050) </summary>
     public override bool HartInterval_Write(ushort NewInterval)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartInterval(W) {NewInterval}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, NewInterval);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)Dalretra3_Registers.Hart_Interval, 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartInterval(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("HartInterval", (ushort)Dalretra3_Registers.Hart_Interval, 1, NewInterval);
     }
 
     /// <summary> Чтение состояния модема Hart: Installed, CommOK (2056, как у Dalretra1) </summary>
@@ -438,28 +402,14 @@ namespace CommunicLib.Devices.Dalretra3
     public override bool HartOneSetup_Option_Write(int Channel, ushort HartOneSetup)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.Option(W) ID={Channel} RAW={HartOneSetup}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, HartOneSetup);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.Hart_Setup00 + 2 * Channel), 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.Option(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("HartOneSetup.Option", (ushort)((ushort)Dalretra3_Registers.Hart_Setup00 + 2 * Channel), 1, HartOneSetup);
     }
 
     /// <summary> Запись CommParam одного канала Hart </summary>
     public override bool HartOneSetup_CommParam_Write(int Channel, ushort OneCommParam)
     {
       OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.CommParam(W) Ch={Channel} CommParam={OneCommParam:X4}\n");
-      bool Err;
-      using (BinaryBuffer BB = new BinaryBuffer(2, EndianBitConverter.Big))
-      {
-        BB.SetUInt16(0, OneCommParam);
-        Err = (ProtMaster as ModbusAsciiMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, (ushort)((ushort)Dalretra3_Registers.Hart_CommParam00 + 2 * Channel), 1, BB);
-      }
-      OnLog(Err ? FileLog_Levels.Error : FileLog_Levels.Info, $"[Dalretra3.Device] HartOneSetup.CommParam(W) {(Err ? "Error" : "OK")}\n");
-      return Err;
+      return Regs_Write("HartOneSetup.CommParam", (ushort)((ushort)Dalretra3_Registers.Hart_CommParam00 + 2 * Channel), 1, OneCommParam);
     }
 
     /// <summary> Чтение монитора одного канала Hart: State, LastReadDTC, SndCount, RcvCount, ValuePrimary, ValueSecondary (Hart_Dev00_State + 0x20 * Channel) </summary>
