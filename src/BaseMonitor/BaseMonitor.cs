@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -6,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 
@@ -261,7 +263,7 @@ namespace CommunicLib.BaseMonitor
             {
                 try
                 {
-                    object OO = new BinaryFormatter().Deserialize(MS);
+                    object OO = new BinaryFormatter() { Binder = new DataRcvBinder() }.Deserialize(MS);
 
                     if( OO.GetType() == typeof(FileLogMessage) )
                     {
@@ -279,6 +281,23 @@ namespace CommunicLib.BaseMonitor
             return RcvNew;
 
         }  // DataRcv
+
+
+        // Restricts the types DataRcv may create
+        private sealed class DataRcvBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type TT = Type.GetType($"{typeName}, {assemblyName}", false);
+                Type ET = ((TT != null) && TT.IsArray) ? TT.GetElementType() : TT;
+                if ((ET != null) && ET.IsGenericType && (ET.GetGenericTypeDefinition() == typeof(List<>)))
+                    ET = ET.GetGenericArguments()[0];
+                if ((ET != null) && ((ET.Assembly == typeof(FileLogMessage).Assembly) || (ET.Assembly == typeof(BaseMonitor).Assembly) || (ET == typeof(Color)) || (ET == typeof(IPEndPoint)) || (ET == typeof(IPAddress)) || ET.IsPrimitive || ET.IsEnum ||
+                    (ET == typeof(string)) || (ET == typeof(DateTime)) || (ET == typeof(TimeSpan)) || (ET == typeof(decimal)) || (ET == typeof(Guid))))
+                    return TT;
+                throw new SerializationException($"Type not allowed: {typeName}");
+            }
+        }  // DataRcvBinder
 
 
         // Listen4Packet 
