@@ -331,13 +331,13 @@ namespace CommunicLib.BaseMonitor.Client
             try
             {
                 IPEndPoint EP = MiscNetwork.CreateIPEndPoint(Tstb_ServerEP.Text);
-                BMClient.ServerEP = EP;
+                if (BMClient != null) BMClient.ServerEP = EP;
                 Tsb_ServerEPError.Visible = false;
             }
             catch (Exception ex)
             {
                 Tsb_ServerEPError.Visible = true;
-                BMClient.OnControlLog(FileLog_Levels.ERR, BMClient.ColorERR,
+                BMClient?.OnControlLog(FileLog_Levels.ERR, BMClient.ColorERR,
                     $"[BMCClient] Err ExType={ex.GetType()} Ex={ex.Message}\n");
             }
         }
