@@ -189,7 +189,10 @@ namespace CommunicLib.BaseMonitor.Server
                     SndData = ms.ToArray();
                 }
 
-                foreach (var RI in ListClientInfo)
+                BaseMonitorClientInfo[] Clients;
+                lock (ListClientInfoLock)
+                    Clients = ListClientInfo.ToArray();
+                foreach (var RI in Clients)
                 {
                     if (Send(RI, SndData))
                         Status = true;
@@ -250,7 +253,8 @@ namespace CommunicLib.BaseMonitor.Server
                                  ProductName = BMCR.ProductName,
                                  ProductVersion = BMCR.ProductVersion
                                  };
-                            ListClientInfo.Add(RI);
+                            lock (ListClientInfoLock)
+                                ListClientInfo.Add(RI);
                             OnLog(FileLog_Levels.Debug, $"[BMS] Add CI {RI} Count={ListClientInfo.Count}\n");
                             OnNewRI(RI);
                         }
@@ -299,7 +303,8 @@ namespace CommunicLib.BaseMonitor.Server
                     break;
 
                 case BaseMonitor_RequestTypes.Clients_Clear:
-                    ListClientInfo.Clear();
+                    lock (ListClientInfoLock)
+                        ListClientInfo.Clear();
                     break;
 
                 case BaseMonitor_RequestTypes.Clients_Refresh:
@@ -320,6 +325,7 @@ namespace CommunicLib.BaseMonitor.Server
 
         #region private *************************************************************************************************
         FileLog _FLog;
+        private readonly object ListClientInfoLock = new object();
         private void Handler_FLog_Message(FileLogMessage MM)
         {
             Send_Message(MM);
