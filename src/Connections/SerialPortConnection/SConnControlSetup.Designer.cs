@@ -119,7 +119,7 @@ namespace CommunicLib.Connections.SerialPortConnection
             "14400",
             "19200",
             "28800",
-            "36000",
+            "38400",
             "115000"});
             this.Cmb_BaudRate.Location = new System.Drawing.Point(86, 35);
             this.Cmb_BaudRate.Name = "Cmb_BaudRate";
