@@ -16,7 +16,7 @@ namespace CommunicLib.Connections.SerialPortConnection
             SerialPortConn.ComboBoxPortNamesUpdate(Cmb_PortName);
             // This replaces the designer items with enum names such as One, so the StopBits
             // property parses those names, not digits.
-            Cmb_StopBits.DataSource = Enum.GetValues(typeof(StopBits));
+            Cmb_StopBits.DataSource = new[] { StopBits.One, StopBits.Two, StopBits.OnePointFive };
         }
 
         //Properties
