@@ -288,6 +288,7 @@ namespace CommunicLib.Connections.SerialPortConnection
             catch (Exception E)
             {
                 OnLog(FileLog_Levels.Fatal, "[SConn] DataReceive Ex=" + E.Message);
+                return;
             }
             if (Count > 0)
             {
