@@ -173,7 +173,11 @@ namespace CommunicLib.Connections.TcpClientConnection
             byte[] Buffer = new byte[1024];
 
             if( ConnSetup == null )
-                throw new ArgumentNullException( "ConnSetup is NULL" );
+            {
+                OnLog(MiscLib.FileLogs.FileLog_Levels.Error, "[Tcp.Client] Listen4Packet ConnSetup is NULL\n");
+                OnConnectionChange(LineConnection_Types.TcpClient , string.Format("{0}", ConnSetup), ConnectionState.Closed);
+                return;
+            }
 
             Tcp_Started = true;
 
