@@ -15,6 +15,10 @@ namespace CommunicLib.Devices.DPS.Controls
         {
             set
             {
+                if (_DPS != null)
+                {
+                    _DPS.Event_Monitor -= Handler_Monitor;
+                }
                 _DPS = value;
                 // Readings arrive only after a device is assigned and subscribed.
                 if (value != null)
@@ -70,39 +74,40 @@ namespace CommunicLib.Devices.DPS.Controls
         {
             InitializeComponent();
             this.Pic_PowerOnOff.Image = Iml_Power.Images[0];
+            this.Disposed += (s, ev) => { if (_DPS != null) _DPS.Event_Monitor -= Handler_Monitor; };
         }
         private void Btn_UsetWrite_Click(object sender, EventArgs e)
         {
             // Text is parsed with the current culture and sent in thousandths, truncated: 12.5
             // sends 12500.
-            double uset = Convert.ToDouble(Txb_Uset.Text);
+            double uset; if (!double.TryParse(Txb_Uset.Text, out uset)) return;
             DPS.Uset_Write((int)(uset * 1000.0));
         }
 
         private void Btn_Uset001PWrite_Click(object sender, EventArgs e)
         {
-            double uset = Convert.ToDouble(Txb_Uset.Text);
+            double uset; if (!double.TryParse(Txb_Uset.Text, out uset)) return;
             // Adds 10 thousandths to match the +0.01 label: 5.00 sends 5010.
             DPS.Uset_Write((int)(uset * 1000.0 + 10.0));
         }
 
         private void Btn_Uset010PWrite_Click(object sender, EventArgs e)
         {
-            double uset = Convert.ToDouble(Txb_Uset.Text);
+            double uset; if (!double.TryParse(Txb_Uset.Text, out uset)) return;
             DPS.Uset_Write((int)(uset * 1000.0 + 100.0));
 
         }
 
         private void Btn_Uset100PWrite_Click(object sender, EventArgs e)
         {
-            double uset = Convert.ToDouble(Txb_Uset.Text);
+            double uset; if (!double.TryParse(Txb_Uset.Text, out uset)) return;
             DPS.Uset_Write((int)(uset * 1000.0 + 1000.0));
         }
 
         private void Btn_IsetWrite_Click(object sender, EventArgs e)
         {
             // Iset is shown in A and written in thousandths: 1.5 sends 1500.
-            double iset = Convert.ToDouble(Txb_Iset.Text);
+            double iset; if (!double.TryParse(Txb_Iset.Text, out iset)) return;
             DPS.Iset_Write((int)(iset * 1000.0));
         }
     }
