@@ -96,6 +96,7 @@ namespace CommunicLib.Devices.Dalretra
                     Thread.Sleep(50);
                     if(sw.Elapsed.TotalSeconds > 15) ThreadAutomatic.Abort();
                 }
+                ThreadAutomatic = null;
             }
             sw.Stop();
             OnLog(FileLog_Levels.Test, ColorOK, String.Format("[Dalretra.Device] AutoThread Stop Tick={0}\n", sw.ElapsedMilliseconds));
@@ -1553,7 +1554,7 @@ namespace CommunicLib.Devices.Dalretra
             }
             else
             {
-                ValueX[0].GroupStateNow(DeviceDataGroupStates.NotReaded);
+                for (int S = 0; S < Qr; S++) ValueX[S].GroupStateNow(DeviceDataGroupStates.NotReaded);
                 OnLog(FileLog_Levels.Error, ColorERR, "[Dalretra.Device] Dallas(R) Error\n");
             }
             for (int S = 0; S < Qr; S++)
