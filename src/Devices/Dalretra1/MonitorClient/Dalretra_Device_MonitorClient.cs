@@ -3,6 +3,8 @@ using CommunicLib.Connections;
 using CommunicLib.Protocols;
 using System;
 using System.Net;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -73,6 +75,28 @@ namespace CommunicLib.Devices.Dalretra1.MonitorClient
         }
 
         /// <summary>
+        /// Ограничение типов при десериализации принятых данных
+        /// </summary>
+        private sealed class DataRcvBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type T = Type.GetType($"{typeName}, {assemblyName}", false);
+                if (T == null || !IsAllowedType(T)) throw new SerializationException($"Type {typeName} is not allowed");
+                return T;
+            }
+
+            private static bool IsAllowedType(Type T)
+            {
+                if (T.IsArray) return IsAllowedType(T.GetElementType());
+                if (T.IsPrimitive || T.IsEnum || T == typeof(string) || T == typeof(decimal) || T == typeof(DateTime) || T == typeof(TimeSpan) || T == typeof(Guid)) return true;
+                if (T.IsGenericType && (T.Namespace == "System.Collections.Generic" || T.GetGenericTypeDefinition() == typeof(Nullable<>)))
+                    return T.GetGenericArguments().All(IsAllowedType);
+                return T.Assembly == typeof(Dalretra_Device_MonitorClient).Assembly || T.Assembly == typeof(LineConnection_Info).Assembly;
+            }
+        }
+
+        /// <summary>
         /// Конструктор
         /// </summary>
         /// <param name="NewRcvPort">Номер порта приема с удаленного ПК</param>
@@ -101,6 +125,7 @@ namespace CommunicLib.Devices.Dalretra1.MonitorClient
             {
 
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new DataRcvBinder();
                 object RR = formatter.Deserialize(MS);
 
                 // Общие события
