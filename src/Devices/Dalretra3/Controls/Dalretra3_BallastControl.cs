@@ -191,8 +191,9 @@ namespace CommunicLib.Devices.Dalretra3.Controls
         private void Tmr_BallastValue_Tick(object sender, EventArgs e)
         {
           // This runs every 30 s while Auto is checked, with the same parse rules as the Write
-          // button.
-          Int16 BP = Convert.ToInt16(Txb_BallastPerc.Text);
+          // button. A tick whose text does not parse sends nothing.
+          Int16 BP;
+          if (!Int16.TryParse(Txb_BallastPerc.Text, out BP)) { return; }
 
           // Unlike the manual write, the setup is not re-read here. The gauge updates only on the
           // next setup read.
