@@ -24,6 +24,14 @@ namespace CommunicLib.Devices.Dalretra3.Controls
             get => _Dalretra;
             set
             {
+                if (_Dalretra != null)
+                {
+                    _Dalretra.Event_Data_DallasOneValue -= Handler_DalretraData_DallasOneValue;
+                    _Dalretra.Event_Data_BoutSetupOutput -= Handler_DalretraData_BoutSetupOutput;
+                    _Dalretra.Event_Data_InvFanSetup -= Handler_Data_InvFanSetup;
+                    _Dalretra.Event_Data_InvFanPID -= Handler_DalretraData_FanPID;
+                }
+
                 _Dalretra = value;
 
                 if (value != null)
@@ -68,7 +76,7 @@ namespace CommunicLib.Devices.Dalretra3.Controls
 
         private void Data_DallasOneValue(int Channel, RtuData_DallasOneValue DallasValue)
         {
-            if (_Dalretra.Data is Dalretra3Data Dalretra)
+            if (_Dalretra?.Data is Dalretra3Data Dalretra)
             {
                 // The matching channel numbers come from the fan setup, so readings are ignored
                 // until that group has been read at least once.
@@ -95,7 +103,7 @@ namespace CommunicLib.Devices.Dalretra3.Controls
 
         private void Data_OneBoutSetupOutput(int Channel, RtuData_BoutSetupOutput SetupOutput)
         {
-            if (_Dalretra.Data is Dalretra3Data Dalretra)
+            if (_Dalretra?.Data is Dalretra3Data Dalretra)
             {
                 if (Dalretra.InvFan_Setup.GroupState == DeviceDataGroupStates.Readed)
                 {
