@@ -19,6 +19,7 @@ namespace CommunicLib.Devices.Dalretra3.Controls
         public Dalretra3_SwitchFanControl()
         {
             InitializeComponent();
+            Disposed += (s, e) => Dalretra = null;
         }
 
 
@@ -31,9 +32,16 @@ namespace CommunicLib.Devices.Dalretra3.Controls
             get { return _Dalretra; }
             set
             {
+                if (_Dalretra != null)
+                {
+                    _Dalretra.Event_Data_DallasOneValue -= Handler_DalretraData_DallasOneValue;
+                    _Dalretra.Event_Data_BoutSetupOutput -= Handler_DalretraData_BoutSetupOutput;
+                    _Dalretra.Event_Data_SwitchFanSetup -= Handler_Data_SwitchFanSetup;
+                    _Dalretra.Event_Data_SwitchFanPID -= Handler_DalretraData_FanPID;
+                }
                 _Dalretra = value;
-                // Handlers are attached only for a non-null device; assigning null just clears the
-                // reference.
+                // Handlers are attached only for a non-null device; assigning null detaches from the
+                // previous device and clears the reference.
                 if (value != null)
                 {
                     // Обработчики, вызываемые при получении событий данных.
