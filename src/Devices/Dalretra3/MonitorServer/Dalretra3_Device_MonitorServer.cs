@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
@@ -291,6 +292,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorServer
                     try
                     {
                         BinaryFormatter BF = new BinaryFormatter();
+                        BF.Binder = new Request_Binder();
                         object RR = BF.Deserialize(MS);
 
                         if(RR.GetType() == typeof(Dalretra_Device_Request))
@@ -315,6 +317,30 @@ namespace CommunicLib.Devices.Dalretra3.MonitorServer
             }
 
             return RedirectYes;
+        }
+
+        private sealed class Request_Binder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type T = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName), false);
+                if(T == null || !IsAllowed(T)) throw new SerializationException(String.Format("Type not allowed: {0}", typeName));
+                return T;
+            }
+
+            private static bool IsAllowed(Type T)
+            {
+                if(T.IsArray) return IsAllowed(T.GetElementType());
+                if(T.IsGenericType)
+                {
+                    Type G = T.GetGenericTypeDefinition();
+                    if(G != typeof(System.Collections.Generic.List<>) && G != typeof(Nullable<>) && G.Assembly != typeof(Dalretra_Device_Request).Assembly) return false;
+                    foreach(Type A in T.GetGenericArguments()) if(!IsAllowed(A)) return false;
+                    return true;
+                }
+                if(T.Assembly == typeof(Dalretra_Device_Request).Assembly) return true;
+                return T.IsPrimitive || T.IsEnum || T == typeof(string) || T == typeof(decimal) || T == typeof(DateTime) || T == typeof(TimeSpan) || T == typeof(Guid);
+            }
         }
 
     } // Dalretra3_Device_MonitorServer
