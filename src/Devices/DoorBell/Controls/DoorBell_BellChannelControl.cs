@@ -102,6 +102,7 @@ public override Boolean Buttons
         Btn_BoutBaseMode_Write.Enabled    = value;
         Btn_BoutChangeMode_Write.Enabled    = value;
         Btn_BoutTick_Write.Enabled    = value;
+        DataCheck();
       }
 }
 //
