@@ -14,10 +14,14 @@ namespace CommunicLib.Devices.DoorBell.Controls
         public DoorBell_Device DoorBell
         {
             get { return _DoorBell; }
-            // Subscribes only when a device is given, so a null assignment clears the field
-            // without touching any event.
+            // Detaches from the previous device, then subscribes only when a device is given,
+            // so a null assignment leaves no subscription behind.
             set
             {
+                if (_DoorBell != null)
+                {
+                    _DoorBell.Event_Data_Master -= new Data.Delegate_DoorBell_Data_Master(Handler_Data_Master);
+                }
                 _DoorBell = value;
                 if (value != null)
                 {
@@ -45,6 +49,7 @@ namespace CommunicLib.Devices.DoorBell.Controls
         public DoorBell_MonitorControl()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => DoorBell = null;
         }
 
         private System.ComponentModel.IContainer components = null;
