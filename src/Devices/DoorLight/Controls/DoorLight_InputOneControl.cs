@@ -50,11 +50,12 @@ namespace CommunicLib.Devices.DoorLight.Controls
             get { return _Value; }
             internal set
             {
-                // Highlight only on change: the current back colour is saved, the box turns
-                // yellow, and the timer restores it on its first tick.
+                // Highlight only on change: the current back colour is saved unless already highlighted,
+                // the box turns yellow, and the timer restores it on its first tick.
                 if (_Value != value)
                 {
-                    _ValueColor = txt_Value.BackColor;
+                    if (!tmr_ValueNew.Enabled)
+                        _ValueColor = txt_Value.BackColor;
                     txt_Value.BackColor = Color.Yellow;
                     tmr_ValueNew.Enabled = true;  // 0.5s
                 }
@@ -70,7 +71,8 @@ namespace CommunicLib.Devices.DoorLight.Controls
             {
                 if (_Counter != value)
                 {
-                    _CounterColor = txt_Counter.BackColor;
+                    if (!tmr_CounterNew.Enabled)
+                        _CounterColor = txt_Counter.BackColor;
                     txt_Counter.BackColor = Color.Yellow;
                     tmr_CounterNew.Enabled = true;  // 0.5s
                 }
