@@ -51,10 +51,14 @@ namespace CommunicLib.Devices.EVRIVIK2201.Controls
         }
         #endregion
         #region Monitor
+        private readonly object _ReadLock = new object();
         private void MonitorRead()
         {
             CommStart(Tls_Monitor);
-            EVRIVIK2201.Monitor_Read();
+            lock (_ReadLock)
+            {
+                EVRIVIK2201.Monitor_Read();
+            }
             CommEnd(Tls_Monitor);
         }
         /// <summary>
@@ -62,6 +66,11 @@ namespace CommunicLib.Devices.EVRIVIK2201.Controls
         /// </summary>
         private void Handler_EVRIVIK2201_Monitor(EVRIVIK2201Data_Monitor DM)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke((Action)(() => Handler_EVRIVIK2201_Monitor(DM)));
+                return;
+            }
             Dvl_DI7.Value = (DM.DI7 ? 1 : 0);
             Dvl_DI6.Value = (DM.DI6 ? 1 : 0);
             Dvl_DI5.Value = (DM.DI5 ? 1 : 0);
@@ -98,7 +107,18 @@ namespace CommunicLib.Devices.EVRIVIK2201.Controls
         #region 주기적 실행
         private void Tmr_Automatic_Tick(object sender, EventArgs e)
         {
-            EVRIVIK2201.Monitor_Read();
+            if (!System.Threading.Monitor.TryEnter(_ReadLock))
+            {
+                return;
+            }
+            try
+            {
+                EVRIVIK2201.Monitor_Read();
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(_ReadLock);
+            }
         }
         private void Pes_Auto_OnHandler()
         {
