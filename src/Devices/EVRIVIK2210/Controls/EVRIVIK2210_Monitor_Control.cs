@@ -63,8 +63,18 @@ namespace CommunicLib.Devices.EVRIVIK2210.Controls
             // CommStart and CommEnd bracket the read. Results reach the tiles through the device's
             // monitor event, not through a return value.
             CommStart(Tls_Monitor);
-            EVRIVIK2210.Monitor_Read();
-            CommEnd(Tls_Monitor);
+            try
+            {
+                EVRIVIK2210.Monitor_Read();
+            }
+            catch (Exception ex)
+            {
+                BeginInvoke(new Action(() => MessageBox.Show(this, ex.Message)));
+            }
+            finally
+            {
+                CommEnd(Tls_Monitor);
+            }
         }
 
         private System.ComponentModel.IContainer components = null;
