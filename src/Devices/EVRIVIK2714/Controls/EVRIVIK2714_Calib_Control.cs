@@ -66,6 +66,7 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls
         }
         private void Handler_EVRIVIK2714_CalibUser(EVRIVIK2714Data_Calib Calib)
         {
+            if (InvokeRequired) { BeginInvoke(new Action(() => Handler_EVRIVIK2714_CalibUser(Calib))); return; }
             // Six fixed decimals under the current culture, e.g. 1.5 shows as "1.500000" (or
             // "1,500000" where comma is the decimal separator).
             Txb_User_KT1.Text = Calib.KT1.ToString("0.000000");
