@@ -116,7 +116,7 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls
         }
       }
 
-      Chb_T1Shutdown.Checked = (ConfigT1.ConfigT1 >> 8) > 0;
+      Chb_T1Shutdown.Checked = ((ConfigT1.ConfigT1 >> 8) & 0x01) > 0;
       Txb_T1Timeout.Text = ConfigT1.ConfigT1_B.ToString();
     }
 
@@ -179,8 +179,8 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls
 
     private void Btn_AddrWrite_Click(object sender, EventArgs e)
     {
-      // Non-numeric text, or a value above 255, throws here before the confirmation is shown.
-      byte Addr = Convert.ToByte(Txb_Addr.Text);
+      // Non-numeric text, or a value above 255, returns here before the confirmation is shown.
+      if (!byte.TryParse(Txb_Addr.Text, out byte Addr)) return;
 
       if (MessageBox.Show(string.Format("Realy change CommAddr to {0}?", Addr), "Question ...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
