@@ -168,8 +168,8 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls {
                 // The counters come from the statistics carried with each monitor reading.
                 Tssl_Send.Text = String.Format("Send: {0}", Data.Stat.SndCount);
                 Tssl_Rcv.Text = String.Format("Receive: {0}", Data.Stat.RcvCount);
-                // Re-enables the manual read disabled in Tsb_MonitorRead_Click. It happens only
-                // when monitor data arrives.
+                // Re-enables the manual read disabled in Tsb_MonitorRead_Click. It happens here
+                // when monitor data arrives, or in Tsb_MonitorRead_Click when the read fails.
                 Tsb_MonitorRead.Enabled = true;
                 #endregion
 
@@ -201,11 +201,12 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls {
         /// </summary>
         private void Tsb_MonitorRead_Click(object sender, EventArgs e)
         {
-            // Disabled until the monitor handler receives a reply, so a new manual read cannot
-            // start while one is in progress.
+            // Disabled until the monitor handler receives a reply or the read fails, so a new
+            // manual read cannot start while one is in progress.
             Tsb_MonitorRead.Enabled = false;
             // Runs the read off the UI thread. The result comes back through Handler_Data_Monitor.
-            Task.Run(() => MonitorRead());
+            Task.Run(() => MonitorRead()).ContinueWith(t => { _ = t.Exception; Tsb_MonitorRead.Enabled = true; },
+                CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void Tstb_Automatic_Tick(object sender, EventArgs e) => MonitorRead();
@@ -229,7 +230,7 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls {
                 StreamWriter writer1 = new StreamWriter(sfd.FileName);
                 // The header line is written first. Each row after it joins its cells with ';' in
                 // the grid's column order.
-                writer1.WriteLine("Data;temperature;R Huminity; RH / Temp;DewPoint;State");
+                writer1.WriteLine("Date;Temperature;Temperature C;R Humidity;R Humidity C;RH / Temp;RH / Temp C;Dew Point;State");
                 for (int r = 0; r < Dgv_Data.Rows.Count; r++)
                 {
                     string S = "";
