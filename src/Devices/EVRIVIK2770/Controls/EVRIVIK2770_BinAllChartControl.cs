@@ -14,6 +14,10 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
             get { return this._Xb; }
             set
             {
+                if (this._Xb != null)
+                {
+                    this._Xb.Event_BinAll -= new Delegate_EVRIVIK2770Data_BinAll(Handler_Data_BinAll);
+                }
                 this._Xb = value;
                 if (value != null)
                 {
@@ -51,6 +55,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
         public EVRIVIK2770_BinAllChartControl()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => { this.Xb = null; };
         }
         #endregion
     }
