@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -114,6 +115,8 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 			// CommStart and CommEnd bracket the whole exchange, keyed by the toolbar button that
 			// started it.
 			CommStart(Tsb_CntAllRead);
+			try
+			{
 
 			// Only the counter read marks every Volume group as being read first. The loop runs up
 			// to Bin_Count, not a fixed eight.
@@ -137,7 +140,11 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
                 Xb.CounterVolume_Read(7);
             }
 
-            CommEnd(Tsb_CntAllRead);
+			}
+			finally
+			{
+				CommEnd(Tsb_CntAllRead);
+			}
 		}
 
 		private void IncAllRead()
@@ -213,7 +220,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
         {
 			// The read runs on a thread-pool task so the device exchange does not block the UI
 			// thread. The same applies to the other three buttons.
-			Task.Run(()=>CntAllRead());
+			Task.Run(()=>CntAllRead()).ContinueWith(t => MessageBox.Show(t.Exception.GetBaseException().Message), CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void Tsb_IncAllRead_Click(object sender, EventArgs e)
