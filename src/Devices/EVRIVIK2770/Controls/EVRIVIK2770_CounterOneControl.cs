@@ -203,7 +203,7 @@ public partial class EVRIVIK2770_CounterOneControl : BaseUserControl, IBXChannel
             }
 
             Btn_IncRead.Enabled = true;
-            Btn_IncWrite.Enabled = true;
+            Txb_Inc_TextChanged(Txb_Inc, EventArgs.Empty);
         }
 
         void Btn_IncWrite_Click(object sender, EventArgs e)
