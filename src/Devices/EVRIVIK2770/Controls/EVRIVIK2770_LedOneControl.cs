@@ -126,7 +126,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
         private void Tmr_Blink_Tick(object sender, EventArgs e)
         {
             // Steady modes draw once and stop the timer. Blinking modes negate the value on each
-            // tick to flip it. Blink and Wink tick every 500 ms, a 1 s on/off cycle. BlinkFast
+            // tick to flip it, or set it to 1 when it is 0. Blink and Wink tick every 500 ms, a 1 s on/off cycle. BlinkFast
             // ticks every 100 ms, a 200 ms cycle. Flash is drawn as steady on.
             switch (Mode)
             {
@@ -139,17 +139,17 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
                     Tmr_Blink.Enabled = false;
                     break;
                 case EVRIVIK2770Data_LedModes.Blink:
-                    Dvl_Value.Value = -Dvl_Value.Value;
+                    Dvl_Value.Value = (Dvl_Value.Value == 0) ? 1 : -Dvl_Value.Value;
                     Tmr_Blink.Interval = 500;
                     Tmr_Blink.Enabled = true;
                     break;
                 case EVRIVIK2770Data_LedModes.Wink:
-                    Dvl_Value.Value = -Dvl_Value.Value;
+                    Dvl_Value.Value = (Dvl_Value.Value == 0) ? 1 : -Dvl_Value.Value;
                     Tmr_Blink.Interval = 500;
                     Tmr_Blink.Enabled = true;
                     break;
                 case EVRIVIK2770Data_LedModes.BlinkFast:
-                    Dvl_Value.Value = -Dvl_Value.Value;
+                    Dvl_Value.Value = (Dvl_Value.Value == 0) ? 1 : -Dvl_Value.Value;
                     Tmr_Blink.Interval = 100;
                     Tmr_Blink.Enabled = true;
                     break;
