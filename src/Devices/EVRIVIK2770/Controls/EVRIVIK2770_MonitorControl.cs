@@ -107,6 +107,7 @@ namespace CommunicLib.Devices.EVRIVIK2770.Controls
 			{
 				Xb.BoutAll_Read();
 			}
+			CommEnd(Btn_BUOTWrite);
 			BeginComm = false;
 		}
 
