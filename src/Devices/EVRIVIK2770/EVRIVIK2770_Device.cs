@@ -2289,6 +2289,8 @@ namespace CommunicLib.Devices.EVRIVIK2770
                 OnLog(FileLog_Levels.Info, string.Format("TestThreadStart, ThreadState={0}\n", TestThread.ThreadState));
 
                 // Thread Re-start
+                if (!TestRunning && TestThread.IsAlive)
+                    TestThread.Join();
                 if (TestThread.ThreadState == (System.Threading.ThreadState.Stopped))
                     TestThread = new Thread(TestThreadBody);
             }
