@@ -67,6 +67,20 @@ namespace CommunicLib.Devices.EVRIVIK2770.Forms
         /// </summary>
         private void Btn_OK_Click(object sender, EventArgs e)
         {
+            try
+            {
+                Tester.BXdevice_TesterConfig Checked = Config;
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show(this, "Please enter valid numeric values.", this.Text);
+                return;
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(this, "Please enter valid numeric values.", this.Text);
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
