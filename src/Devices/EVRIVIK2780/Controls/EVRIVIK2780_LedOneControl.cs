@@ -116,12 +116,14 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
                     Tmr_Blink.Enabled = false;
                 } break;
                 case EVRIVIK2780Data_LedModes.Blink: {
+                    if (Dvl_Value.Value == 0) Dvl_Value.Value = -1;
                     Dvl_Value.Value = -Dvl_Value.Value;
                     Tmr_Blink.Interval = 500;
                     Tmr_Blink.Enabled = true;
                 } break;
 
                 case EVRIVIK2780Data_LedModes.BlinkFast: {
+                    if (Dvl_Value.Value == 0) Dvl_Value.Value = -1;
                     Dvl_Value.Value = -Dvl_Value.Value;
                     
                     Tmr_Blink.Interval = 100;
