@@ -161,6 +161,11 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
         }
         private void Handler_Data_RunMode(EVRIVIK2780Data_RunMode RunMode)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<EVRIVIK2780Data_RunMode>(Handler_Data_RunMode), RunMode);
+                return;
+            }
             // The {0:d} format appends the numeric value, so the label reads the text form
             // followed by something like " (2)".
             string S = RunMode.ToString() + string.Format(" ({0:d})", RunMode.RunMode);
