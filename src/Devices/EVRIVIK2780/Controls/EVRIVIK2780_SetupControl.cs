@@ -419,7 +419,11 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
                 Int16 SensorType = Convert.ToInt16(txb_SensorType.Text);
                 Task.Run(() => SensorTypeWrite(SensorType));
                 }
-            catch (Exception exc) { Xa.OnLog(MiscLib.FileLogs.FileLog_Levels.Error, $"[Xa] SensorTypeWrite Ex={exc.Message}\n"); }
+            catch (Exception exc)
+                {
+                Btn_SensorTypeWrite.Enabled = true;
+                Xa.OnLog(MiscLib.FileLogs.FileLog_Levels.Error, $"[Xa] SensorTypeWrite Ex={exc.Message}\n");
+                }
             }
 
         #endregion
