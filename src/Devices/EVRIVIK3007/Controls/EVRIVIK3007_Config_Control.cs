@@ -116,31 +116,55 @@ namespace CommunicLib.Devices.EVRIVIK3007.Controls
         private void Tsb_ConfigWrite_Click(object sender, EventArgs e)
         {
             // Convert throws FormatException or OverflowException on text the error markers flag,
-            // and nothing here catches it.
-            EVRIVIK3007Data_Config Config = new EVRIVIK3007Data_Config()
+            // and then no config is sent.
+            EVRIVIK3007Data_Config Config;
+            try
             {
-                StartStatus = Convert.ToByte(Txb_StartState.Text),
-                TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
-                StaDT = Dtp_StaDT.Value,
-                StoDT = Dtp_StoDT.Value,
+                Config = new EVRIVIK3007Data_Config()
+                {
+                    StartStatus = Convert.ToByte(Txb_StartState.Text),
+                    TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
+                    StaDT = Dtp_StaDT.Value,
+                    StoDT = Dtp_StoDT.Value,
                     Toff = Convert.ToSingle(Txb_Toff.Text, CultureInfo.InvariantCulture),
                     Ton = Convert.ToSingle(Txb_Ton.Text, CultureInfo.InvariantCulture)
-            };
+                };
+            } // try
+            catch (FormatException)
+            {
+                return;
+            } // catch
+            catch (OverflowException)
+            {
+                return;
+            } // catch
             EVRIVIK3007.ConfigWrite(Config);
         }
         private void Tsb_ClearConfigWrite_Click(object sender, EventArgs e)
         {
             // Keeps start state and time zone from the boxes and zeroes the schedule. Both times
             // become 2000-01-01, the pickers' MinDate, and Ton and Toff become 0.
-            EVRIVIK3007Data_Config Config = new EVRIVIK3007Data_Config()
+            EVRIVIK3007Data_Config Config;
+            try
             {
-                StartStatus = Convert.ToByte(Txb_StartState.Text),
-                TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
-                StaDT = new DateTime(2000,1,1),
-                StoDT = new DateTime(2000,1,1),
-                Toff = 0,
-                Ton = 0
-            };
+                Config = new EVRIVIK3007Data_Config()
+                {
+                    StartStatus = Convert.ToByte(Txb_StartState.Text),
+                    TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
+                    StaDT = new DateTime(2000,1,1),
+                    StoDT = new DateTime(2000,1,1),
+                    Toff = 0,
+                    Ton = 0
+                };
+            } // try
+            catch (FormatException)
+            {
+                return;
+            } // catch
+            catch (OverflowException)
+            {
+                return;
+            } // catch
             EVRIVIK3007.ConfigWrite(Config);
         }
 
