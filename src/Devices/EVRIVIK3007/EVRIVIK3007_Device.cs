@@ -498,7 +498,7 @@ namespace CommunicLib.Devices.EVRIVIK3007
             {
                 OnLog(FileLog_Levels.Debug, string.Format("TestThreadStart, ThreadState={0}\n", TestThread.ThreadState));
                 //Thread bol zapnuty a bol zastaveny
-                if (TestThread.ThreadState == System.Threading.ThreadState.Stopped) TestThread = new Thread(TestThreadBody);
+                if (!TestRunning && TestThread.ThreadState != System.Threading.ThreadState.Unstarted) { TestThread.Join(); TestThread = new Thread(TestThreadBody); }
             }
             OnLog(FileLog_Levels.Debug, string.Format("TestThreadStart, ThreadState={0}\n", TestThread.ThreadState));
             // Start is called only for an unstarted thread. If the thread is still running, this
