@@ -276,8 +276,8 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
                 if (stoDT < Dtp_StoDT.MinDate) stoDT = Dtp_StoDT.MinDate;
                 if (stoDT > Dtp_StoDT.MaxDate) stoDT = Dtp_StoDT.MaxDate;
                 Dtp_StoDT.Value = stoDT;
-                Txb_Toff.Text = Data.Toff.ToString();
-                Txb_Ton.Text = Data.Ton.ToString();
+                Txb_Toff.Text = Data.Toff.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Txb_Ton.Text = Data.Ton.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }
