@@ -15,7 +15,7 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
     {
         #region Constructor
 
-        public EVRIVIK3008_Monitor_Control() { InitializeComponent(); }
+        public EVRIVIK3008_Monitor_Control() { InitializeComponent(); this.Disposed += (s, e) => { this.EVRIVIK3008 = null; }; }
 
         #endregion // Constructor
 
@@ -42,9 +42,14 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
             get { return this._EVRIVIK3008; }
             set
             {
+                if (this._EVRIVIK3008 != null)
+                {
+                    this._EVRIVIK3008.Event_Data_State -= new Delegate_EVRIVIK3008Data_State(Handler_Data_State);
+                    this._EVRIVIK3008.Event_Data_Base -= new Delegate_EVRIVIK3008Data_Base(Handler_Data_Base);
+                }
                 this._EVRIVIK3008 = value;
-                // Handlers are attached to each non-null device assigned. Assigning null only
-                // clears the reference.
+                // Handlers are detached from the previous device and attached to each non-null
+                // device assigned. Assigning null only detaches and clears the reference.
                 if (value != null)
                 {
                     value.Event_Data_State += new Delegate_EVRIVIK3008Data_State(Handler_Data_State);
