@@ -16,6 +16,7 @@ namespace CommunicLib.Devices.GoodweET.Controls
         public GoodweET_DeviceInfoControl()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => this.GoodweET = null;
         }
 
         public GoodweET_Device GoodweET
@@ -27,6 +28,11 @@ namespace CommunicLib.Devices.GoodweET.Controls
                 // assigning the same device again never subscribes twice.
                 if (value != _GoodweET)
                 {
+                    if (_GoodweET != null)
+                    {
+                        _GoodweET.Event_Data_DeviceInfo     -= Handler_Data_DeviceInfo;
+                        _GoodweET.Event_Data_Temperatures   -= Handler_Data_Temperatures;
+                    }
                     this._GoodweET = value;
                     if (value != null)
                     {
