@@ -26,10 +26,15 @@ namespace CommunicLib.Devices.GoodweET.Controls
             set
             {
                 // Handlers are attached only when a different device is assigned, so assigning the
-                // same device again does not subscribe twice. Assigning null only clears the
-                // field.
+                // same device again does not subscribe twice. Handlers of the previous device are
+                // detached first, so assigning null leaves no device attached.
                 if (value != _GoodweET)
                 {
+                    if (_GoodweET != null)
+                    {
+                        _GoodweET.Event_Data_InverterGrid -= Handler_Data_InverterGrid;
+                        _GoodweET.Event_Data_WorkEnergy -= Handler_Data_WorkEnergy;
+                    }
                     _GoodweET = value;
                     if (value != null)
                     {
@@ -183,6 +188,10 @@ namespace CommunicLib.Devices.GoodweET.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                GoodweET = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
