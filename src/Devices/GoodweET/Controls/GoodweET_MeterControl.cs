@@ -27,6 +27,7 @@ namespace CommunicLib.Devices.GoodweET.Controls
                 // Assigning the same device again returns here, so Handler_Data_Meter is not
                 // subscribed a second time.
                 if (value == _GoodweET) return;
+                if (_GoodweET != null) _GoodweET.Event_Data_Meter -= Handler_Data_Meter;
                 _GoodweET = value;
                 // A null device is stored without subscribing to anything.
                 if (value == null) return;
