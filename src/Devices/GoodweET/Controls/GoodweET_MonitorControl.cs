@@ -148,10 +148,10 @@ namespace CommunicLib.Devices.GoodweET.Controls
 				Crt_EnergyStatistics.Series[0].Points.Clear();
 				// Double division, so a zero load total gives NaN or infinity in the labels
 				// instead of throwing. Example: sell 3, load 10, PV 6 gives a 3 kWh slice at "30
-				// %" and a 4 kWh slice at "40 %".
-				Crt_EnergyStatistics.Series[0].Points.AddXY(String.Format("PV\n{0:0 %}\n{1:0.0 kWh}", grid_energy / load_energy, grid_energy), grid_energy);
-				// When the PV total exceeds the load total, this slice value is negative.
-				Crt_EnergyStatistics.Series[0].Points.AddXY(String.Format("Grid\n{0:0 %}\n{1:0.0 kWh}", (load_energy - pv_energy) / load_energy, load_energy - pv_energy), (load_energy - pv_energy));
+				// %" and a 7 kWh slice at "70 %".
+				Crt_EnergyStatistics.Series[0].Points.AddXY(String.Format("PV\n{0:0 %}\n{1:0.0 kWh}", (pv_energy - grid_energy) / load_energy, pv_energy - grid_energy), (pv_energy - grid_energy));
+				// The grid slice is the part of the load not covered by PV consumed locally.
+				Crt_EnergyStatistics.Series[0].Points.AddXY(String.Format("Grid\n{0:0 %}\n{1:0.0 kWh}", (load_energy - pv_energy + grid_energy) / load_energy, load_energy - pv_energy + grid_energy), (load_energy - pv_energy + grid_energy));
 
 				Dvc_PV_EnergyDay.Value = Energy.PV_EnergyDay;
 
