@@ -24,6 +24,11 @@ namespace CommunicLib.Devices.GoodweET.Controls
                 // twice, which would run each handler twice per event.
                 if (value != _GoodweET)
                 {
+                    if (_GoodweET != null)
+                    {
+                        _GoodweET.Event_Data_Panels -= Handler_Data_Panels;
+                        _GoodweET.Event_Data_WorkEnergy -= Handler_Data_Energy;
+                    }
                     _GoodweET = value;
                     if (value != null)
                     {
@@ -132,6 +137,7 @@ namespace CommunicLib.Devices.GoodweET.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) { GoodweET = null; }
             if (disposing && (components != null)) { components.Dispose(); }
             base.Dispose(disposing);
         }
