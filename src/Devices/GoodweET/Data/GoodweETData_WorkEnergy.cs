@@ -43,7 +43,7 @@ namespace CommunicLib.Devices.GoodweET.Data
 			if ((EM & 0x00020000) != 0) { Str += " FailGridVoltage"; EM -= 0x00020000; }
 
 			if ((EM & 0x00004000) != 0) { Str += " UtilityPhaseFail"; EM -= 0x00004000; }
-			if ((EM & 0x00000200) != 0) { Str += " UtilityPhaseFail"; EM -= 0x00000200; }
+			if ((EM & 0x00000200) != 0) { Str += " UtilityLoss"; EM -= 0x00000200; }
 
 			if (EM != 0) { Str += string.Format ("{0:X4}", EM);}
 			return Str;
