@@ -6,6 +6,7 @@ using CommunicLib.Protocols;
 using MiscLib.FileLogs;
 using System;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace CommunicLib.Devices.GoodweET.MonitorServer
@@ -135,7 +136,7 @@ namespace CommunicLib.Devices.GoodweET.MonitorServer
 				{
 					try
 					{
-						object o = (new BinaryFormatter ()).Deserialize (MS);
+						object o = (new BinaryFormatter () { Binder = new Request_Binder () }).Deserialize (MS);
 						if (o.GetType() == typeof (Solar_Device_Request))
 						{
 							SolarDev.RemoteRequest ((Solar_Device_Request)o);
@@ -153,6 +154,20 @@ namespace CommunicLib.Devices.GoodweET.MonitorServer
 				}
 			}
 			return Handled;
+		}
+
+
+
+		private sealed class Request_Binder : SerializationBinder
+		{
+			public override Type BindToType (string assemblyName, string typeName)
+			{
+				Type T = Type.GetType (string.Format ("{0}, {1}", typeName, assemblyName));
+				Type E = (T != null && T.IsArray) ? T.GetElementType () : T;
+				if (E != null && (E.Assembly == typeof (Solar_Device_Request).Assembly || E.IsPrimitive || E.IsEnum || E == typeof (string) || E == typeof (decimal) || E == typeof (DateTime) || E == typeof (TimeSpan)))
+					return T;
+				throw new SerializationException (string.Format ("Type not allowed: {0}", typeName));
+			}
 		}
 
 
