@@ -138,12 +138,15 @@ namespace CommunicLib.Devices.HR20.Controls
       try
       {
         // Channel is set before the parse, so it is -1 even when the text does not convert to an
-        // Int16. On failure Value keeps what the constructor gave it, and the event is still
-        // raised.
+        // Int16. On failure the error icon is shown and the event is not raised.
         ie.Channel = -1;
         ie.Value = Convert.ToInt16(this.Txb_TempWanted.Text);
       }
-      catch { }
+      catch
+      {
+        Pic_TempWantedError.Visible = true;
+        return;
+      }
       if (TempWanted_Click != null) TempWanted_Click(this, ie);
     }
     #endregion
