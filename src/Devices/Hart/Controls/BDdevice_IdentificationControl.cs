@@ -55,7 +55,8 @@ namespace CommunicLib.Devices.Hart.Controls
                 Tsb_InformationRead.Enabled = value;
 
                 //   short addr write button
-                Btn_ShortAddrWrite.Enabled = value;
+                byte addr;
+                Btn_ShortAddrWrite.Enabled = value && byte.TryParse(Txb_ShortAddr.Text, NumberStyles.None, CultureInfo.InvariantCulture, out addr);
             }
         }
         #endregion
