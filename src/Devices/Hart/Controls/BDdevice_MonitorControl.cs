@@ -35,7 +35,7 @@ namespace CommunicLib.Devices.Hart.Controls
                 Tsb_DataRead.Enabled = value;
                 Tsb_MeasureDataRead.Enabled = value;
                 Tsb_MeasDataReadAuto.Enabled = value;
-                if (!value) Tsb_MeasDataReadAuto.Checked = value;
+                if (!value) { Tsb_MeasDataReadAuto.Checked = value; Tmr_MeasureAuto.Enabled = value; }
             }
         }
 
