@@ -112,7 +112,7 @@ namespace CommunicLib.Devices.INCO
                 ushort regaddr = 0x5;
                 ushort regcount = 0x1;
                 bool Result = true;
-                using (BinaryBuffer RegBytes = new BinaryBuffer(1)){
+                using (BinaryBuffer RegBytes = new BinaryBuffer(2*regcount, EndianBitConverter.Big)){
                     RegBytes.SetByte(0, 32);
                     Result = ((ModbusRtuMaster)this.ProtMaster).RegisterWrite(this.CommAddr, Modbus_Functions.WriteMultipleRegisters, regaddr, regcount, RegBytes);
                 }
