@@ -51,12 +51,8 @@ namespace CommunicLib.Devices
         {
             if (!_disposed)
             {
-                if (disposing)
-                {
-                    // This override closes only the connection and does not stop the background
-                    // worker; the base disposal is not run.
-                    this.ConnectionClose();
-                }
+                // The base disposal stops the background worker and then closes the connection.
+                base.Dispose(disposing);
                 _disposed = true;
             }
         }
