@@ -115,7 +115,7 @@ namespace CommunicLib.Devices.Mcu.McuRttCal
             // The timer ticks every 1000 ms, so the reset lands one to two seconds after the last
             // new value.
             if (NewMcuRttSW.ElapsedMilliseconds > 1000)
-                Pic_McuRtt.BackColor = SystemColors.Control;
+                Dtp_McuRtt.BackColor = SystemColors.Control;
         }
 
         private void Chb_RttLive_CheckedChanged(object sender, EventArgs e)
@@ -153,9 +153,11 @@ namespace CommunicLib.Devices.Mcu.McuRttCal
         public event EventHandler CalibWrite_Click;
         private void Btn_RtcCalWrite_Click(object sender, EventArgs e)
         {
-            // Empty text sends 0. Text that is not a whole number from -32768 to 32767 makes
-            // Convert.ToInt16 throw, so the event is not raised.
-            Int16 cal = String.IsNullOrEmpty(Txb_RtcCal.Text) ? (Int16)0 : Convert.ToInt16(Txb_RtcCal.Text);
+            // Empty text sends 0. Text that is not a whole number from -32768 to 32767 fails
+            // to parse, so the event is not raised.
+            Int16 cal = 0;
+            if (!String.IsNullOrEmpty(Txb_RtcCal.Text) && !Int16.TryParse(Txb_RtcCal.Text, out cal))
+                return;
 
             // Subscribers must cast the args to Int16EventArgs to read the value.
             Int16EventArgs args = new Int16EventArgs() { Value = cal };
