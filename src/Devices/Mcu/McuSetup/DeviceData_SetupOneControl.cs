@@ -250,6 +250,11 @@ namespace CommunicLib.Devices.Mcu.McuSetup
 
         private void Btn_Write_Click(object sender, EventArgs e)
         {
+            // A rejected text entry is not written.
+            if (Txb_Value.Visible && Pic_TempWantedError.Visible)
+            {
+                return;
+            }
             //Value of control to RAW
             DeviceData_SetupEventArgs f = new DeviceData_SetupEventArgs();
             f.Setup = Setup;
