@@ -112,12 +112,16 @@ namespace CommunicLib.Devices.Mcu.McuStmApp
 		/// </summary>
 		private void Tmr_NewValue_Tick(object sender, EventArgs e)
 		{
+			Tmr_NewValue.Enabled = false;
+			if (McuStmAppInfo == null)
+			{
+				return;
+			}
+
 			Txb_Version.BackColor = McuStmAppInfo.Version.BackColor;
 			Txb_MCU_SR.BackColor = McuStmAppInfo.McuSR.BackColor;
 			Txb_MCU_Vdd.BackColor = McuStmAppInfo.Vdd_BackColor;
 			Txb_MCU_Temp.BackColor = McuStmAppInfo.Temp_BackColor;
-
-			Tmr_NewValue.Enabled = false;
 		}
 
 		private void Tmr_RunTimeLive_Tick(object sender, EventArgs e)
