@@ -144,9 +144,11 @@ namespace CommunicLib.Devices.MeretSensor.Controls
         private void Btn_AddrWrite_Click(Object sender, EventArgs e)
             {
             // The text is parsed here on the UI thread, before Task.Run, because the control must
-            // be read there. Text that is empty, not a number (such as "???") or above 255 makes
-            // Convert.ToByte throw, and nothing is written.
-            Byte Addr = Convert.ToByte(Txb_Addr.Text);
+            // be read there. Text that is empty, not a number (such as "???") or above 255 is not
+            // accepted, and nothing is written.
+            Byte Addr;
+            if (!Byte.TryParse(Txb_Addr.Text, out Addr))
+                return;
             Task.Run(() => QuestionAndAddrWrite(Addr));
             }
 
