@@ -53,7 +53,10 @@ namespace CommunicLib.Devices.MeretSensor.Controls
 
             if (!MeretSensor.LConn.ConnectionIsOpen())
             {
-                Tltb_Automatic.Checked = false;
+                if (InvokeRequired)
+                    BeginInvoke(new Action(() => Tltb_Automatic.Checked = false));
+                else
+                    Tltb_Automatic.Checked = false;
             }
             MeretSensor.DeviceTypeRead();
             MeretSensor.DeviceSnRead();
