@@ -36,9 +36,8 @@ namespace CommunicLib.Devices.RTU.Bout
 
 		private void Btn_PwmFreqWrite_Click(object sender, EventArgs e)
 		{
-			// Non-numeric text throws FormatException and anything outside 0 to 65535 throws
-			// OverflowException; neither is caught here.
-			var val = Convert.ToUInt16(Txb_PwmFreq.Text);
+			// Non-numeric text and anything outside 0 to 65535 are ignored and raise no event.
+			if (!UInt16.TryParse(Txb_PwmFreq.Text, out var val)) return;
 			var args = new UInt16EventArgs{ Value = val};
 			// Handlers must cast e to UInt16EventArgs to read the value.
 			FreqWriteClick?.Invoke(this, args);
