@@ -294,10 +294,15 @@ namespace CommunicLib.Devices.RTU.Controls
         private void Btn_CntSet_Click(object sender, EventArgs e)
         {
             // The channel travels with the value, so one handler can serve both bins.
+            ulong value;
+            if (!ulong.TryParse(Txb_Counter.Text, out value))
+            {
+                return;
+            }
             UInt64EventArgs args = new UInt64EventArgs()
             {
                 Channel = Channel,
-                Value = Convert.ToUInt64(Txb_Counter.Text),
+                Value = value,
             };
             // The box text is converted even when nobody listens, and with no handler attached the
             // value is simply dropped.
@@ -309,10 +314,15 @@ namespace CommunicLib.Devices.RTU.Controls
 
         private void Btn_FilterWrite_Click(object sender, EventArgs e)
         {
+            ulong value;
+            if (!ulong.TryParse(Txb_Filter.Text, out value))
+            {
+                return;
+            }
             UInt64EventArgs args = new UInt64EventArgs()
             {
                 Channel = Channel,
-                Value = Convert.ToUInt64(Txb_Filter.Text),
+                Value = value,
             };
             if (FilterSetClick != null)
             {
@@ -322,10 +332,15 @@ namespace CommunicLib.Devices.RTU.Controls
 
         private void Btn_IncWrite_Click(object sender, EventArgs e)
         {
+            ulong value;
+            if (!ulong.TryParse(Txb_Inc.Text, out value))
+            {
+                return;
+            }
             UInt64EventArgs args = new UInt64EventArgs()
             {
                 Channel = Channel,
-                Value = Convert.ToUInt64(Txb_Inc.Text),
+                Value = value,
             };
             if (IncSetClick != null)
             {
@@ -335,10 +350,15 @@ namespace CommunicLib.Devices.RTU.Controls
 
         private void Btn_TopWrite_Click(object sender, EventArgs e)
         {
+            ulong value;
+            if (!ulong.TryParse(Txb_Top.Text, out value))
+            {
+                return;
+            }
             UInt64EventArgs args = new UInt64EventArgs()
             {
                 Channel = Channel,
-                Value = Convert.ToUInt64(Txb_Top.Text),
+                Value = value,
             };
             if (TopSetClick != null)
             {
