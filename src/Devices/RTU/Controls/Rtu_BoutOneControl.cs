@@ -398,10 +398,11 @@ namespace CommunicLib.Devices.RTU.Controls
 
         private void Btn_PwmOutTick_Write_Click(object sender, EventArgs e)
         {
-            UInt16EventArgs args = new UInt16EventArgs()
+            uint value = Convert.ToUInt32(Txb_PwmOutTick.Text);
+            UInt32EventArgs args = new UInt32EventArgs()
             {
                 Channel = Channel,
-                Value = 1000,
+                Value = value,
             };
 
             PwmTimeWriteClick?.Invoke(this, args);
