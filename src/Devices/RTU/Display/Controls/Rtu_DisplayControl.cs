@@ -22,6 +22,8 @@ namespace CommunicLib.Devices.RTU.Display.Controls {
       Cmb_ViewState.DataSource = Enum.GetValues (typeof (RtuData_DisplayViews));
       // Stays hidden until a display event reports the disabled value.
       Tssl_DisplayDisabled.Visible = false;
+      // Detach from the device when the control goes away.
+      this.Disposed += delegate { RtuDevice = null; };
     }
 
     #region --- Public --------------------------------
@@ -30,6 +32,14 @@ namespace CommunicLib.Devices.RTU.Display.Controls {
     public RTU_Device RtuDevice { 
       get { return this._RtuDevice; } 
       set {
+        RTU1_Device OldRtu1 = this._RtuDevice as RTU1_Device;
+        if (OldRtu1 != null) {
+          OldRtu1.Event_Data_Display -= new Delegate_RtuData_Display (Handler_Data_Display);
+        }
+        RTU3_Device OldRtu3 = this._RtuDevice as RTU3_Device;
+        if (OldRtu3 != null) {
+          OldRtu3.Event_Data_Display -= new Delegate_RtuData_Display (Handler_Data_Display);
+        }
         this._RtuDevice = value;
         // Only RTU1 and RTU3 devices get the handler; other device types never raise display
         // updates here.
