@@ -255,7 +255,7 @@ namespace CommunicLib.Devices.RTU.Hart.Controls
             // HartOneView02
             // 
             this.HartOneView02.Buttons = false;
-            this.HartOneView02.Channel = ((ushort)(1));
+            this.HartOneView02.Channel = ((ushort)(2));
             this.HartOneView02.Data_OneMonitor = null;
             this.HartOneView02.Data_OneSetup = null;
             this.HartOneView02.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -283,7 +283,7 @@ namespace CommunicLib.Devices.RTU.Hart.Controls
             // HartOneView03
             // 
             this.HartOneView03.Buttons = false;
-            this.HartOneView03.Channel = ((ushort)(1));
+            this.HartOneView03.Channel = ((ushort)(3));
             this.HartOneView03.Data_OneMonitor = null;
             this.HartOneView03.Data_OneSetup = null;
             this.HartOneView03.Dock = System.Windows.Forms.DockStyle.Fill;
