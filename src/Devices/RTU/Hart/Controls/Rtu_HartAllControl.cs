@@ -211,7 +211,9 @@ public partial class Rtu_HartAllControl : BaseUserControl
   {
       // A mode must be selected here. SelectedItem stays null until a setup read selects one or
       // the user picks one.
-      RtuData_HartSetup_Modes newMode = (Cmb_Mode.SelectedItem as HartModeItem).Value;
+      HartModeItem selectedMode = Cmb_Mode.SelectedItem as HartModeItem;
+      if (selectedMode == null) return;
+      RtuData_HartSetup_Modes newMode = selectedMode.Value;
 
       {
           RTU1_Device dev = _RtuDevice as RTU1_Device;
