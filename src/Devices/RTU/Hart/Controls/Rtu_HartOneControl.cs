@@ -200,10 +200,15 @@ namespace CommunicLib.Devices.RTU.Hart.Controls
         private void Btn_CommParam_Write_Click(object sender, EventArgs e)
         {
             // Addr goes in the low byte and Retry in the high byte, so Addr 5 and Retry 3 give
-            // 0x0305. Convert.ToByte throws on empty or non-numeric text, such as the initial
-            // "???", and on values above 255.
-            ushort commParam = Convert.ToByte(Txb_CommAddr.Text);
-            commParam += (ushort)(Convert.ToByte(Txb_CommRetry.Text) << 8);
+            // 0x0305. Empty or non-numeric text, such as the initial "???", and values above 255
+            // are ignored and nothing is sent.
+            byte addr, retry;
+            if (!byte.TryParse(Txb_CommAddr.Text, out addr) || !byte.TryParse(Txb_CommRetry.Text, out retry))
+            {
+                return;
+            }
+            ushort commParam = addr;
+            commParam += (ushort)(retry << 8);
 
             // The packed word is echoed in hex before the event is raised, so the user sees
             // exactly what is sent.
