@@ -37,6 +37,8 @@ namespace CommunicLib.Devices.RTU.Modem.Controls
 			get => _RtuDevice;
 			set
 			{
+				if (_RtuDevice is RTU1_Device oldRtu1) oldRtu1.Event_Data_EspModemSetup -= Handler_Data_EspModemSetup;
+				if (_RtuDevice is RTU3_Device oldRtu3) oldRtu3.Event_Data_EspModemSetup -= Handler_Data_EspModemSetup;
 				_RtuDevice = value;
 				// Only RTU1 and RTU3 devices raise modem setup data; any other device is stored
 				// but never updates this panel.
@@ -94,9 +96,9 @@ namespace CommunicLib.Devices.RTU.Modem.Controls
 
 		private void Btn_ModeWrite_Click(object sender, EventArgs e)
 		{
-			// Empty, non-numeric or out-of-range text (outside 0 to 65535) throws here, before any
+			// Empty, non-numeric or out-of-range text (outside 0 to 65535) is ignored here, and no
 			// write reaches the device.
-			ushort Value = Convert.ToUInt16(Txb_Debug.Text);
+			if (!ushort.TryParse(Txb_Debug.Text, out ushort Value)) return;
 			if (_RtuDevice is RTU1_Device rTU1_Device) rTU1_Device.EspModemSetup_Write(Value);
 			if (_RtuDevice is RTU3_Device rTU3_Device) rTU3_Device.EspModemSetup_Write(Value);
 		}
@@ -119,6 +121,10 @@ namespace CommunicLib.Devices.RTU.Modem.Controls
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				RtuDevice = null;
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
