@@ -172,7 +172,8 @@ namespace CommunicLib.Devices.RTU1.Bin.Controls
         {
             // The returned flag is not used here. Results reach the panel only through the device
             // events attached in Rtu1Device.
-            if (_Rtu1Device.BinAll_Setup_Read())
+            if (_Rtu1Device != null)
+                if (_Rtu1Device.BinAll_Setup_Read())
             { }
         }
 
@@ -181,7 +182,8 @@ namespace CommunicLib.Devices.RTU1.Bin.Controls
         /// </summary>
         private void Tsb_AllDataRead_Click(object sender, EventArgs e)
         {
-            if (_Rtu1Device.BinAll_InputVolume_Read())
+            if (_Rtu1Device != null)
+                if (_Rtu1Device.BinAll_InputVolume_Read())
             { }
         }
 
