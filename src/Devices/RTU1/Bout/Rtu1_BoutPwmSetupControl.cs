@@ -43,9 +43,13 @@ namespace CommunicLib.Devices.RTU1.Bout
 
         private void Btn_PwmFreqWrite_Click(object sender, EventArgs e)
         {
-            // Convert.ToUInt16 throws on non-numeric text, negative numbers or values above 65535.
-            // When it throws, FreqWriteClick is not raised.
-            UInt16 Freq = Convert.ToUInt16(Txb_PwmFreq.Text);
+            // Non-numeric text, negative numbers or values above 65535 are rejected.
+            // When rejected, FreqWriteClick is not raised.
+            UInt16 Freq;
+            if(!UInt16.TryParse(Txb_PwmFreq.Text, out Freq))
+            {
+                return;
+            }
             UInt16EventArgs FreqArg = new UInt16EventArgs
             {
                 Value = Freq
