@@ -469,8 +469,8 @@ namespace CommunicLib.Devices.RTU1.Controls
     /// <param name="e">EventArgs</param>
     private void Btn_PwmOutTick_Write_Click(object sender, EventArgs e)
     {
-      UInt16 dt = 1000;
-      UInt16EventArgs ea = new UInt16EventArgs();
+      UInt32 dt = Convert.ToUInt32(Txb_PwmOutTick.Text);
+      UInt32EventArgs ea = new UInt32EventArgs();
       ea.Channel = Channel;
       ea.Value = dt;
       if (PwmTimeWriteClick != null) PwmTimeWriteClick(this, ea);
