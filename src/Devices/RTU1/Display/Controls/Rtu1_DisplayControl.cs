@@ -137,8 +137,12 @@ namespace CommunicLib.Devices.RTU1.Display.Controls
 
         private void Btn_StepDn_Click(object sender, EventArgs e)
         {
-            // Throws on empty or non-numeric text, or on a value outside 0..65535.
-            ushort step = Convert.ToUInt16(this.Txb_Step.Text);
+            // Does nothing on empty or non-numeric text, or on a value outside 0..65535.
+            ushort step;
+            if (!ushort.TryParse(this.Txb_Step.Text, out step))
+            {
+                return;
+            }
             // Unchecked ushort arithmetic, so step 0 becomes 65535.
             step = (ushort)(step - 1);
             if (!this.Rtu1Dev.Display_Step_Write(step))
