@@ -39,9 +39,11 @@ public class Rtu1_ModemControl : BaseUserControl
         {
             // A null value only clears the reference; the read and write handlers need a device
             // set before they are clicked.
+            if (this._Rtu1Dev != null)
+                this._Rtu1Dev.Event_Data_ModemSetup -= this.Handler_Data_ModemSetup;
             this._Rtu1Dev = value;
-            // Each assignment adds another subscription, so assigning the same device twice runs
-            // the handler twice per event.
+            // The previous device is unsubscribed first, so only the current device runs the
+            // handler, once per event.
             if (value != null)
                 value.Event_Data_ModemSetup += this.Handler_Data_ModemSetup;
         }
@@ -127,6 +129,8 @@ public class Rtu1_ModemControl : BaseUserControl
 
     protected override void Dispose(bool disposing)
     {
+        if ((disposing) && (this._Rtu1Dev != null))
+            this._Rtu1Dev.Event_Data_ModemSetup -= this.Handler_Data_ModemSetup;
         if ((disposing) && (components != null))
         {
             components.Dispose();
