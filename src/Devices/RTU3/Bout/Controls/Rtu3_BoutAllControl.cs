@@ -27,6 +27,13 @@ namespace CommunicLib.Devices.RTU3.Bout.Controls
       {
         // The field is set before LayoutCheck runs, because LayoutCheck reads _Rtu3Device.Data for
         // the per-channel support flags.
+        if (_Rtu3Device != null)
+        {
+          _Rtu3Device.Event_Data_BoutSetupOutput -= new Delegate_RtuData_BoutSetupOutput(Handler_Data_BoutSetupOutput);
+          _Rtu3Device.Event_Data_BoutExtSetup -= new Delegate_RtuData_BoutExtSetup(Handler_Data_BoutExtSetup);
+          _Rtu3Device.Event_Data_BoutAutoSetup -= new Delegate_RtuData_BoutAutoSetup(Handler_Data_BoutAutoSetup);
+          _Rtu3Device.Event_Data_BoutPwmSetup -= new Delegate_RtuData_BoutPwmSetup(Handler_Data_BoutPwmSetup);
+        }
         _Rtu3Device = value;
         if (value != null)
         {
