@@ -317,9 +317,10 @@ namespace CommunicLib.Devices.Telridor.Controls
 
     private void Btn_Terminal_Write_Click(object sender, EventArgs e)
     {
-      // Convert.ToUInt16 throws FormatException for non-numeric text and OverflowException for
-      // values above 65535, although _Terminal itself is 32 bits wide.
-      UInt16 Value = System.Convert.ToUInt16( Txb_Terminal.Text);
+      // UInt16.TryParse rejects non-numeric text and values above 65535, although _Terminal itself
+      // is 32 bits wide. Nothing is written then.
+      UInt16 Value;
+      if (!UInt16.TryParse(Txb_Terminal.Text, out Value)) return;
       // The setup is read back only when the write returns false, so the panel shows the
       // controller's actual value again.
       if (!Telridor.HR20Setup_Terminal_Write(Value)) { Telridor.HR20Setup_Read(); }
@@ -333,7 +334,8 @@ namespace CommunicLib.Devices.Telridor.Controls
     }
    private void Btn_Interval_Write_Click(object sender, EventArgs e)
     {
-      UInt16 Value = System.Convert.ToUInt16( Txb_Interval.Text);
+      UInt16 Value;
+      if (!UInt16.TryParse(Txb_Interval.Text, out Value)) return;
       // Here the setup is read back when the write returns true, the opposite of the terminal and
       // mode buttons.
       if (Telridor.HR20Setup_Interval_Write(Value)) { Telridor.HR20Setup_Read(); }
