@@ -275,7 +275,7 @@ namespace CommunicLib.Devices.Telridor.MonitorServer
             }
             if (T.Assembly == typeof(Telridor_Device).Assembly || T.Assembly == typeof(FileLog_Levels).Assembly)
                 return true;
-            if (T.IsValueType || T == typeof(string))
+            if (T.IsEnum || (T.IsValueType && T.Assembly == typeof(int).Assembly) || T == typeof(string))
                 return true;
             return T.IsGenericType && T.Namespace == "System.Collections.Generic";
         }
