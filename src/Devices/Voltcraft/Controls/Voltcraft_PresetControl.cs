@@ -192,7 +192,7 @@ namespace CommunicLib.Devices.Voltcraft.Controls
         private void Btn_Write_Click(Object sender, EventArgs e)
         {
             // Subscribers receive plain EventArgs and must cast to reach the preset.
-            Voltcraft_PresetEventArgs args = new Voltcraft_PresetEventArgs() { Preset = this._Preset };
+            Voltcraft_PresetEventArgs args = new Voltcraft_PresetEventArgs() { Preset = this.Preset };
 
             this.PresetClick?.Invoke(this, args);
         }
