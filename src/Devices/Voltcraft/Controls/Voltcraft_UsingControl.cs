@@ -73,8 +73,8 @@ namespace CommunicLib.Devices.Voltcraft.Controls
                 Tsb_OutOff.Enabled = value;
                 Tsb_OutOffOn.Enabled = value;
 
-                Btn_VoltageWrite.Enabled = value;
-                Btn_CurrentWrite.Enabled = value;
+                Btn_VoltageWrite.Enabled = value && float.TryParse(Txb_Voltage.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out _);
+                Btn_CurrentWrite.Enabled = value && float.TryParse(Txb_Current.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out _);
 
                 PresetViewA.Buttons = value;
                 PresetViewB.Buttons = value;
