@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using CommunicLib.BaseMonitor.Server;
 using CommunicLib.Devices.Mcu.McuSetup;
@@ -81,6 +83,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor.Server
                     try
                         {
                         BinaryFormatter binaryFormatter = new BinaryFormatter();
+                        binaryFormatter.Binder = new RequestBinder();
                         object obj = binaryFormatter.Deserialize(stream);
                         if (obj.GetType() == typeof(TestPM_Device_Request))
                             {
@@ -99,6 +102,26 @@ namespace CommunicLib.DevicesTest.ProductMonitor.Server
                     }
                 }
             return Result;
+            }
+
+        /// <summary>
+        /// Limits deserialized types to the request assembly and simple value types
+        /// </summary>
+        private sealed class RequestBinder : SerializationBinder
+            {
+            public override Type BindToType(string assemblyName, string typeName)
+                {
+                Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                Type element = type;
+                while (element != null && element.HasElementType)
+                    element = element.GetElementType();
+                if (element != null && element.IsGenericType && element.GetGenericTypeDefinition() == typeof(List<>))
+                    element = element.GetGenericArguments()[0];
+                if (element != null && (element.Assembly == typeof(TestPM_Device_Request).Assembly || element.IsPrimitive || element.IsEnum
+                    || element == typeof(string) || element == typeof(decimal) || element == typeof(DateTime) || element == typeof(TimeSpan) || element == typeof(Guid)))
+                    return type;
+                throw new SerializationException(string.Format("Type not allowed: {0}, {1}", typeName, assemblyName));
+                }
             }
         #endregion
 
