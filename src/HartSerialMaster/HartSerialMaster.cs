@@ -112,6 +112,7 @@ namespace CommunicLib.HartSerialMaster
                 {
                     Thread.Sleep(50);
                 }
+                CommThread = null;
             }
 
             DBGTimer.Stop();
