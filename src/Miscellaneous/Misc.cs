@@ -21,8 +21,12 @@ namespace CommunicLib.Miscellaneous
                 {
                 Retc = $"{(Bytes / 1024.0).ToString("# ##0.0")} kB";
                 }
-            // Values of 102400 and above, and negative values below 1000 still go to the first
-            // branch, while values at or above 102400 return an empty string.
+            else
+                {
+                Retc = $"{(Bytes / 1024.0).ToString("# ##0")} kB";
+                }
+            // Negative values still go to the first branch, while values at or above 102400 are
+            // shown as whole kB.
             return Retc;
             }
 
