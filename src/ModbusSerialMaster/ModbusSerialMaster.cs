@@ -26,10 +26,10 @@ namespace CommunicLib.ModbusSerialMaster
     public class ModbusSerialMaster
     {
         /// <summary>
-        /// The buffer and the InPos index are static, so every instance shares one receive frame.
+        /// The buffer and the InPos index belong to each instance, so every instance keeps its own receive frame.
         /// The parser rejects any frame length of 256 or more before reading past the end.
         /// </summary>
-        private static readonly byte[] InBuff = new byte[256];
+        private readonly byte[] InBuff = new byte[256];
 
         //------------------------------------------------------------------
         // Layer Connetions
@@ -151,9 +151,15 @@ namespace CommunicLib.ModbusSerialMaster
                 case (byte)ModbusFunctions.ReadUser48Register: L = 3 + 9 + 2; break;
                 case (byte)ModbusFunctions.ReadUser4ARegister: L = 3 + 12 + 2; break;
 
-                // Function codes with no case here, including ReadInputRegister and the exception
-                // codes, return 0. The parser then takes the frame as complete at its fourth byte.
+                // Exception codes give address, function, exception code and CRC. Other function
+                // codes with no case here, including ReadInputRegister, return 0. The parser then
+                // takes the frame as complete at its fourth byte.
                 default:
+                    if ((Buffer[1] & 0x80) != 0)
+                    {
+                        L = 3 + 2;
+                        break;
+                    }
                     Event_Message?.Invoke(Color.Red, String.Format("ModubusSerialMaster:PacketLenComp unknown Fnc={0}\n", Buffer[1].ToString("X")));
                     L = 0;
                     break;
@@ -164,7 +170,7 @@ namespace CommunicLib.ModbusSerialMaster
 
 
 
-        private static byte InPos = 0;
+        private byte InPos = 0;
         private void ModbusParser(byte BB) 
         {
             String SS="";
@@ -334,6 +340,7 @@ namespace CommunicLib.ModbusSerialMaster
                 {
                     Thread.Sleep(50);
                 }
+                CommThread = null;
             }
             DBGTimer.Stop();
             ModBUS_Message(MBM_MessageLevel.Info, MBM_ColorOK, String.Format("MBSM CommThreadClose Stop Time={0}\n", DBGTimer.ElapsedMilliseconds));
@@ -353,7 +360,7 @@ namespace CommunicLib.ModbusSerialMaster
             do
             {
                 // Read need
-                if (Read_Need)
+                if (Read_Need && !Write_Begin)
                 {
                     // Set Begin before clearing Need so that a caller waiting on Need and then
                     // Begin never sees both false before the send.
@@ -369,7 +376,16 @@ namespace CommunicLib.ModbusSerialMaster
 
                     Read_DT = DateTime.Now;
                     Read_SW.Restart();
-                    SendPacket(Read_Addr, Read_Fnc, Read_RegStart, Read_RegCount, null);
+                    try
+                    {
+                        SendPacket(Read_Addr, Read_Fnc, Read_RegStart, Read_RegCount, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        ModBUS_Message(MBM_MessageLevel.Error, MBM_ColorError, ex.Message);
+                        Read_Error = true;
+                        Read_Begin = false;
+                    }
                 }
                 // Read Wait answer and with Timeout
                 if (Read_Begin)
@@ -387,7 +403,7 @@ namespace CommunicLib.ModbusSerialMaster
                 }
 
                 // Write Need
-                if (Write_Need)
+                if (Write_Need && !Read_Begin)
                 {
                     Write_Begin = true;
                     Write_Need = false;
@@ -400,7 +416,16 @@ namespace CommunicLib.ModbusSerialMaster
 
                     Write_DT = DateTime.Now;
                     Write_SW.Restart();
-                    SendPacket(Write_Addr, Write_Fnc, Write_RegStart, Write_RegCount, Write_Data);
+                    try
+                    {
+                        SendPacket(Write_Addr, Write_Fnc, Write_RegStart, Write_RegCount, Write_Data);
+                    }
+                    catch (Exception ex)
+                    {
+                        ModBUS_Message(MBM_MessageLevel.Error, MBM_ColorError, ex.Message);
+                        Write_Error = true;
+                        Write_Begin = false;
+                    }
                 }
                 // Write Wait answer and with Timeout
                 if (Write_Begin)
