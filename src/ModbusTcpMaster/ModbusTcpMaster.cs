@@ -93,7 +93,7 @@ namespace CommunicLib.ModbusTcpMaster
 					TConn.SendImmediate(SndData);
 					Read_Need = false;
 				}
-				if (Read_Begin)
+				else if (Read_Begin)
 				{
 					// With Read_Timeout left at 0 a read fails on the very next pass unless the
 					// reply has already cleared Read_Begin.
@@ -118,7 +118,7 @@ namespace CommunicLib.ModbusTcpMaster
 					Write_Begin = true;
 					TConn.SendImmediate(SndData);
 				}
-				if (Write_Begin)
+				else if (Write_Begin)
 				{
 					// A Write_Timeout of 0 marks the write failed on the next pass if no reply has
 					// cleared Write_Begin first.
