@@ -116,7 +116,11 @@ namespace CommunicLib.Protocols.Hart.HartMaster
 
                         // The XOR covers every byte before the last one, and the last one is
                         // compared against it.
-                        if (BCC == InBuff[InPos])
+                        if (!Comm_Begin || (InBuff[6] != (byte)Comm_Fnc))
+                        {
+                            // A frame that does not belong to the request in progress is dropped.
+                        }
+                        else if (BCC == InBuff[InPos])
                         {
                             //
                             // CRC OK
@@ -170,7 +174,11 @@ namespace CommunicLib.Protocols.Hart.HartMaster
                             BCC = (InBuff[i] ^ BCC);
                         }
 
-                        if (BCC == InBuff[InPos])
+                        if (!Comm_Begin || (InBuff[2] != (byte)Comm_Fnc))
+                        {
+                            // A frame that does not belong to the request in progress is dropped.
+                        }
+                        else if (BCC == InBuff[InPos])
                         {
                             //
                             // CRC OK
@@ -281,22 +289,33 @@ namespace CommunicLib.Protocols.Hart.HartMaster
                     Comm_Begin = true;
                     Comm_Need = false;
 
-                    // When BurstCount is positive, the burst bytes go out ahead of the frame.
-                    if (BurstCount > 0)
+                    try
                     {
-                        SendBurst(BurstCount, BurstByte);
+                        // When BurstCount is positive, the burst bytes go out ahead of the frame.
+                        if (BurstCount > 0)
+                        {
+                            SendBurst(BurstCount, BurstByte);
+                        }
+
+                        // The timeout is measured from just before the frame is sent.
+                        Comm_SW.Restart();
+
+                        // A null long address selects the short frame layout.
+                        if (Comm_LongAddr == null)
+                            ShortPacketSend(Comm_ShortAddr, Comm_Fnc, Read_Data.GetRAW());
+                        else
+                            LongPacketSend(Comm_LongAddr, Comm_Fnc, Read_Data.GetRAW());
+
+                        Statistics.Snd++;
                     }
+                    catch (Exception ee)
+                    {
+                        OnLog(FileLog_Levels.Alarm, ee.Message);
+                        Comm_Error = true;
+                        Comm_Begin = false;
 
-                    // The timeout is measured from just before the frame is sent.
-                    Comm_SW.Restart();
-
-                    // A null long address selects the short frame layout.
-                    if (Comm_LongAddr == null)
-                        ShortPacketSend(Comm_ShortAddr, Comm_Fnc, Read_Data.GetRAW());
-                    else
-                        LongPacketSend(Comm_LongAddr, Comm_Fnc, Read_Data.GetRAW());
-
-                    Statistics.Snd++;
+                        Event_CommunicationResult?.Invoke(true);
+                    }
                 }
 
                 if (Comm_Begin)
