@@ -485,9 +485,9 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
                 {
                     OnLog(FileLog_Levels.Error, $"[MBAM] RegisterRead Retry {Retry}/{RetryCount}\n");
                 }
-                // A refused request is not checked here. The loop below then ends at once and the
-                // Comm_Error value from earlier decides whether to retry.
-                RegisterReadAsync(Addr, Fnc, RegStart, RegCount);
+                // A refused request counts as an error, so the loop below ends at once and a
+                // retry follows.
+                if (RegisterReadAsync(Addr, Fnc, RegStart, RegCount)) Comm_Error = true;
                 while (Comm_Begin == true)
                 {
                     Thread.Sleep(50);
@@ -628,7 +628,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
             int Retry = 0;
             do
             {
-                RegisterWriteAsync(Addr, Fnc, RegStart, RegCount, Data);
+                if (RegisterWriteAsync(Addr, Fnc, RegStart, RegCount, Data)) Comm_Error = true;
                 while (Comm_Begin == true)
                 {
                     Thread.Sleep(50);
