@@ -17,6 +17,12 @@ namespace CommunicLib.Protocols.Modbus
             {
             get { return _MBslave; }
             set {
+                if (_MBslave != null)
+                    {
+                    ModbusRtuSlave.ModbusRtuSlave OldMBm = _MBslave.ProtMaster as ModbusRtuSlave.ModbusRtuSlave;
+                    if (OldMBm != null)
+                        OldMBm.Event_FrameReceived -= Handler_FrameReceived;
+                    }
                 _MBslave = value;
                 if (_MBslave != null)
                     {
@@ -33,6 +39,7 @@ namespace CommunicLib.Protocols.Modbus
             InitializeComponent();
             ListModbusFrame = new SortableBindingList<ModbusFrame>();
             Grid_Init();
+            Disposed += (s, e) => MBslave = null;
             }//ModbusFrameControl
 
         void Grid_Init()
