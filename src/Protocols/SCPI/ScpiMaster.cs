@@ -14,10 +14,10 @@ namespace CommunicLib.Protocols.SCPI
 	public class ScpiMaster : Protocol
 	{
 		/// <summary>
-		/// Receive buffer and position are static, so every ScpiMaster instance shares them.
+		/// Receive buffer and position belong to this ScpiMaster instance.
 		/// </summary>
-		static readonly byte[] RcvBuff = new byte[256];
-		static int RcvPos = 0;
+		readonly byte[] RcvBuff = new byte[256];
+		int RcvPos = 0;
 		public string ReadString { get; internal set; }
 
 		private Thread CommThread;
@@ -272,9 +272,9 @@ namespace CommunicLib.Protocols.SCPI
 			// right after sending.
 			Comm_NeedResp = false;
 
-			// A refused command leaves Comm_Error at its earlier value, so the result can reflect
-			// the previous exchange.
-			SendAsync(NewCmd);
+			// A refused command is reported as an error.
+			if (SendAsync(NewCmd))
+				Comm_Error = true;
 
 			if (Comm_Error)
 				OnLog(FileLog_Levels.Error, string.Format("[SCPIM] Send End Error Tick={0} Bytes={1} Dump:{2}\n", Tck.ElapsedMilliseconds, RcvPos, RcvBuff));
@@ -291,10 +291,10 @@ namespace CommunicLib.Protocols.SCPI
 
 			Comm_NeedResp = true;
 
-			SendAsync(NewCmd);
+			bool refused = SendAsync(NewCmd);
 
 			// Waits until a reply, the worker's timeout, a dead worker or 4 seconds in total.
-			while (Comm_Begin == true)
+			while (refused == false && Comm_Begin == true)
 			{
 				if (CommThread.IsAlive == false)
 				{
@@ -309,6 +309,8 @@ namespace CommunicLib.Protocols.SCPI
 				}
 				Thread.Sleep(20);
 			}
+			if (refused)
+				Comm_Error = true;
 
 			if (Comm_Error)
 				OnLog(FileLog_Levels.Error, string.Format("[SCPIM] Send End Error Tick={0} Bytes={1} Dump:{2}\n", Tck.ElapsedMilliseconds, RcvPos, RcvBuff));
