@@ -109,6 +109,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
         {
             if (XMmaster != null)
             {
+                XMmaster.Event_ProtActive -= Handler_Prot_Active;
                 XMmaster.Event_FileReady -= Handler_Xmodem_FileReady;
                 XMmaster.Event_ACK -= Handler_Xmodem_ReceiveACK;
                 XMmaster.Event_NAK -= Handler_Xmodem_ReceiveNAK;
