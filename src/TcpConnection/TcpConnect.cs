@@ -46,17 +46,18 @@ namespace CommunicLib.TcpConnection
             TcpAddress = ipAddress;
             TcpPort = port;
             MessageEvent?.Invoke(ColorOK, string.Format("TcpConnection:Connect2Server IP={0}, Port={1}, ThreadState={2}\n", ipAddress, port, TcpReceiver?.ThreadState));
-            // A thread that has run to completion cannot be restarted, so a new one is created
-            // after the previous connection ended.
-            if (TcpReceiver == null || TcpReceiver.ThreadState == ThreadState.Stopped)
+            // A thread cannot be restarted, so a new one is created once the previous connection
+            // ended or was disconnected; an older thread still unwinding exits on its own.
+            if (TcpStarted == false)
             {
                 TcpReceiver = new Thread(ListenForPackets);
             }
-            // TcpStarted is set inside the thread, so a second call made just after Start may
-            // still see it false and rely on the thread-state check.
-            if (TcpStarted == false && TcpReceiver.ThreadState != ThreadState.Running)
+            // TcpStarted is set here before Start, so a second call made just after Start sees it
+            // true and does not start the thread again.
+            if (TcpReceiver.ThreadState == ThreadState.Unstarted)
             {
                 MessageEvent?.Invoke(ColorOK, string.Format("TcpConnection:Connect2Server ThreadState={0}, Starting ...\n", TcpReceiver.ThreadState));
+                TcpStarted = true;
                 TcpReceiver.Start();
             }
             else
@@ -98,7 +99,7 @@ namespace CommunicLib.TcpConnection
             {
                 ConnectStateChange?.Invoke(System.Data.ConnectionState.Open);
 
-                while (this.TcpStarted == true)     // test for disconnected flag.
+                while (this.TcpStarted == true && TcpReceiver == Thread.CurrentThread)     // test for disconnected flag.
                 {
                     RCount = 0;
                     try
@@ -138,8 +139,11 @@ namespace CommunicLib.TcpConnection
             }
 
             // Reached on every exit path, so a later ConnectToServer call can start a new thread.
-            this.TcpConnected = false;
-            this.TcpStarted = false;
+            if (TcpReceiver == Thread.CurrentThread)
+            {
+                this.TcpConnected = false;
+                this.TcpStarted = false;
+            }
         }
 
         /// <summary>
