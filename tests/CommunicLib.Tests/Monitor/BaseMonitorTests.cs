@@ -99,6 +99,22 @@ namespace CommunicLib.Tests.Monitor
         }
 
         [Fact]
+        public void ClientControlTakesServerAddressBeforeItsClient()
+        {
+            using (var F = new Form())
+            {
+                var Ctl = new BaseMonitorClientControl();
+                F.Controls.Add(Ctl);
+                F.Show();
+                var Error = Lines.Field<ToolStripButton>(Ctl, "Tsb_ServerEPError");
+                Ctl.ConnectionStr = "127.0.0.1:11000";
+                Assert.False(Error.Available);
+                Ctl.ConnectionStr = "127.0.0.1:";
+                Assert.True(Error.Available);
+            }
+        }
+
+        [Fact]
         public void LogMessageIsForwardedToClient()
         {
             P.Register();
