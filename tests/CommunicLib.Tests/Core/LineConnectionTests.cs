@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
+using CommunicLib.Connections.TcpClientConnection;
 using CommunicLib.Connections.UdpClientConnection;
 using CommunicLib.Connections.UdpServerConnection;
 using StandIns;
@@ -93,6 +94,17 @@ namespace CommunicLib.Tests.Core
             }
             listener.Stop();
             Assert.True(Lines.WaitFor(() => states.Contains(ConnectionState.Broken)));
+            Assert.False(line.ConnectionIsOpen());
+        }
+
+        [Fact]
+        public void TcpClientOpenedBeforeItsSetupReportsClosed()
+        {
+            var line = (TcpClientConn)LineConnection.Create(LineConnection_Types.TcpClient);
+            ConnectionState last = ConnectionState.Open;
+            line.Event_ConnState += (t, s, st) => last = st;
+            Assert.False(line.ConnectionOpen());
+            Assert.True(Lines.WaitFor(() => last == ConnectionState.Closed));
             Assert.False(line.ConnectionIsOpen());
         }
 
