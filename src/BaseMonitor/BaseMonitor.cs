@@ -284,7 +284,7 @@ namespace CommunicLib.BaseMonitor
 
 
         // Restricts the types DataRcv may create
-        private sealed class DataRcvBinder : SerializationBinder
+        protected sealed class DataRcvBinder : SerializationBinder
         {
             public override Type BindToType(string assemblyName, string typeName)
             {

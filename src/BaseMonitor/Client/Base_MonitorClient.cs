@@ -103,7 +103,7 @@ namespace CommunicLib.BaseMonitor.Client
                 {
                     try
                     {
-                        BinaryFormatter BF = new BinaryFormatter();
+                        BinaryFormatter BF = new BinaryFormatter() { Binder = new DataRcvBinder() };
                         object O = BF.Deserialize(MS);
                         OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, $"[BMC] DataRcv Type={O.GetType()} Size={MS.Length}\n");
                         if (O.GetType() == typeof(BaseMonitorServerInfo))
