@@ -34,6 +34,10 @@ namespace CommunicLib.Tests.Core
                     values.SetUInt16(2, 0x2468, EndianBitConverter.Big);
                     Assert.False(master.RegisterWrite(7, Modbus_Functions.WriteMultipleHoldingRegisters, 100, 2, values));
                     Assert.Equal(new ushort[] { 0x1357, 0x2468 }, slave.Holding.Skip(100).Take(2));
+
+                    // With the line closed nothing is sent, and the write reports an error.
+                    master.LConn.ConnectionClose();
+                    Assert.True(master.RegisterWrite(7, Modbus_Functions.WriteMultipleHoldingRegisters, 100, 2, values));
                 }
                 finally { master.ProtStop(); master.LConn.ConnectionClose(); }
             }
