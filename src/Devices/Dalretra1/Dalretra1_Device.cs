@@ -916,9 +916,9 @@ namespace CommunicLib.Devices.Dalretra1
    }
    else
    {
-    // On failure only the first sensor's state changes; the auto loop checks only
-    // DallasAllValue[0] to decide when to poll.
-    DAL[0].GroupStateNow(DeviceDataGroupStates.NotReaded);
+    // On failure every sensor is marked not read; the auto loop checks only DallasAllValue[0]
+    // to decide when to poll.
+    for (int i = 0; i < RegLen; i++) DAL[i].GroupStateNow(DeviceDataGroupStates.NotReaded);
     OnLog(FileLog_Levels.Error, $"[Dalretra.Device] Dallas(R) Error\n");
    }
    for (int i = 0; i < RegLen; i++) OnDallasOneValue(i, DAL[i]);
