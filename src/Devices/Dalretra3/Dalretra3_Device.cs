@@ -595,9 +595,7 @@ namespace CommunicLib.Devices.Dalretra3 {
                OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] Dallas(R) Stat {DallasCache[0].Stat}\n");
             }
          } else {
-            // Only the first element is marked as not read on error. The other entries keep their
-            // previous state.
-            DallasCache[0].GroupStateNow(DeviceDataGroupStates.NotReaded);
+            for (int i=0; i<Count; i++) DallasCache[i].GroupStateNow(DeviceDataGroupStates.NotReaded);
             OnLog(FileLog_Levels.Error, $"[Dalretra3.Device] Dallas(R) Error\n");
          }
 
