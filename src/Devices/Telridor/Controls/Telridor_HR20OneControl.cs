@@ -222,12 +222,14 @@ namespace CommunicLib.Devices.Telridor.Controls
 
     private void Btn_CommParam_Write_Click(object sender,EventArgs e)
     {
-      // Convert.ToByte throws on text that is not a whole number from 0 to 255, such as the
+      // Byte.TryParse rejects text that is not a whole number from 0 to 255, such as the
       // designer's "???", and then no event is raised. The address fills the low byte and the
       // retry count the high byte: address 5 with retry 3 gives 0x0305, shown as "0305".
-      UInt16 CommParam = Convert.ToByte(Txb_CommAddr.Text);
+      Byte CommAddr, CommRetry;
+      if (!Byte.TryParse(Txb_CommAddr.Text, out CommAddr) || !Byte.TryParse(Txb_CommRetry.Text, out CommRetry)) return;
+      UInt16 CommParam = CommAddr;
 
-      CommParam += (UInt16)((Convert.ToByte(Txb_CommRetry.Text)) << 8);
+      CommParam += (UInt16)(CommRetry << 8);
       Txb_CommParam.Text = CommParam.ToString("X4");
 
       UInt16EventArgs e1= new UInt16EventArgs();
