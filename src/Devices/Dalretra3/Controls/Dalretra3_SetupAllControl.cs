@@ -15,6 +15,8 @@ namespace CommunicLib.Devices.Dalretra3.Controls
             get { return _Dalretra; }
             set
                 {
+                if(_Dalretra != null)
+                    _Dalretra.Event_Data_Setup -= Handler_Data_Setup;
                 // Assigned before PanelInitialzie runs, because it reads the device data through
                 // this field.
                 _Dalretra = value;
