@@ -19,6 +19,13 @@ namespace CommunicLib.Devices.Dalretra1.Controls
       get { return _Dalretra; }
       set
       {
+        if (_Dalretra != null)
+        {
+          _Dalretra.Event_Data_Ballast -= Handler_Data_Ballast;
+          _Dalretra.Event_Data_BallastPID -= Handler_Data_BallastPID;
+          _Dalretra.Event_Data_BoutSetupOutput -= Handler_DalretraData_BoutSetupOutput;
+          _Dalretra.Event_Data_DallasOneValue -= Handler_DalretraData_DallasOneValue;
+        }
         _Dalretra = value;
         if (value != null)
         {
