@@ -18,6 +18,12 @@ namespace CommunicLib.Devices.Dalretra1.Controls
             get => _Dalretra;
             set
             {
+                if (_Dalretra != null)
+                {
+                    _Dalretra.Event_Data_BoutSetupOutput -= Handler_DalretraData_BoutSetupOutput;
+                    _Dalretra.Event_Data_DallasOneValue -= Handler_DalretraData_DallasOneValue;
+                    _Dalretra.Event_Data_FanPID -= Handler_DalretraData_FanPID;
+                }
                 _Dalretra = value;
                 if (value != null)
                 {
