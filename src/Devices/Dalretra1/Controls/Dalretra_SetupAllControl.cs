@@ -17,6 +17,8 @@ namespace CommunicLib.Devices.Dalretra1.Controls
             get => _Dalretra;
             set
             {
+                if (_Dalretra != null)
+                    _Dalretra.Event_Data_Setup -= Handler_Data_Setup;
                 _Dalretra = value;
                 if (value != null)
                 {
