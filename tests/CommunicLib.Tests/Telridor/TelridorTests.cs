@@ -109,5 +109,27 @@ namespace CommunicLib.Tests.Telridor
                 D.ConnectionClose();
             }
         }
+
+        [Fact]
+        public void HR20WantedButtonWritesOnlyAWholeDegree()
+        {
+            using (var S = Rig.Slave())
+            {
+                var D = Open(S);
+                using (var C = new Telridor_HR20Control())
+                {
+                    C.Telridor = D;
+                    var View = Lines.Find<CommunicLib.Devices.HR20.Controls.HR20_DataControl>(Lines.Find<Telridor_HR20OneControl>(C, "HR20One02"), "SystemView");
+                    var Wanted = Lines.Find<TextBox>(View, "Txb_TempWanted");
+                    Wanted.Text = "22";
+                    Lines.Click(View, "Btn_WantedSet_Click");
+                    Assert.Equal(44, S.Holding[2571 + 32 * 2]);
+                    Wanted.Text = "21.5";
+                    Lines.Click(View, "Btn_WantedSet_Click");
+                    Assert.Equal(44, S.Holding[2571 + 32 * 2]);
+                }
+                D.ConnectionClose();
+            }
+        }
     }
 }
