@@ -54,6 +54,26 @@ namespace CommunicLib.Tests.Telridor
         }
 
         [Fact]
+        public void Dalretra3DallasReadNobodyAnswersMarksEverySensorNotRead()
+        {
+            using (var S = Rig.Slave())
+            {
+                var D = new Dalretra3_Device();
+                D.ConnectionSetup(Rig.Setup(S));
+                D.ProtMaster.CommTimeout = 150;
+                D.ProtMaster.RetryCount = 0;
+                Assert.False(D.ConnectionOpen()); Assert.True(Lines.WaitFor(D.ConnectionIsOpen, 8000));
+                var Dallas = ((Dalretra3Data)D.Data).DallasAllValue;
+                Assert.False(D.DallasMonitor_Read());
+                Assert.All(Dallas, V => Assert.Equal(DeviceDataGroupStates.Readed, V.GroupState));
+                S.Address = 5;
+                Assert.True(D.DallasMonitor_Read());
+                Assert.All(Dallas, V => Assert.Equal(DeviceDataGroupStates.NotReaded, V.GroupState));
+                D.ConnectionClose();
+            }
+        }
+
+        [Fact]
         public void TelridorTakesTheMonitorOnlyWhenTheControllerClockIsWithinAnHour()
         {
             using (var S = Rig.Slave())
