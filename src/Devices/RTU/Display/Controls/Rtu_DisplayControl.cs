@@ -161,9 +161,12 @@ namespace CommunicLib.Devices.RTU.Display.Controls {
     }
 
     private void Btn_StepDn_Click (object sender, EventArgs e) {
-      // The step comes from the text box as last shown, so empty or non-numeric text throws here;
-      // 0 decremented wraps to 65535.
-      ushort V = Convert.ToUInt16 (Txb_Step.Text);
+      // The step comes from the text box as last shown, so empty or non-numeric text does nothing
+      // here; 0 decremented wraps to 65535.
+      ushort V;
+      if (!ushort.TryParse (Txb_Step.Text, out V)) {
+        return;
+      }
       V--;
       RTU1_Device Rtu1 = _RtuDevice as RTU1_Device;
       if (Rtu1 != null) {
