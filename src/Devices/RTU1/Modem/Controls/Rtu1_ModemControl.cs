@@ -102,8 +102,10 @@ public class Rtu1_ModemControl : BaseUserControl
     private void Btn_ModeWrite_Click(object sender, EventArgs e)
     {
         // Parses decimal text only: empty text, letters or a value outside 0..65535 (for example
-        // "70000") throw, and nothing is written.
-        UInt16 Debug = Convert.ToUInt16(this.Txb_Debug.Text);
+        // "70000") are ignored, and nothing is written.
+        UInt16 Debug;
+        if (!UInt16.TryParse(this.Txb_Debug.Text, out Debug))
+            return;
         this.Rtu1Dev.ModemSetup_Write(Debug);
     }
     private void Chb_TermTask_Click(object sender, EventArgs e)
