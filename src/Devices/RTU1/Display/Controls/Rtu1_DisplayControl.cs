@@ -51,11 +51,15 @@ namespace CommunicLib.Devices.RTU1.Display.Controls
             }
             set
             {
+                if (this._Rtu1Dev != null)
+                {
+                    this._Rtu1Dev.Event_Data_Display -= new CommunicLib.Devices.RTU1.Display.Delegate_Rtu1Data_Display(this.Handler_Data_Display);
+                }
                 this._Rtu1Dev = value;
                 if (value != null)
                 {
-                    // The handler is attached only for a non-null device. Setting the property
-                    // does not detach the previous device's handler.
+                    // The handler is attached only for a non-null device. The previous device's
+                    // handler is detached first.
                     value.Event_Data_Display += new CommunicLib.Devices.RTU1.Display.Delegate_Rtu1Data_Display(this.Handler_Data_Display);
                 }
             }
@@ -153,6 +157,10 @@ namespace CommunicLib.Devices.RTU1.Display.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.Rtu1Dev = null;
+            }
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
