@@ -31,6 +31,17 @@ namespace CommunicLib.Devices.RTU1.Bout.Controls
             {
                 // Handlers are attached on each non-null assignment. After that, data from the
                 // device reaches the views only through these four events.
+                if (_Rtu1Device != null)
+                {
+                    _Rtu1Device.Event_Data_BoutSetupOutput
+                        -= new Delegate_RtuData_BoutSetupOutput(Handler_Data_BoutSetupOutput);
+                    _Rtu1Device.Event_Data_BoutExtSetup
+                        -= new Delegate_RtuData_BoutExtSetup(Handler_Data_BoutExtSetup);
+                    _Rtu1Device.Event_Data_BoutAutoSetup
+                        -= new Delegate_RtuData_BoutAutoSetup(Handler_Data_BoutAutoSetup);
+                    _Rtu1Device.Event_Data_BoutPwmSetup
+                        -= new Delegate_RtuData_BoutPwmSetup(Handler_Data_BoutPwmSetup);
+                }
                 _Rtu1Device = value; 
                 if (value != null)
                 {
