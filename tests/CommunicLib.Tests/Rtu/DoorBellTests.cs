@@ -90,5 +90,23 @@ namespace CommunicLib.Tests.Rtu
                 Assert.Equal(new ushort[] { 100, 100, 100, 100 }, new[] { L.Slave.Holding[264], L.Slave.Holding[265], L.Slave.Holding[266], L.Slave.Holding[267] });
             }
         }
+
+        [Fact]
+        public void BinScreenSkipsTheWriteOfAnEmptyBox()
+        {
+            using (var L = new RtuLine(new DoorBell_Device(), 0xDB))
+            {
+                var Bins = RtuLine.Open(new Rtu1_BinAllControl { Rtu1Device = (DoorBell_Device)L.Device });
+                var Bin0 = Lines.Field<Control>(Bins, "Bin0View");
+                Lines.Field<TextBox>(Bin0, "Txb_Counter").Text = "";
+                Lines.Click(Bin0, "Btn_CntSet_Click");
+                Lines.Field<TextBox>(Bin0, "Txb_Top").Text = "";
+                Lines.Click(Bin0, "Btn_TopWrite_Click");
+                Assert.Equal(0u, L.Get32(326 + 2));
+                Lines.Field<TextBox>(Bin0, "Txb_Counter").Text = "42";
+                Lines.Click(Bin0, "Btn_CntSet_Click");
+                Assert.Equal(42u, L.Get32(326 + 2));     // counter of input 0 (u64, low half)
+            }
+        }
     }
 }
