@@ -10,6 +10,7 @@ using CommunicLib.Devices.Dalretra3.Data;
 using CommunicLib.Devices.Dalretra1.Monitor;
 using CommunicLib.Devices.RTU.Bout;
 using CommunicLib.Devices.RTU.Controls;
+using CommunicLib.Devices.RTU.Display.Controls;
 using CommunicLib.Devices.RTU.Hart;
 using CommunicLib.Devices.RTU3.Bout.Controls;
 using CommunicLib.Tests.Core;
@@ -127,6 +128,32 @@ namespace CommunicLib.Tests.Telridor
                     Assert.Equal(0, S.Holding[0x0242]);
                 }
                 D.ConnectionClose();
+            }
+        }
+
+        [Fact]
+        public void Dalretra3ScreensShowOnlyTheDeviceTheyAreGivenLast()
+        {
+            using (var S1 = Rig.Slave())
+            using (var S2 = Rig.Slave())
+            {
+                S1.Holding[3460] = 7; S2.Holding[3460] = 9;                // Display StepState
+                var D1 = Open3(S1);
+                var D2 = Open3(S2);
+                using (var Display = new Rtu_DisplayControl())
+                using (var Bout = new Rtu3_BoutAllControl())
+                {
+                    Display.RtuDevice = D1; Display.RtuDevice = D2;
+                    Bout.RtuDevice = D1; Bout.RtuDevice = D2;
+                    Assert.False(D2.Display_Read());
+                    Assert.False(D2.BoutOne_AutoSetup_Read(1));
+                    Assert.False(D1.Display_Read());
+                    Assert.False(D1.BoutOne_AutoSetup_Read(2));
+                    Assert.Equal("9", Lines.Find<TextBox>(Display, "Txb_Step").Text);
+                    Assert.Equal("AutoSetup #1", Lines.Field<ToolStripItem>(Bout, "Tssl_BoutAutoSetup").Text);
+                }
+                D1.ConnectionClose();
+                D2.ConnectionClose();
             }
         }
 
