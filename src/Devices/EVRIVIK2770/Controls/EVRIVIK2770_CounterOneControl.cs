@@ -235,7 +235,7 @@ public partial class EVRIVIK2770_CounterOneControl : BaseUserControl, IBXChannel
             }
 
             Btn_TopRead.Enabled = true;
-            Btn_TopWrite.Enabled = true;
+            Txb_Top_TextChanged(Txb_Top, EventArgs.Empty);
         }
 
         void Btn_TopWrite_Click(object sender, EventArgs e)
@@ -267,7 +267,7 @@ public partial class EVRIVIK2770_CounterOneControl : BaseUserControl, IBXChannel
             }
 
             Btn_FilterRead.Enabled = true;
-            Btn_FilterWrite.Enabled = true;
+            Txb_Filter_TextChanged(Txb_Filter, EventArgs.Empty);
         }
 
         void Btn_FilterWrite_Click(object sender, EventArgs e)
