@@ -93,6 +93,7 @@ namespace CommunicLib.Devices.EVRIVIK2200.Controls
 
     // Funktion
 
+    private readonly object _ReadLock = new object();
     /// <summary>
     /// Monitor Read
     /// </summary>
@@ -101,8 +102,11 @@ namespace CommunicLib.Devices.EVRIVIK2200.Controls
       // The display is updated only by Handler_EVRIVIK2200_Monitor; this method shows nothing itself.
       CommStart(Tls_Monitor);
 
-      if (!EVRIVIK2200.Monitor_Read()) 
-      { 
+      lock (_ReadLock)
+      {
+        if (!EVRIVIK2200.Monitor_Read()) 
+        { 
+        }
       }
 
       CommEnd(Tls_Monitor);
