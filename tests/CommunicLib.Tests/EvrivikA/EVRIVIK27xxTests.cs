@@ -188,6 +188,11 @@ namespace CommunicLib.Tests.EvrivikA
                 Ctl.Buttons = true;
                 Click(Ctl, "Tls_Setup", "Tsb_ConfigBaseRead");
                 Assert.True(WaitFor(() => Find(Ctl, "Txb_Addr").Text == "3"));
+                Slave.Holding[11] = 0x3000;   // T1 config: 12-bit resolution, shutdown bit 8 clear
+                Slave.Holding[12] = 7;
+                Click(Ctl, "Tls_Setup", "Tsb_ConfigT1");
+                Assert.True(WaitFor(() => Find(Ctl, "Txb_T1Timeout").Text == "7"));
+                Assert.False(((CheckBox)Find(Ctl, "Chb_T1Shutdown")).Checked);
                 ((TabControl)Find(Ctl, "Tab_Main")).SelectedIndex = 2;
                 ((Button)Find(Ctl, "Btn_CalibManufaturerRead")).PerformClick();
                 Assert.Equal(4f.ToString("0.000000"), Find(Ctl, "Txb_Manufacturer_KT2").Text);
