@@ -46,6 +46,7 @@ namespace CommunicLib.Tests.EvrivikB
                     Field<Button>(Out1, "Btn_On").PerformClick();
                     Assert.True(WaitFor(() => Slave.Holding[48] == 0x06));
                     Assert.True(WaitFor(() => Out1.Value));
+                    Assert.True(WaitFor(() => Field<Button>(Mon, "Btn_BUOTWrite").Enabled));
                 }
                 finally { Dev.ConnectionClose(); }
             }
@@ -150,6 +151,8 @@ namespace CommunicLib.Tests.EvrivikB
 
                     Click(Leds, "Tsb_AllRead_Click");
                     Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_LedOneControl>(Leds, "LedC"), "Txb_Mode").Text == "10"));
+                    // Mode 10 is Blink: the LED must light on some tick.
+                    Assert.True(WaitFor(() => Field<global::MiscLib.DataValue.Controls.DataValueLedControl>(Field<EVRIVIK2770_LedOneControl>(Leds, "LedC"), "Dvl_Value").Value > 0));
 
                     Click(Nfc, "Tsb_Refresh_Click");
                     Assert.True(WaitFor(() => Field<TextBox>(Nfc, "Txb_LastCmd").Text == "1234"));
