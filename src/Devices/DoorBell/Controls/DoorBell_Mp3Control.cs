@@ -23,6 +23,11 @@ namespace CommunicLib.Devices.DoorBell.Controls
             get { return _DoorBell; }
             set
             {
+                if (_DoorBell != null)
+                {
+                    _DoorBell.Event_Data_BellSetup -= new Data.Delegate_DoorBell_Data_BellSetup(Handler_Data_BellSetup);
+                    _DoorBell.Event_Data_BellChannelSetup -= new Data.Delegate_DoorBell_Data_BellChannelSetup(Handler_Data_BellChannelSetup);
+                }
                 _DoorBell = value;
                 if (value != null)
                 {
@@ -102,6 +107,7 @@ namespace CommunicLib.Devices.DoorBell.Controls
         public DoorBell_Mp3Control()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => DoorBell = null;
         }
 
         // ToolStrip handlers
