@@ -14,6 +14,11 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
             get => _EVRIVIK3007;
             set
             {
+                if (_EVRIVIK3007 != null)
+                {
+                    _EVRIVIK3007.Event_Data_VersionSn -= Handler_Data_VersionSn;
+                    _EVRIVIK3007.Event_Data_Config -= Handler_Data_Config;
+                }
                 _EVRIVIK3007 = value;
                 if (value != null)
                 {
@@ -90,6 +95,7 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
         public EVRIVIK3008_Config_Control()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => { this.EVRIVIK3008 = null; };
             this.Lbl_SN.Text = "";
             this.Lbl_FwNeedReplace.Visible = false;
         }
