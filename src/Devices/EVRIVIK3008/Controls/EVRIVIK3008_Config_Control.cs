@@ -118,15 +118,27 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
         {
             // Convert throws on text that the error icons flag, so nothing is written in that
             // case. The write only starts after every field has parsed.
-            EVRIVIK3008Data_Config NewCfg = new()
+            EVRIVIK3008Data_Config NewCfg;
+            try
             {
-                StartStatus = Convert.ToByte(Txb_StartState.Text),
-                TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
-                StaDTC = MiscLib.Calendars.NSF2K.DateTime2NSF2K(Dtp_StaDT.Value),
-                StoDTC = MiscLib.Calendars.NSF2K.DateTime2NSF2K(Dtp_StoDT.Value),
-                Toff = Convert.ToSingle(Txb_Toff.Text, System.Globalization.CultureInfo.InvariantCulture),
-                Ton = Convert.ToSingle(Txb_Ton.Text, System.Globalization.CultureInfo.InvariantCulture)
-            };
+                NewCfg = new()
+                {
+                    StartStatus = Convert.ToByte(Txb_StartState.Text),
+                    TimeZoneS = Convert.ToSByte(Txb_TimeZone.Text),
+                    StaDTC = MiscLib.Calendars.NSF2K.DateTime2NSF2K(Dtp_StaDT.Value),
+                    StoDTC = MiscLib.Calendars.NSF2K.DateTime2NSF2K(Dtp_StoDT.Value),
+                    Toff = Convert.ToSingle(Txb_Toff.Text, System.Globalization.CultureInfo.InvariantCulture),
+                    Ton = Convert.ToSingle(Txb_Ton.Text, System.Globalization.CultureInfo.InvariantCulture)
+                };
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+            catch (OverflowException)
+            {
+                return;
+            }
             Task.Run(() => ConfigWrite(NewCfg));
         }
 
