@@ -66,6 +66,10 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
         #region Handler_Data
         private void Handler_RunMode(EVRIVIK2780Data_RunMode RunMode)
         {
+            if(this.InvokeRequired) {
+                BeginInvoke(new Delegate_EVRIVIK2780Data_RunMode(Handler_RunMode), new object[]{RunMode});
+                return;
+            }
             // Channels 6 and 11 (LedG, LedL) can be used only while the device reports Test run
             // mode.
             if(RunMode.RunMode == EVRIVIK2780Data_RunModes.Test)
