@@ -84,5 +84,24 @@ namespace CommunicLib.Tests.EvrivikB
                 finally { Dev.ConnectionClose(); }
             }
         }
+
+        [Fact]
+        public void TesterStartsAgainRightAfterARunEnds()
+        {
+            using (var Tag = Unit())
+            {
+                var Dev = Attach(new EVRIVIK3007_Device(), Tag.Port);
+                var Ended = new System.Threading.ManualResetEventSlim();
+                Dev.Event_Tester_End += (ID, Result, Error, IsLast) => { if (IsLast) Ended.Set(); };
+                try
+                {
+                    Dev.TestThreadStart();
+                    Assert.True(Ended.Wait(8000));
+                    System.Threading.Thread.Sleep(30);   // the finished run's thread is still in its last pause
+                    Assert.True(System.Threading.Tasks.Task.Run(() => Dev.TestThreadStart()).Wait(3000));
+                }
+                finally { Dev.TestThreadStop(); Dev.ConnectionClose(); }
+            }
+        }
     }
 }
