@@ -87,5 +87,35 @@ namespace CommunicLib.Tests.EvrivikB
                 finally { Dev.ConnectionClose(); }
             }
         }
+
+        [Fact]
+        public void ConfigReadBackAndWrittenAgainKeepsThePeriodsInACommaCulture()
+        {
+            var Culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (var Slave = new ModbusSlaveStandIn { Address = 5 })
+            {
+                var Dev = Attach(new EVRIVIK3008_Device { CommAddr = 5 }, Slave.Port);
+                var Cfg = Bind(new EVRIVIK3008_Config_Control(), "EVRIVIK3008", Dev);
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    Field<TextBox>(Cfg, "Txb_StartState").Text = "1";
+                    Field<TextBox>(Cfg, "Txb_TimeZone").Text = "1";
+                    Field<TextBox>(Cfg, "Txb_Toff").Text = "1.5";
+                    Field<TextBox>(Cfg, "Txb_Ton").Text = "4";
+                    Click(Cfg, "Tsb_ConfigWrite_Click");
+                    Field<TextBox>(Cfg, "Txb_Ton").Text = "";
+                    Assert.True(WaitFor(() => Field<TextBox>(Cfg, "Txb_Ton").Text == "4"));   // the write reads the config back
+
+                    Field<TextBox>(Cfg, "Txb_StartState").Text = "2";
+                    Click(Cfg, "Tsb_ConfigWrite_Click");
+                    Field<TextBox>(Cfg, "Txb_Ton").Text = "";
+                    Assert.True(WaitFor(() => Field<TextBox>(Cfg, "Txb_Ton").Text == "4"));
+                    Assert.Equal(2, Bytes(Slave.Holding, 1, 1)[0]);
+                    Assert.Equal(1.5f, BitConverter.ToSingle(Bytes(Slave.Holding, 1, 18), 14));
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = Culture; Dev.ConnectionClose(); }
+            }
+        }
     }
 }
