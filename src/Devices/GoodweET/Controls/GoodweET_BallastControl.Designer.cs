@@ -13,6 +13,10 @@ namespace CommunicLib.Devices.GoodweET.Controls
       /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
       protected override void Dispose(bool disposing)
       {
+         if (disposing)
+         {
+            GoodweET = null;
+         }
          if (disposing && (components != null))
          {
             components.Dispose();

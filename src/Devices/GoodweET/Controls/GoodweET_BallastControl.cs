@@ -19,6 +19,11 @@ namespace CommunicLib.Devices.GoodweET.Controls
             // the same device again does not subscribe twice.
             if (value != _GoodweET)
             {
+               if (_GoodweET != null)
+               {
+                  _GoodweET.Event_Data_Meter -= Handler_Data_Meter;
+                  _GoodweET.Event_Data_Ballast -= Handler_Data_Ballast;
+               }
                _GoodweET = value;
                if (value != null)
                {
