@@ -24,6 +24,8 @@ namespace CommunicLib.Devices.GoodweET.Controls
                 // Event_Data_Loads a second time.
                 if (value != this._GoodweET)
                 {
+                    if (this._GoodweET != null)
+                        this._GoodweET.Event_Data_Loads -= Handler_Data_Loads;
                     this._GoodweET = value;
                     if (value != null)
                         value.Event_Data_Loads += Handler_Data_Loads;
