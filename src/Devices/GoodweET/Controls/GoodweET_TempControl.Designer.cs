@@ -13,6 +13,10 @@ namespace CommunicLib.Devices.GoodweET.Controls
         /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                GoodweET = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

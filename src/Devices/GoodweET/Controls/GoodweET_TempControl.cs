@@ -22,6 +22,8 @@ namespace CommunicLib.Devices.GoodweET.Controls
                 // Event_Data_Temperatures twice.
                 if (value != this._GoodweET)
                 {
+                    if (this._GoodweET != null)
+                        this._GoodweET.Event_Data_Temperatures -= Handler_Data_Temperatures;
                     this._GoodweET = value;
                     if (value != null)
                         value.Event_Data_Temperatures += Handler_Data_Temperatures;
