@@ -139,6 +139,13 @@ namespace CommunicLib.Tests.Sensors
         }
 
         [Fact]
+        public void ErrorMessageNamesEachUtilityFault()
+        {
+            var E = new GoodweETData_WorkEnergy { ErrorMessage = 0x00004200 };
+            Assert.Equal(" UtilityPhaseFail UtilityLoss", E.ErrorMessage_ToString());
+        }
+
+        [Fact]
         public void AutomaticLoopReadsEnergyAndRegulatesTheBallasts()
         {
             using (var S = Inverter())
@@ -226,6 +233,21 @@ namespace CommunicLib.Tests.Sensors
                 // The device raises the same ballast object again: the view follows its new mode.
                 Lines.Click(Ballast, "Tsb_ModeOff_Click");
                 Assert.Equal(GoodweETData_Ballast.Modes.Off, Lines.Find<ComboBox>(Lines.Find(Ballast, "BallastAView"), "Cmb_Mode").SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void MeterScreenShowsOnlyTheDeviceGivenLast()
+        {
+            using (var S = Inverter())
+            using (var D = Device(S))
+            using (var Other = new GoodweET_Device())
+            using (var Meter = new GoodweET_MeterControl { GoodweET = D })
+            {
+                Meter.CreateControl();
+                Meter.GoodweET = Other;
+                Assert.False(D.Meter_Read());
+                Assert.Equal(0, Lines.Find<DataValueGauge2Control>(Meter, "Dvg_Meter_PowerActive").Value);
             }
         }
 
