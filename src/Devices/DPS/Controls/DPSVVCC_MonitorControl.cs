@@ -16,6 +16,7 @@ namespace CommunicLib.Devices.DPS.Controls
 			get { return _DPS; }
 			set
 			{
+				if (_DPS != null) _DPS.Event_Monitor -= Handler_Monitor;
 				_DPS = value;
 				MeasureView.DPS = this.DPS;
 				GraphView.DPS = this.DPS;
@@ -64,6 +65,7 @@ namespace CommunicLib.Devices.DPS.Controls
 		public DPSVVCC_MonitorControl() : base()
         {
             InitializeComponent();
+            this.Disposed += (s, ev) => { if (_DPS != null) _DPS.Event_Monitor -= Handler_Monitor; };
         }
 
         private void Tmr_Automatic_Tick(object sender, EventArgs e)
