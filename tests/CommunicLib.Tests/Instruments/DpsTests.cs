@@ -81,6 +81,9 @@ namespace CommunicLib.Tests.Instruments
                 Field<TextBox>(view, "Txb_Iset").Text = 0.25.ToString();
                 click.Invoke(Field<Button>(view, "Btn_IsetWrite"), new object[] { EventArgs.Empty });
                 Assert.Equal(250, psu.Holding[1]);
+                Field<TextBox>(view, "Txb_Uset").Text = "";
+                click.Invoke(Field<Button>(view, "Btn_UsetWrite"), new object[] { EventArgs.Empty });
+                Assert.Equal(1251, psu.Holding[0]);
             }
         }
 

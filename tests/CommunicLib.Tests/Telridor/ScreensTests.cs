@@ -23,11 +23,15 @@ namespace CommunicLib.Tests.Telridor
     /// <summary>The other screens of the jobs, bound as the code binds them, show what their device read.</summary>
     public class ScreensTests
     {
+        private static DeviceData_SetupOneControl SetupOne(Control Screen, DeviceData_Setup Setup)
+        {
+            return Screen.Controls.Find("PanelSetup", true).Concat(Screen.Controls.Find("Pnl_Setup", true)).Concat(Screen.Controls.Find("Pnl_Params", true))
+                .SelectMany(P => P.Controls.OfType<DeviceData_SetupOneControl>()).First(R => R.Setup == Setup);
+        }
+
         private static string SetupRow(Control Screen, DeviceData_Setup Setup)
         {
-            var Row = Screen.Controls.Find("PanelSetup", true).Concat(Screen.Controls.Find("Pnl_Setup", true)).Concat(Screen.Controls.Find("Pnl_Params", true))
-                .SelectMany(P => P.Controls.OfType<DeviceData_SetupOneControl>()).First(R => R.Setup == Setup);
-            return Lines.Find<TextBox>(Row, "Txb_Value").Text;
+            return Lines.Find<TextBox>(SetupOne(Screen, Setup), "Txb_Value").Text;
         }
 
         private static string StatusText(Control Screen, string Item)
@@ -54,6 +58,9 @@ namespace CommunicLib.Tests.Telridor
                     var Row = ((TelridorData)D.Data).ListSetup.First(X => X.RegStart == 33);
                     Assert.False(D.Setup_Read(Row));
                     Assert.Equal("215", SetupRow(Setup, Row));
+                    Lines.Find<TextBox>(SetupOne(Setup, Row), "Txb_Value").Text = "";
+                    Lines.Click(SetupOne(Setup, Row), "Btn_Write_Click");
+                    Assert.Equal(215, S.Holding[33]);
                     Assert.False(D.DallasSetup_Read());
                     Assert.Equal("30", Lines.Find<TextBox>(Dallas, "Txb_SensInterval").Text);
                 }
