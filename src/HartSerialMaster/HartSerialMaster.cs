@@ -242,7 +242,11 @@ namespace CommunicLib.HartSerialMaster
                         {
                             Crc = InBuff[i] ^ Crc;
                         }
-                        if (Crc == InBuff[InPos])
+                        if (!Read_Begin || (Command != (byte)Read_Func))
+                        {
+                            // A frame that does not belong to the request in progress is dropped.
+                        }
+                        else if (Crc == InBuff[InPos])
                         {
                             // Package OK - CRC correct
                             Read_Data.Clear();
@@ -281,7 +285,11 @@ namespace CommunicLib.HartSerialMaster
                         {
                             Crc = InBuff[i] ^ Crc;
                         }
-                        if (Crc == InBuff[InPos])
+                        if (!Read_Begin || (Command != (byte)Read_Func))
+                        {
+                            // A frame that does not belong to the request in progress is dropped.
+                        }
+                        else if (Crc == InBuff[InPos])
                         {
                             // Package OK - CRC correct
                             Read_Data.Clear();
