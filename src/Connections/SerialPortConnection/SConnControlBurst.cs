@@ -23,7 +23,7 @@ namespace CommunicLib.Connections.SerialPortConnection
         { 
             // Empty or non-hex text throws FormatException; MaxLength 2 means the digits cannot
             // exceed a byte.
-            get { byte ret = byte.Parse(txt_BurstByte.Text, NumberStyles.HexNumber); return ret; }
+            get { return byte.Parse(txt_BurstByte.Text, NumberStyles.HexNumber); }
             // Example: 10 is written as "0A".
             set { txt_BurstByte.Text = value.ToString("X2"); }
         }

@@ -25,10 +25,10 @@ namespace CommunicLib.Connections.SerialPortConnection
         /// The baud rate and data bits boxes accept typed text; empty or non-numeric text throws
         /// FormatException here.
         /// </summary>
-        public int BaudRate { get { int ret = Convert.ToInt32(Cmb_BaudRate.Text); return ret; } set { Cmb_BaudRate.Text = value.ToString(); } }
-        public int DataBits { get { int ret = Convert.ToInt32(Cmb_DataBits.Text); return ret; } set { Cmb_DataBits.Text = value.ToString(); } }
-        public Parity PortParity { get { Parity ret = (Parity)Enum.Parse(typeof(Parity), Cmb_PortParity.Text); return ret; } set { Cmb_PortParity.Text = value.ToString(); } }
-        public StopBits StopBits { get { StopBits ret = (StopBits)Enum.Parse(typeof(StopBits), Cmb_StopBits.Text); return ret; } set { Cmb_StopBits.Text = value.ToString(); } }
+        public int BaudRate { get { return Convert.ToInt32(Cmb_BaudRate.Text); } set { Cmb_BaudRate.Text = value.ToString(); } }
+        public int DataBits { get { return Convert.ToInt32(Cmb_DataBits.Text); } set { Cmb_DataBits.Text = value.ToString(); } }
+        public Parity PortParity { get { return (Parity)Enum.Parse(typeof(Parity), Cmb_PortParity.Text); } set { Cmb_PortParity.Text = value.ToString(); } }
+        public StopBits StopBits { get { return (StopBits)Enum.Parse(typeof(StopBits), Cmb_StopBits.Text); } set { Cmb_StopBits.Text = value.ToString(); } }
 
         //Design Events
         private void Btn_Refresh_Click(object sender, EventArgs e)
