@@ -16,7 +16,7 @@ namespace CommunicLib.ModbusTcpMaster
             string Retc = ":";
             byte byHl;
             byHl = SlaveAddr; Retc += byHl.ToString("X2"); SumChecksum += byHl;
-            byHl = 3; Retc += byHl.ToString("X2"); SumChecksum += byHl;
+            byHl = (byte)ModbusFunctions.ReadHoldingRegister; Retc += byHl.ToString("X2"); SumChecksum += byHl;
             // The 16-bit address and count go high byte first, as Modbus requires.
             byHl = (byte)(RegStart / 256); Retc += byHl.ToString("X2"); SumChecksum += byHl;
             byHl = (byte)(RegStart % 256); Retc += byHl.ToString("X2"); SumChecksum += byHl;
@@ -40,7 +40,7 @@ namespace CommunicLib.ModbusTcpMaster
             string Retc = ":";
             byte byHl;
             byHl = SlaveAddr; Retc += byHl.ToString("X2"); SumChecksum += byHl;
-            byHl = 0x10; Retc += byHl.ToString("X2"); SumChecksum += byHl;
+            byHl = (byte)ModbusFunctions.WriteMultipleRegister; Retc += byHl.ToString("X2"); SumChecksum += byHl;
             byHl = (byte)(RegStart / 256); Retc += byHl.ToString("X2"); SumChecksum += byHl;
             byHl = (byte)(RegStart % 256); Retc += byHl.ToString("X2"); SumChecksum += byHl;
             byHl = (byte)(RegCount / 256); Retc += byHl.ToString("X2"); SumChecksum += byHl;
