@@ -155,7 +155,7 @@ namespace CommunicLib.ModbusSerialMaster
                 // codes with no case here, including ReadInputRegister, return 0. The parser then
                 // takes the frame as complete at its fourth byte.
                 default:
-                    if ((Buffer[1] & 0x80) != 0)
+                    if ((Buffer[1] & (byte)ModbusFunctions.Exception) != 0)
                     {
                         L = 3 + 2;
                         break;
@@ -195,7 +195,7 @@ namespace CommunicLib.ModbusSerialMaster
                 // Function Control Byte
                 case 2:
                     // Modbus Exception Response
-                    if ((0x80 & BB) > 0)
+                    if (((byte)ModbusFunctions.Exception & BB) > 0)
                     {
                         Event_Result?.Invoke(MBM_CommunicationResult.Exception);
                     }
