@@ -245,8 +245,7 @@ namespace CommunicLib.BaseMonitor
         public int Send(string RemoteHost, byte[] SndBuffer)
         {
             IPEndPoint RemoteEP = MiscNetwork.CreateIPEndPoint($"{RemoteHost}:{SndUdpPort}");
-            int SndCount = UClient.Send(SndBuffer, SndBuffer.Length, RemoteEP);
-            return SndCount;
+            return UClient.Send(SndBuffer, SndBuffer.Length, RemoteEP);
         }  // Send
         //--------------------------------------------------------
 

@@ -63,8 +63,7 @@ namespace CommunicLib.ModbusSerialMaster
 			CommPortParity = PortParity;
 			CommPortStopBits = PortStopBits;
 
-			bool Result = MBmaster.ConnectionOpen(PortName, BaudRate, DataBits, PortParity, PortStopBits);
-			return Result;
+			return MBmaster.ConnectionOpen(PortName, BaudRate, DataBits, PortParity, PortStopBits);
 		}
 
 		public bool ConnectionClose()

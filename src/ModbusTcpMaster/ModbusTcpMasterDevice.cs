@@ -66,9 +66,7 @@ namespace CommunicLib.ModbusTcpMaster
             string portStr = ConnString.Substring(colonPos + 1);
 
             // The result of the underlying master's ConnectionOpen is passed back unchanged.
-            bool retc = MBmaster.ConnectionOpen(host, Convert.ToInt32(portStr));
-
-            return retc;
+            return MBmaster.ConnectionOpen(host, Convert.ToInt32(portStr));
             }
 
 
