@@ -34,7 +34,7 @@ namespace CommunicLib.Protocols.IEC62056
 		/// Set by ReadData or ReadDataAsync and cleared by the comm thread once it sends the
 		/// identification request, so each call starts one exchange.
 		/// </summary>
-		private bool NeedData2 { get; set; }
+		private bool NeedData { get; set; }
 
 		private Thread CommThread;
 		private bool CommThreadRunEnabled;
@@ -144,7 +144,7 @@ namespace CommunicLib.Protocols.IEC62056
 		{
 			OnLog(FileLog_Levels.Information, String.Format("[IEC] ReadDataAsync ProtState={0}\n", ProtState.ToString()));
 
-			NeedData2 = true;
+			NeedData = true;
 			Comm_Begin = true;
 		}
 
@@ -152,7 +152,7 @@ namespace CommunicLib.Protocols.IEC62056
 		{
 			OnLog(FileLog_Levels.Information, String.Format("[IEC] ReadData ProtState={0}\n", ProtState.ToString()));
 
-			NeedData2 = true;
+			NeedData = true;
 			Comm_Begin = true;
 			// Blocks the caller until the parser accepts the block or a timeout in the comm thread
 			// clears Comm_Begin; on a BCC error it keeps waiting.
@@ -360,10 +360,10 @@ namespace CommunicLib.Protocols.IEC62056
 					case Iec_ProtState.RcvDataErr:
 						// Every end state accepts a new request, so a timeout or error does not
 						// block the next read.
-						if (NeedData2)
+						if (NeedData)
 						{
 							OnLog(FileLog_Levels.Information, "[IEC] ProtThreadBody NeedData ...\n");
-							NeedData2 = false;
+							NeedData = false;
 							ReadRetryCount = 0;
 							Comm_SW.Restart();
 							IdentifySend();
