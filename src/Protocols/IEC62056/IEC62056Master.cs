@@ -134,10 +134,10 @@ namespace CommunicLib.Protocols.IEC62056
 			if (DataSB == null) DataSB = new StringBuilder();
 			DataSB.Clear();
 
-			string identsnds = "063030300D0A";
-			byte[] identpkt = ByteArrayConvert.HexStringToByteArray(identsnds);
-			OnLog(FileLog_Levels.Debug, String.Format("[IEC] ReadoutSend Dump={0}\n", identsnds));
-			LConn.Send(identpkt);
+			string readoutsnds = "063030300D0A";
+			byte[] readoutpkt = ByteArrayConvert.HexStringToByteArray(readoutsnds);
+			OnLog(FileLog_Levels.Debug, String.Format("[IEC] ReadoutSend Dump={0}\n", readoutsnds));
+			LConn.Send(readoutpkt);
 		}
 
 		public void ReadDataAsync()
