@@ -172,7 +172,7 @@ namespace CommunicLib.Protocols.IEC62056
 				case Iec_State.Identify:
 					{
 						// Linka identifikace            
-						RcvBuff[RcvBuffPos++] = (byte)BB;
+						RcvBuff[RcvBuffPos++] = BB;
 						// The buffer wraps to the start on overflow, so a line over 8192 bytes
 						// loses its first part.
 						if (RcvBuffPos >= RcvBuffSize) RcvBuffPos = 0;
@@ -192,7 +192,7 @@ namespace CommunicLib.Protocols.IEC62056
 				case Iec_State.Dataout:
 					{
 						// Linky komunikace
-						RcvBuff[RcvBuffPos++] = (byte)BB;
+						RcvBuff[RcvBuffPos++] = BB;
 						if (RcvBuffPos >= RcvBuffSize) RcvBuffPos = 0;
 
 						// Začátek textu
@@ -268,7 +268,7 @@ namespace CommunicLib.Protocols.IEC62056
 		/// </summary>
 		public void ParserB(byte BB)
 		{
-			if (BB != 0x0D) RcvBuff[RcvBuffPos++] = (byte)BB;
+			if (BB != 0x0D) RcvBuff[RcvBuffPos++] = BB;
 			if (RcvBuffPos >= RcvBuffSize)
 				RcvBuffPos = 0;
 			switch (BB)
