@@ -164,7 +164,7 @@ namespace CommunicLib.Protocols.LocoNet.LocoNetMaster
 
 		private void LocoNetParser(byte BB)
 		{
-			RcvBuffer[BufferPos++] = (byte)BB;
+			RcvBuffer[BufferPos++] = BB;
 			switch (BufferPos)
 			{
 				case 1:
