@@ -16,7 +16,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
 			int LCR = 0;			// Longitudinal Redundancy Check calculation variable
 			byte DD;
 			string STX = ":";		// Ascii Start
-			DD = (byte)(SlaveAddr);
+			DD = SlaveAddr;
 			STX += DD.ToString("X2");
 			// LRC sums the raw bytes, not the hex characters.
 			LCR += DD;
@@ -49,7 +49,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
 			int LCR = 0;			// Longitudinal Redundancy Check calculation variable
 			byte DD;
 			string STX = ":";		// Ascii Start
-			DD = (byte)(SlaveAddr);
+			DD = SlaveAddr;
 			STX += DD.ToString("X2");
 			LCR += DD;
 			DD = (byte)(0x10);
