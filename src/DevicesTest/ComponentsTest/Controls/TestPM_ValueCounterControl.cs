@@ -47,7 +47,7 @@ namespace CommunicLib.DevicesTest.ComponentsTest.Controls
                 this._TestPM = value;
                 if (value != null)
                 {
-                    ((TestPM_Device)value).Event_TestDataMaster += new Delegate_TestPM_Data_Master(Handler_TestData_Monitor);
+                    value.Event_TestDataMaster += new Delegate_TestPM_Data_Master(Handler_TestData_Monitor);
                 }
             }
 
