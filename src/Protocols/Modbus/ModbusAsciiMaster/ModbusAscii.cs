@@ -20,7 +20,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
 			STX += DD.ToString("X2");
 			// LRC sums the raw bytes, not the hex characters.
 			LCR += DD;
-			DD = (byte)(0x03);
+			DD = (byte)Modbus_Functions.ReadMultipleHoldingRegisters;
 			STX += DD.ToString("X2");
 			LCR += DD;
 			DD = (byte)(RegStart / 256);
@@ -52,7 +52,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
 			DD = SlaveAddr;
 			STX += DD.ToString("X2");
 			LCR += DD;
-			DD = (byte)(0x10);
+			DD = (byte)Modbus_Functions.WriteMultipleHoldingRegisters;
 			STX += DD.ToString("X2");
 			LCR += DD;
 			DD = (byte)(RegStart / 256);
