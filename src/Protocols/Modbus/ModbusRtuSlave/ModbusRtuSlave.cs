@@ -115,7 +115,7 @@ namespace CommunicLib.Protocols.Modbus.ModbusRtuSlave
 		private bool IsResponseFrame(byte[] frame)
 		{
 			byte function = frame[1];
-			if (function == 3 || function == 4)
+			if (function == (byte)Modbus_Functions.ReadMultipleHoldingRegisters || function == (byte)Modbus_Functions.ReadInputRegisters)
 				return frame.Length != 8;
 			return false;
 		}
