@@ -115,31 +115,31 @@ namespace CommunicLib.Protocols.LocoNet.LocoNetMaster
 			switch (OPCdata[0])
 			{
 				// Two-byte messages carry no data, so only the opcode is checked.
-				case 0x83:		// OPC_GPON
+				case (byte)LocoNet_OPC.OPC_GPON:
 					OnLog(FileLog_Levels.Information, "OPC_GPON\n");
 					OnGlobalPower(true);
 					break;
-				case 0x82:		// OPC_GPOFF
+				case (byte)LocoNet_OPC.OPC_GPOFF:
 					OnLog(FileLog_Levels.Information, "OPC_GPOFF\n");
 					OnGlobalPower(false);
 					break;
-				case 0xB2:		// OPC_INPUT_REP
+				case (byte)LocoNet_OPC.OPC_INPUT_REP:
 					LocoNet_InputReport irpt = new LocoNet_InputReport(); 
 					// The input-report address and flags sit in the two bytes after the opcode.
 					irpt.InputReportDecode(OPCdata[1], OPCdata[2]);  
 					OnLog(FileLog_Levels.Information, string.Format("OPC_INPUT_REP A={0} L={1}\n",irpt.A, irpt.L));
 					OnInputReport(irpt);
 					break;
-				case 0xBB:		// OPC_RQ_SL_DATA
+				case (byte)LocoNet_OPC.OPC_RQ_SL_DATA:
 					OnLog(FileLog_Levels.Information, "OPC_RQ_SL_DATA\n");
 					break;
-				case 0xE7:		// OPC_SL_RD_DATA
+				case (byte)LocoNet_OPC.OPC_SL_RD_DATA:
 					LocoNet_SlotInfo sli = new LocoNet_SlotInfo();
 					sli.SlotInfoDecode(OPCdata, Count);
 					OnLog(FileLog_Levels.Information, "OPC_SL_RD_DATA\n");
 					OnSlotInfo(sli);
 					break;
-				case 0xEF:		// OPC_WR_SL_DATA
+				case (byte)LocoNet_OPC.OPC_WR_SL_DATA:
 					OnLog(FileLog_Levels.Information, "OPC_WR_SL_DATA\n");
 					break;
 				default:
