@@ -129,8 +129,7 @@ namespace CommunicLib.Protocols.Modbus
                 {
                 // The oldest frame is found by DT rather than at index 0, because the list order
                 // follows whatever sort the user chose.
-                ModbusFrame Tmp = ListModbusFrame.OrderBy(f => f.DT).First();
-                ListModbusFrame.Remove(Tmp);
+                ListModbusFrame.Remove(ListModbusFrame.OrderBy(f => f.DT).First());
                 }
 
             // Adding to the bound list leaves the new row unsorted, so the user's column and
