@@ -366,7 +366,7 @@ namespace CommunicLib.Devices.Dalretra3
     public override bool HartMonitor_Read()
     {
       RtuData_HartMonitor Hm = ((Dalretra3Data)Data).HartMonitor;
-      using (BinaryBuffer RRBin = Regs_Read("HartMonitor", 2056, 2, Hm))
+      using (BinaryBuffer RRBin = Regs_Read("HartMonitor", (ushort)Dalretra3_Registers.HR20_Instaled, 2, Hm))
       {
         if (RRBin != null)
         {

@@ -50,7 +50,7 @@ namespace CommunicLib.Devices.Dalretra3 {
 
          // Each output channel owns a block of 32 registers starting at 528, and the auto-mode
          // word is the first one. For example, channel 2 gives 528 + 64 = 592.
-         ushort Address = (ushort)(528 + 32 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BoutA_AutoMode + 32 * Channel);
          ushort Count = 1;
 
          // Channel must be a valid index into BoutAll. The cache entry is updated in place, so
@@ -96,7 +96,7 @@ namespace CommunicLib.Devices.Dalretra3 {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] BoutOne_AutoMode(W) ID={Channel} Value={NewValue}\n");
 
          // This is the same register the auto-setup read uses.
-         ushort Address = (ushort)(528 + 32 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BoutA_AutoMode + 32 * Channel);
          ushort Count = 1;
 
          bool Result = true;
@@ -125,7 +125,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool BinAll_Input_Read() {
 
-         ushort Address = 304;
+         ushort Address = (ushort)Dalretra3_Registers.BinAll_Input;
          ushort Count = 3;
 
          RtuData_BinInput BinCache = ((Dalretra3Data)Data).BinInput;
@@ -165,7 +165,7 @@ namespace CommunicLib.Devices.Dalretra3 {
 
          // Each counter channel has a 16-register block starting at 320, of which only 13 are
          // read. For example, channel 1 starts at 336, and its filter sits at 348.
-         ushort Address = (ushort)(320 + 16 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BinA_Volume + 16 * Channel);
          ushort Count = 13;
 
          RtuData_BinVolumeSetup BinCache = ((Dalretra3Data)Data).BinAll[Channel];
@@ -211,7 +211,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool BinOne_Filter_Write(int Channel, ushort NewFilter) {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] OneBinFilter(W) ID={Channel} Value={NewFilter}\n");
 
-         ushort Address = (ushort)(332 + 16 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BinA_Filter + 16 * Channel);
          ushort Count = 1;
 
          bool Result = true;
@@ -239,7 +239,7 @@ namespace CommunicLib.Devices.Dalretra3 {
 
          // This is the same base address as the volume setup read, so the volume occupies
          // registers 0 to 3 of the channel block.
-         ushort Address = (ushort)(320 + 16 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BinA_Volume + 16 * Channel);
          ushort Count = 4;
 
          bool Result = true;
@@ -266,7 +266,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool BinOne_Inc_Write(int Channel, ulong NewInc) {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] OneBinInc(W) ID={Channel} Value={NewInc}\n");
 
-         ushort Address = (ushort)(324 + 16 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BinA_Increment + 16 * Channel);
          ushort Count = 4;
 
          bool Result = true;
@@ -291,7 +291,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool BinOne_Top_Write(int Channel, ulong NewTop) {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] OneBinTop(W) ID={Channel} Value={NewTop}\n");
 
-         ushort Address = (ushort)(328 + 16 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.BinA_Top + 16 * Channel);
          ushort Count = 4;
 
          bool Result = true;
@@ -322,7 +322,7 @@ namespace CommunicLib.Devices.Dalretra3 {
 
          // Each analog channel has an 8-register block starting at 1280, of which 3 are read. For
          // example, channel 3 gives 1304.
-         ushort Address = (ushort)(1280 + 8 * Channel);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.AinA_RAW + 8 * Channel);
          ushort Count = 3;
 
          RTUData_AinInput AinCache = ((Dalretra3Data)Data).AinAll[Channel];
@@ -366,7 +366,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool DallasSetup_Read() {
 
-         ushort Address = 64;
+         ushort Address = (ushort)Dalretra3_Registers.SensMode;
          ushort Count = 4;
 
          RtuData_DallasSetup DallasCache = ((Dalretra3Data)Data).DallasSetup;
@@ -407,7 +407,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool DallasMode_Write(ushort NewSensorMode) {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] DallasMode(W) {NewSensorMode}\n");
 
-         ushort Address = 64;
+         ushort Address = (ushort)Dalretra3_Registers.SensMode;
          ushort Count = 1;
 
          bool Result = true;
@@ -433,7 +433,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool DallasInterval_Write(ushort NewInterval) {
          OnLog(FileLog_Levels.Info, $"[Dalretra.Device] DallasInterval(W) {NewInterval}\n");
 
-         ushort Address = 65;
+         ushort Address = (ushort)Dalretra3_Registers.SensInterval;
          ushort Count = 1;
 
          bool Result = true;
@@ -459,7 +459,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool DallasConfSN_Read() {
 
-         ushort Address = 80;
+         ushort Address = (ushort)Dalretra3_Registers.SensConfigSN0;
          // The count grows with Dallas_ChannelCount. For example, 8 channels give 32 registers,
          // which is 64 data bytes.
          ushort Count = (ushort)(4 * ((Dalretra3Data)Data).Dallas_ChannelCount);
@@ -505,7 +505,7 @@ namespace CommunicLib.Devices.Dalretra3 {
          // big-endian. The two can therefore show the bytes in different orders.
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device] DallasConfSN(W) #{SensID} SN={HexEncoding.ToString(BitConverter.GetBytes(NewSN))}\n");
 
-         ushort Address = (ushort)(80 + 4 * SensID);
+         ushort Address = (ushort)((ushort)Dalretra3_Registers.SensConfigSN0 + 4 * SensID);
          ushort Count = 4;
 
          bool Result = true;
@@ -531,7 +531,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool DallasFindSN_Read() {
 
-         ushort Address = 192;					        // find
+         ushort Address = (ushort)Dalretra3_Registers.SensConfigFind0;					        // find
          ushort Count = (ushort)(4 * ((Dalretra3Data)Data).Dallas_ChannelCount);
 
          RtuData_DallasSN DallasCache = ((Dalretra3Data)Data).DallasAllFindSN;
@@ -570,7 +570,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool DallasMonitor_Read() {
 
-         ushort Address = 128;
+         ushort Address = (ushort)Dalretra3_Registers.DallasValue0;
          ushort Count = 8;
 
          RtuData_DallasOneValue[] DallasCache = ((Dalretra3Data)Data).DallasAllValue;
@@ -616,7 +616,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       /// </summary>
       public override bool HartSetup_Read() {
 
-         ushort Address = 2048;
+         ushort Address = (ushort)Dalretra3_Registers.Hart_Terminal;
          ushort Count = 3;
 
          RtuData_HartSetup HartCache = ((Dalretra3Data)Data).HartSetup;
@@ -658,7 +658,7 @@ namespace CommunicLib.Devices.Dalretra3 {
       public override bool HartTerminal_Write(ushort NewTerminal) {
          OnLog(FileLog_Levels.Info, $"[Dalretra3.Device].HartTerminal(W) {NewTerminal}\n");
 
-         ushort Address = 2048;
+         ushort Address = (ushort)Dalretra3_Registers.Hart_Terminal;
          ushort Count = 1;
 
          bool Result = true;
@@ -699,7 +699,7 @@ namespace CommunicLib.Devices.Dalretra3
       System.Diagnostics.Stopwatch SW = System.Diagnostics.Stopwatch.StartNew();
 
       // The ballast limit lives in the single signed 16-bit register 3719.
-      ushort RegAddr = 3719;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Ballast_Setup_OutLimit;
       ushort RegCount = 1;
       bool Res = true;
 
@@ -746,7 +746,7 @@ namespace CommunicLib.Devices.Dalretra3
     //Операция чтения общих настроек модема ESP
     public override bool EspModemSetup_Read()
       {
-      ushort RegAddr = 3328;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Modem_Debug;
       ushort RegCount = 1;
 
       RtuData_EspModemSetup EspModemSetup = (Data as Data.Dalretra3Data).EspModemSetup;
@@ -786,7 +786,7 @@ namespace CommunicLib.Devices.Dalretra3
       OnLog(FileLog_Levels.Message_AB, string.Format("[Dalretra3.Device] EspModemSetup(W) {0}\n", NewSetup));
 
       // This is the same single register, 3328, that EspModemSetup_Read reads.
-      ushort RegAddr = 3328;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Modem_Debug;
       ushort RegCount = 1;
       bool Res = true;
 
@@ -812,7 +812,7 @@ namespace CommunicLib.Devices.Dalretra3
     //Операция чтения состояния дисплея
     public override bool Display_Read()
       {
-      ushort RegAddr = 3456;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Display_Options;
       // This reads 5 registers starting at 3456, so the reply carries 10 data bytes after the
       // 3-byte header, 13 bytes in all.
       ushort RegCount = 5;
@@ -862,7 +862,7 @@ namespace CommunicLib.Devices.Dalretra3
       OnLog(FileLog_Levels.Message_AB, string.Format("[Dalretra3.Device] Display.Options(W) {0}\n", NewOptions));
 
       // Options is the first register of the block that Display_Read reads.
-      ushort RegAddr = 3456;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Display_Options;
       ushort RegCount = 1;
       bool Res = true;
 
@@ -891,7 +891,7 @@ namespace CommunicLib.Devices.Dalretra3
 
       // This is register 3459, the fourth register of the Display_Read block, decoded there as
       // ViewState.
-      ushort RegAddr = 3459;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Display_ViewState;
       ushort RegCount = 1;
       bool Res = true;
 
@@ -920,7 +920,7 @@ namespace CommunicLib.Devices.Dalretra3
 
       // This is register 3460, the fifth and last register of the Display_Read block, decoded
       // there as StepState.
-      ushort RegAddr = 3460;
+      ushort RegAddr = (ushort)Dalretra3_Registers.Display_Step;
       ushort RegCount = 1;
       bool Res = true;
 
