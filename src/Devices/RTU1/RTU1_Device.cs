@@ -336,7 +336,7 @@ namespace CommunicLib.Devices.RTU1
     /// <summary>
     /// Запись верхнего предела измерений объема в канале объема
     /// </summary>
-    public virtual bool BinOne_Top_Write(int BiChannelnID, ulong NewTop)
+    public virtual bool BinOne_Top_Write(int Channel, ulong NewTop)
       {
       OnLog(FileLog_Levels.Warning, "[Rtu1.Device] BinOne_Top(W) Not supported ...\n");
 

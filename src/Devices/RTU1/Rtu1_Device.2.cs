@@ -271,10 +271,7 @@ namespace CommunicLib.Devices.RTU1
             return true;
         }
 
-        /// <summary>
-        /// The parameter name differs from the other BinOne writes but is also the channel index.
-        /// </summary>
-        public virtual bool BinOne_Top_Write(int BiChannelnID, ulong NewTop)
+        public virtual bool BinOne_Top_Write(int Channel, ulong NewTop)
         {
             OnLog(Base_Device.BD_LOG_LEVEL_NO_SUPPORT, "[Rtu1Device] BinOne_Top(W) Not supported ...\n");
             return true;

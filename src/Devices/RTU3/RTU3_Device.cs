@@ -318,10 +318,7 @@ namespace CommunicLib.Devices.RTU3
             return true;
         }
 
-        /// <summary>
-        /// The first parameter plays the channel role for this write even though its name differs.
-        /// </summary>
-        public virtual bool BinOne_Top_Write(int BiChannelnID, UInt64 NewTop)
+        public virtual bool BinOne_Top_Write(int Channel, UInt64 NewTop)
         {
             OnLog(FileLog_Levels.Notice, "[Rtu3.Device] BinOne_Top(W) Not supported ...\n");
             return true;
