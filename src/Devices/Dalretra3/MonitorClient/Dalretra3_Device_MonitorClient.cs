@@ -168,14 +168,14 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                         if (RR.GetType() == typeof(RtuData_BoutSetupOutput))
                         {
                             RtuData_BoutSetupOutput BSO = (RtuData_BoutSetupOutput)RR;
-                            DalretraDev.OnBoutOne_SetupOutput((int)BSO.Channel, BSO);
+                            DalretraDev.OnBoutOne_SetupOutput(BSO.Channel, BSO);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_BoutExtSetup))
                         {
                             RtuData_BoutExtSetup BES = (RtuData_BoutExtSetup)RR;
-                            DalretraDev.OnBoutOne_ExtSetup((int)BES.Channel, BES);
+                            DalretraDev.OnBoutOne_ExtSetup(BES.Channel, BES);
                             RedirectYes = true;
                         }
 
@@ -189,7 +189,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                         if (RR.GetType() == typeof(RtuData_BoutAutoSetup))
                         {
                             RtuData_BoutAutoSetup BAS = (RtuData_BoutAutoSetup)RR;
-                            DalretraDev.OnBoutOne_AutoSetup((int)BAS.Channel, BAS);
+                            DalretraDev.OnBoutOne_AutoSetup(BAS.Channel, BAS);
                             RedirectYes = true;
                         }
 
@@ -203,7 +203,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                         if (RR.GetType() == typeof(RtuData_BinVolumeSetup))
                         {
                             RtuData_BinVolumeSetup BVS = (RtuData_BinVolumeSetup)RR;
-                            DalretraDev.OnBinVolumeSetup((int)BVS.Channel, BVS);
+                            DalretraDev.OnBinVolumeSetup(BVS.Channel, BVS);
                             RedirectYes = true;
                         }
 
@@ -231,7 +231,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                         if (RR.GetType() == typeof(RtuData_DallasOneValue))
                         {
                             RtuData_DallasOneValue DallasOV = (RtuData_DallasOneValue)RR;
-                            DalretraDev.OnDallasOneValue((int)DallasOV.Channel, DallasOV);
+                            DalretraDev.OnDallasOneValue(DallasOV.Channel, DallasOV);
                             RedirectYes = true;
                         }
 
@@ -252,14 +252,14 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                         if (RR.GetType() == typeof(RtuData_HartOneSetup))
                         {
                             RtuData_HartOneSetup HartOS = (RtuData_HartOneSetup)RR;
-                            DalretraDev.OnHartOneSetup((int)HartOS.Channel, HartOS);
+                            DalretraDev.OnHartOneSetup(HartOS.Channel, HartOS);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_HartOneMonitor))
                         {
                             RtuData_HartOneMonitor HartOM = (RtuData_HartOneMonitor)RR;
-                            DalretraDev.OnHartOneMonitor((int)HartOM.Channel, HartOM);
+                            DalretraDev.OnHartOneMonitor(HartOM.Channel, HartOM);
                             RedirectYes = true;
                         }
 
