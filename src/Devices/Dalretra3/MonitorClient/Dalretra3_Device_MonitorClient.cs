@@ -93,43 +93,37 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(LineConnection_Info))
                         {
-                            LineConnection_Info LCI = (LineConnection_Info)RR;
-                            OnDevLineConnection(LCI);
+                            OnDevLineConnection((LineConnection_Info)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(LineConnection_TxRxCount))
                         {
-                            LineConnection_TxRxCount TRC = (LineConnection_TxRxCount)RR;
-                            OnDevTxRxCount(TRC);
+                            OnDevTxRxCount((LineConnection_TxRxCount)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(Protocol_Info))
                         {
-                            Protocol_Info PI = (Protocol_Info)RR;
-                            OnDevProtInfo(PI);
+                            OnDevProtInfo((Protocol_Info)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(DeviceData_McuStmAppInfo))
                         {
-                            DeviceData_McuStmAppInfo MSI = (DeviceData_McuStmAppInfo)RR;
-                            DalretraDev.OnMcuStmApp(MSI);
+                            DalretraDev.OnMcuStmApp((DeviceData_McuStmAppInfo)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(DeviceData_McuRtt))
                         {
-                            DeviceData_McuRtt MRI = (DeviceData_McuRtt)RR;
-                            DalretraDev.OnData_McuRtt(MRI);
+                            DalretraDev.OnData_McuRtt((DeviceData_McuRtt)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(DeviceData_McuRtcCalib))
                         {
-                            DeviceData_McuRtcCalib RCI = (DeviceData_McuRtcCalib)RR;
-                            DalretraDev.OnMcuRtcCalib(RCI);
+                            DalretraDev.OnMcuRtcCalib((DeviceData_McuRtcCalib)RR);
                             RedirectYes = true;
                         }
 
@@ -181,8 +175,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(RtuData_BoutPwmSetup))
                         {
-                            RtuData_BoutPwmSetup BPS = (RtuData_BoutPwmSetup)RR;
-                            DalretraDev.OnBout_PwmSetup(BPS);
+                            DalretraDev.OnBout_PwmSetup((RtuData_BoutPwmSetup)RR);
                             RedirectYes = true;
                         }
 
@@ -195,8 +188,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(RtuData_BinInput))
                         {
-                            RtuData_BinInput BI = (RtuData_BinInput)RR;
-                            DalretraDev.OnBinInput(BI);
+                            DalretraDev.OnBinInput((RtuData_BinInput)RR);
                             RedirectYes = true;
                         }
 
@@ -216,15 +208,13 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(RtuData_DallasSetup))
                         {
-                            RtuData_DallasSetup DallasS = (RtuData_DallasSetup)RR;
-                            DalretraDev.OnDallasSetup(DallasS);
+                            DalretraDev.OnDallasSetup((RtuData_DallasSetup)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_DallasSN))
                         {
-                            RtuData_DallasSN DallasSN = (RtuData_DallasSN)RR;
-                            DalretraDev.OnDallasConfSN(DallasSN);
+                            DalretraDev.OnDallasConfSN((RtuData_DallasSN)RR);
                             RedirectYes = true;
                         }
 
@@ -237,15 +227,13 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(RtuData_HartSetup))
                         {
-                            RtuData_HartSetup HartS = (RtuData_HartSetup)RR;
-                            DalretraDev.OnHartSetup(HartS);
+                            DalretraDev.OnHartSetup((RtuData_HartSetup)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_HartMonitor))
                         {
-                            RtuData_HartMonitor HartM = (RtuData_HartMonitor)RR;
-                            DalretraDev.OnHartMonitor(HartM);
+                            DalretraDev.OnHartMonitor((RtuData_HartMonitor)RR);
                             RedirectYes = true;
                         }
 
@@ -265,29 +253,25 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
 
                         if (RR.GetType() == typeof(RtuData_BusPower))
                         {
-                            RtuData_BusPower BP = (RtuData_BusPower)RR;
-                            DalretraDev.OnBusPower(BP);
+                            DalretraDev.OnBusPower((RtuData_BusPower)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_EspModemSetup))
                         {
-                            RtuData_EspModemSetup MSup = (RtuData_EspModemSetup)RR;
-                            DalretraDev.OnEspModemSetup(MSup);
+                            DalretraDev.OnEspModemSetup((RtuData_EspModemSetup)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(RtuData_Display))
                         {
-                            RtuData_Display Disp = (RtuData_Display)RR;
-                            DalretraDev.OnDisplay(Disp);
+                            DalretraDev.OnDisplay((RtuData_Display)RR);
                             RedirectYes = true;
                         }
 
                         if (RR.GetType() == typeof(DeviceData_Setup))
                         {
-                            DeviceData_Setup Setup = (DeviceData_Setup)RR;
-                            DalretraDev.OnSetup(Setup);
+                            DalretraDev.OnSetup((DeviceData_Setup)RR);
                             RedirectYes = true;
                         }
 
