@@ -195,7 +195,7 @@ namespace CommunicLib.Devices.RTU1.McuStm.Controls
                         "Vcc",
                         "mV",
                         Color.Blue,
-                        ((int)Cmb_DataGraphVcc.SelectedValue == 1 ? (int)0 : (int)1),
+                        ((int)Cmb_DataGraphVcc.SelectedValue == 1 ? 0 : 1),
                         BusPower.GroupReadDT,
                         BusPower.Bus_Vdd);
                 }
@@ -207,7 +207,7 @@ namespace CommunicLib.Devices.RTU1.McuStm.Controls
                         "Icc",
                         "mA",
                         Color.Red,
-                        ((int)Cmb_DataGraphIcc.SelectedValue == 1 ? (int)0 : (int)1),
+                        ((int)Cmb_DataGraphIcc.SelectedValue == 1 ? 0 : 1),
                         BusPower.GroupReadDT,
                         BusPower.Bus_Idd);
                 }
@@ -219,7 +219,7 @@ namespace CommunicLib.Devices.RTU1.McuStm.Controls
                         "AIN0",
                         "mV",
                         Color.Green,
-                        ((int)Cmb_DataGraphAin0.SelectedValue == 1 ? (int)0 : (int)1),
+                        ((int)Cmb_DataGraphAin0.SelectedValue == 1 ? 0 : 1),
                         BusPower.GroupReadDT,
                         BusPower.AIN0);
                 }
@@ -231,7 +231,7 @@ namespace CommunicLib.Devices.RTU1.McuStm.Controls
                         "AIN1",
                         "mV",
                         Color.DarkOliveGreen,
-                        ((int)Cmb_DataGraphAin1.SelectedValue == 1 ? (int)0 : (int)1),
+                        ((int)Cmb_DataGraphAin1.SelectedValue == 1 ? 0 : 1),
                         BusPower.GroupReadDT,
                         BusPower.AIN1);
                 }
