@@ -212,12 +212,12 @@ namespace CommunicLib.Devices.RTU.Controls
         private bool ValuesCheck()
         {
             bool error = false;
-            ulong dblData;
+            ulong ulongData;
             uint intData;
             // NumberStyles.None accepts plain digits only, with no sign, spaces or group
             // separators. So "-1", " 5", "1,000", an empty box and anything above ulong.MaxValue
             // all show the icon.
-            if (ulong.TryParse(Txb_Counter.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out dblData))
+            if (ulong.TryParse(Txb_Counter.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out ulongData))
             {
                 Pic_Counter.Visible = false;
             }
@@ -225,7 +225,7 @@ namespace CommunicLib.Devices.RTU.Controls
             {
                 Pic_Counter.Visible = true;
             }
-            if (ulong.TryParse(Txb_Inc.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out dblData))
+            if (ulong.TryParse(Txb_Inc.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out ulongData))
             {
                 Pic_Increment.Visible = false;
             }
@@ -233,7 +233,7 @@ namespace CommunicLib.Devices.RTU.Controls
             {
                 Pic_Increment.Visible = true;
             }
-            if (ulong.TryParse(Txb_Top.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out dblData))
+            if (ulong.TryParse(Txb_Top.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out ulongData))
             {
                 Pic_Top.Visible = false;
             }
