@@ -624,7 +624,7 @@ namespace CommunicLib.Devices.Telridor
 			var DD = ((TelridorData)Data).McuStmApp;
 
 			//-----------
-			ushort BaseAddr = 1024;
+			ushort BaseAddr = (ushort)Telridor_Registers.MCU_WorkMode;
 			// Ten registers from 1024 hold WorkMode, Version, SR, Vdd, Temperature, FreeMemory,
 			// Heap and ResetCount at one register each. They are followed by the two-register
 			// RunTime: 8 + 2 = 10.
@@ -697,7 +697,7 @@ namespace CommunicLib.Devices.Telridor
 			bool Res = true;
 
 			//-----------
-			ushort BaseAddr = 1024;
+			ushort BaseAddr = (ushort)Telridor_Registers.MCU_WorkMode;
 			ushort RegCount = 1;
 
 			//-----------
@@ -736,7 +736,7 @@ namespace CommunicLib.Devices.Telridor
 			bool Res = true;
 
 			//-----------
-			ushort BaseAddr = 1024+2;
+			ushort BaseAddr = (ushort)Telridor_Registers.MCU_SR;
 			ushort RegCount = 1;
 			//-----------
 			using (var Buff = new BinaryBuffer(2 * RegCount, EndianBitConverter.Big))
@@ -771,7 +771,7 @@ namespace CommunicLib.Devices.Telridor
 			var DD = ((TelridorData)Data).McuRtt;
 
 			//-----------
-			ushort BaseAddr = 0;
+			ushort BaseAddr = (ushort)Telridor_Registers.DateTime;
 			ushort RegCount = 2;
 
 			//-----------
@@ -813,7 +813,7 @@ namespace CommunicLib.Devices.Telridor
 			var DD = ((TelridorData)Data).McuRtt;
 			bool Res = true;
 			//-----------
-			ushort BaseAddr = 0;
+			ushort BaseAddr = (ushort)Telridor_Registers.DateTime;
 			ushort RegCount = 2;
 
 			//-----------
@@ -854,7 +854,7 @@ namespace CommunicLib.Devices.Telridor
 			var DD = ((TelridorData)Data).McuRtcCalib;
 
 			//-----------
-			ushort BaseAddr = 1048;
+			ushort BaseAddr = (ushort)Telridor_Registers.MCU_RtcCal;
 			// One signed register at 1048 holds the RTC calibration value.
 			ushort RegCount = 1;
 
@@ -899,7 +899,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] McuRtcCalib(W) Cal={NewCal}\n");
 			bool Res = true;
 			//-----------
-			ushort BaseAddr = 1048;
+			ushort BaseAddr = (ushort)Telridor_Registers.MCU_RtcCal;
 			ushort RegCount = 1;
 
 			//-----------
@@ -936,7 +936,7 @@ namespace CommunicLib.Devices.Telridor
 			var DD = ((TelridorData)Data).BusPower;
 
 			//-----------
-			ushort BaseAddr = 1200;
+			ushort BaseAddr = (ushort)Telridor_Registers.Bus_Vdd;
 			// Two signed registers from 1200 hold bus voltage and then bus current.
 			ushort RegCount = 2;
 
@@ -994,7 +994,7 @@ namespace CommunicLib.Devices.Telridor
 			}
 
 			//-----------
-			ushort BaseAddr = 256;
+			ushort BaseAddr = (ushort)Telridor_Registers.BoutA_Setup;
 			// The 28 registers are laid out as four blocks of four channels each: Setup at 2
 			// registers per channel (8), Output at 1 (4), OnTotalTime at 2 (8) and OnTimes at 2
 			// (8). That gives 8 + 4 + 8 + 8 = 28. The loops below assume Bout_ChannelCount matches
@@ -1068,7 +1068,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] BoutOne_Setup(W) ID={Channel} NewSetup={NewSetup}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(256 + 2 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_Setup + 2 * Channel);
 			ushort RegCount = 2;
 
 			//----------
@@ -1105,7 +1105,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Bout.Output(W) ID={Channel} Value={Value}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(264 + Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_Output + Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -1141,7 +1141,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Bout.TotalTime(W) ID={Channel} Value={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(268 + 2 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_OnTotalTime + 2 * Channel);
 			ushort RegCount = 2;
 
 			//----------
@@ -1177,7 +1177,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Bout.Times(W) ID={Channel} Value={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(276 + 2 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_OnTimes + 2 * Channel);
 			ushort RegCount = 2;
 
 			//----------
@@ -1219,7 +1219,7 @@ namespace CommunicLib.Devices.Telridor
 			}
 
 			//-----------
-			ushort BaseAddr = 2*142;
+			ushort BaseAddr = (ushort)Telridor_Registers.BoutA_Min;
 			// The block starts at 2*142 = 284. Its 20 registers are PwmMin 4, PwmMax 4 and
 			// PwmSpeed 4 at one register per channel, plus PwmOutTick at 2 per channel (8): 4 + 4
 			// + 4 + 8 = 20.
@@ -1295,7 +1295,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] BoutOne_PwmMax(W) ID={Channel} Value={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2 * 144 + Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_Max + Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -1331,7 +1331,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] BoutOne_PwmSpeed(W) ID={Channel} Value={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2 * 146 + Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.BoutA_Speed + Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -1370,7 +1370,7 @@ namespace CommunicLib.Devices.Telridor
 			DD.Stat.SndCount++;
 
 			//-----------
-			ushort BaseAddr = 313;
+			ushort BaseAddr = (ushort)Telridor_Registers.BoutPwmFreq;
 			// One register at 313 holds the PWM frequency, which is common to all outputs.
 			ushort RegCount = 1;
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
@@ -1410,7 +1410,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Bout.PwmFreq(W) Value={NewFreq}\n");
 
 			//-----------
-			ushort BaseAddr = 313;
+			ushort BaseAddr = (ushort)Telridor_Registers.BoutPwmFreq;
 			ushort RegCount = 1;
 
 			//----------
@@ -1453,7 +1453,7 @@ namespace CommunicLib.Devices.Telridor
 				DD[i].Volume.Stat.SndCount++;
 			}
 			//-----------
-			ushort BaseAddr = 2 * 160;
+			ushort BaseAddr = (ushort)Telridor_Registers.Bin0IV;
 			// The block starts at 2*160 = 320. It holds one RAW2 register per channel, followed by
 			// a 64-bit count of four registers per channel. With six channels: 6 + 24 = 30. This
 			// matches the volume writes starting at 326.
@@ -1524,7 +1524,7 @@ namespace CommunicLib.Devices.Telridor
 				DD[i].Setup.Stat.SndCount++;
 			}
 			//-----------
-			ushort BaseAddr = 2 * 175;
+			ushort BaseAddr = (ushort)Telridor_Registers.Bin0Flt;
 			// The block starts at 2*175 = 350. It holds Filter at one register per channel, then
 			// Inc and Top at four registers per channel each. With six channels: 6 + 24 + 24 = 54.
 			ushort RegCount = 54;
@@ -1595,7 +1595,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].BinCnt(W) ID={Channel} Value={NewCnt}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(326 + 4 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.Bin0Cnt + 4 * Channel);
 			ushort RegCount = 4;
 
 			//----------
@@ -1630,7 +1630,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].BinFlt(W) ID={Channel} Value={NewFilter}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(350 + Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.Bin0Flt + Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -1665,7 +1665,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].BinInc(W) ID={Channel} Value={NewInc}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(356 + 4 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.Bin0Inc + 4 * Channel);
 			ushort RegCount = 4;
 
 			//----------
@@ -1700,7 +1700,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].BinTop(W) ID={Channel} Value={NewTop}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(380 + 4 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.Bin0Top + 4 * Channel);
 			ushort RegCount = 4;
 
 			//----------
@@ -1737,7 +1737,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 2 * 32;
+			ushort BaseAddr = (ushort)Telridor_Registers.SensMode;
 			// Four registers from 64 hold Mode, Interval, FindCount and ConfigCount.
 			ushort RegCount = 2 * 2;
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
@@ -1785,7 +1785,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] DallasMode(W) {NewSensorMode}\n");
 
 			//-----------
-			ushort BaseAddr = 2 * 32;
+			ushort BaseAddr = (ushort)Telridor_Registers.SensMode;
 			ushort RegCount = 1;
 			bool Res = true;
 			using (var Buff = new BinaryBuffer(2 * RegCount, EndianBitConverter.Big))
@@ -1818,7 +1818,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] DallasInterval(W) {NewInterval}\n");
 
 			//-----------
-			ushort BaseAddr = 2 * 32 + 1;
+			ushort BaseAddr = (ushort)Telridor_Registers.SensInterval;
 			ushort RegCount = 1;
 
 			//----------
@@ -1856,7 +1856,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 80;
+			ushort BaseAddr = (ushort)Telridor_Registers.SensConfigSN0;
 			// Each serial number takes four registers (64 bits), so the request size scales with
 			// Dallas_ChannelCount.
 			ushort RegCount = (ushort)(4 * ((TelridorData)Data).Dallas_ChannelCount);
@@ -1900,7 +1900,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] DallasConfSN(W) #{SensID} SN={MiscLib.Encoding.HexEncoding.ToString(BitConverter.GetBytes(NewSN))}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(80 + 4*SensID);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.SensConfigSN0 + 4*SensID);
 			ushort RegCount = 4;
 
 			//----------
@@ -1937,7 +1937,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 192;
+			ushort BaseAddr = (ushort)Telridor_Registers.SensConfigFind0;
 			ushort RegCount = (ushort)(4 * ((TelridorData)Data).Dallas_ChannelCount);
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
 				0,
@@ -1998,7 +1998,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 2048;
+			ushort BaseAddr = (ushort)Telridor_Registers.HR20_Terminal;
 			// Three registers from 2048 hold Terminal, Mode and Interval, which the writes below
 			// address at offsets 0, 1 and 2.
 			ushort RegCount = 2+1;
@@ -2047,7 +2047,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].HR20Terminal(W) {NewTerminal}\n");
 
 			//-----------
-			ushort BaseAddr = 2048 + 0;
+			ushort BaseAddr = (ushort)Telridor_Registers.HR20_Terminal;
 			ushort RegCount = 1;
 
 			//----------
@@ -2082,7 +2082,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device].HR20Mode(W) {NewMode}\n");
 
 			//-----------
-			ushort BaseAddr = 2048 + 1;
+			ushort BaseAddr = (ushort)Telridor_Registers.HR20_Mode;
 			ushort RegCount = 1;
 
 			//----------
@@ -2117,7 +2117,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20Setup_Interval(W) {NewInterval}\n");
 
 			//-----------
-			ushort BaseAddr = 2048 + 2;
+			ushort BaseAddr = (ushort)Telridor_Registers.HR20_Interval;
 			ushort RegCount = 1;
 
 			//----------
@@ -2167,7 +2167,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 2048 + 8;
+			ushort BaseAddr = (ushort)Telridor_Registers.HR20_Instaled;
 			// Three signed registers from 2056 hold Installed, CommOK and NeedValve.
 			ushort RegCount = 3;
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
@@ -2231,7 +2231,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = (ushort)(2080 + Channel*2);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Setup00 + Channel*2);
 			ushort RegCount = 2;
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
 				0,
@@ -2275,7 +2275,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20OneOption(W) Ch={Channel} Option={OneOption:X4}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2080 + Channel * 2);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Setup00 + Channel * 2);
 			ushort RegCount = 1;
 
 			//----------
@@ -2311,7 +2311,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20OneCommParam(W) Ch={Channel} CommParam={OneCommParam:X4}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2081 + Channel * 2);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_CommParam00 + Channel * 2);
 			ushort RegCount = 1;
 
 			//----------
@@ -2362,7 +2362,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = (ushort)(2560 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_State + 32 * Channel);
 			// Each channel has a 32-register block from 2560, and 23 of its registers are read.
 			// The layout is State 1, StateDTS 2, SndCount 2, RcvCount 2, ID 1, DTC 2, then
 			// thirteen single registers from Mode to Debug2: 7 + 1 + 2 + 13 = 23.
@@ -2476,7 +2476,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_State(W) Ch={Channel} Status={NewStatus}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2560 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_State + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2512,7 +2512,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_Mode(W) Ch={Channel} Mode={NewMode}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2570 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_Mode + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2548,7 +2548,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_TempWanted(W) Ch={Channel} TempWanted={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2571 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_TempWanted + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2586,7 +2586,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_Valve(W) Ch={Channel} Valve={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2573 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_Valve + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2623,7 +2623,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_McuCsr(W) Ch={Channel} McuCsr={NewValue}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2573 + 6 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_McuCsr + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2660,7 +2660,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HR20One_WorkMode(W) Ch={Channel} WM={NewWorkMode}\n");
 
 			//-----------
-			ushort BaseAddr = (ushort)(2573 + 7 + 32 * Channel);
+			ushort BaseAddr = (ushort)((ushort)Telridor_Registers.HR20_Dev00_WorkMode + 32 * Channel);
 			ushort RegCount = 1;
 
 			//----------
@@ -2716,7 +2716,7 @@ namespace CommunicLib.Devices.Telridor
 			DD1.Stat.SndCount++;
 			DD2.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 0;
+			ushort BaseAddr = (ushort)Telridor_Registers.DateTime;
 			// Twenty registers from 0 are read, and the first 16 are parsed. They are the clock
 			// (2), MasterState and State0..State3 (5), TempWanted (1) and eight temperatures (8).
 			ushort RegCount = 20;
@@ -2843,7 +2843,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 61;
+			ushort BaseAddr = (ushort)Telridor_Registers.HolidayEndDT;
 			ushort RegCount = 2;
 			Res = ((ModbusAsciiMaster)ProtMaster).RegisterRead(
 				0,
@@ -2878,7 +2878,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] HolidayEnd(W) {EndDT:yyyy-MM-dd HH:mm:ss}\n");
 
 			//-----------
-			ushort BaseAddr = 61;
+			ushort BaseAddr = (ushort)Telridor_Registers.HolidayEndDT;
 			ushort RegCount = 2;
 			bool Res;
 			var DD = ((TelridorData)Data).Holiday;
@@ -2924,7 +2924,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 3328;
+			ushort BaseAddr = (ushort)Telridor_Registers.Modem_Debug;
 			// One register at 3328 holds the modem Debug setting, and the write uses the same
 			// register.
 			ushort RegCount = 1;
@@ -2964,7 +2964,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] ModemSetup(W) {NewSetup}\n");
 
 			//-----------
-			ushort BaseAddr = 3328;
+			ushort BaseAddr = (ushort)Telridor_Registers.Modem_Debug;
 			ushort RegCount = 1;
 			bool Res;
 
@@ -3008,7 +3008,7 @@ namespace CommunicLib.Devices.Telridor
 
 			DD.Stat.SndCount++;
 			//-----------
-			ushort BaseAddr = 3456;
+			ushort BaseAddr = (ushort)Telridor_Registers.Display_Options;
 			// Five registers from 3456 hold Options, EncState, PbState, ViewState and StepState.
 			// The writes address Options at 3456, ViewState at 3459 and Step at 3460.
 			ushort RegCount = 5;
@@ -3061,7 +3061,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Display.Options(W) {NewOptions}\n");
 
 			//-----------
-			ushort BaseAddr = 3456;
+			ushort BaseAddr = (ushort)Telridor_Registers.Display_Options;
 			ushort RegCount = 1;
 			bool Res;
 
@@ -3100,7 +3100,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Display.ViewState(W) {ViewState}\n");
 
 			//-----------
-			ushort BaseAddr = 3459;
+			ushort BaseAddr = (ushort)Telridor_Registers.Display_ViewState;
 			ushort RegCount = 1;
 			bool Res;
 
@@ -3137,7 +3137,7 @@ namespace CommunicLib.Devices.Telridor
 			OnLog(FileLog_Levels.Debug3, $"[Telridor.Device] Display.Step(W) {Step}\n");
 
 			//-----------
-			ushort BaseAddr = 3460;
+			ushort BaseAddr = (ushort)Telridor_Registers.Display_Step;
 			ushort RegCount = 1;
 			bool Res;
 
