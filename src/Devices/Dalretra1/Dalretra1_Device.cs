@@ -209,7 +209,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение данных для вкладки McuStm32App </summary>
   public override bool McuStmApp_Read()
   {
-   ushort RegAddr = 0x400;
+   ushort RegAddr = (ushort)Dalretra_Registers.MCU_WorkMode;
    ushort RegLen = 10;
    DeviceData_McuStmAppInfo McuStmApp = ((Dalretra1Data)Data).McuStmApp;
    McuStmApp.Stat.SndCount++;
@@ -258,7 +258,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool McuWorkMode_Write(Mcu.McuWorkMode.DeviceData_McuWorkModes NewWorkMode)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] WorkMode(W) {NewWorkMode}\n");
-   ushort RegAddr = 0x400;
+   ushort RegAddr = (ushort)Dalretra_Registers.MCU_WorkMode;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -273,7 +273,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool McuCsr_Write(int RegValue)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] McuCsr(W)\n");
-   ushort RegAddr = 0x402;
+   ushort RegAddr = (ushort)Dalretra_Registers.MCU_SR;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -287,7 +287,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение данных часов RTT </summary>
   public override bool McuRtt_Read()
   {
-   ushort RegAddr = 0;
+   ushort RegAddr = (ushort)Dalretra_Registers.DateTime;
    ushort RegLen = 2;
    DeviceData_McuRtt Rtt = ((Dalretra1Data)Data).McuRtt;
    Rtt.Stat.SndCount++;
@@ -316,7 +316,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool McuRtt_Write(DateTime DTS)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] McuRtt(W) {DTS:s}\n");
-   ushort RegAddr = 0;
+   ushort RegAddr = (ushort)Dalretra_Registers.DateTime;
    ushort RegLen = 2;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -331,7 +331,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение калибровки часов RTC </summary>
   public override bool McuRtcCalib_Read()
   {
-   ushort RegAddr = 0x418;
+   ushort RegAddr = (ushort)Dalretra_Registers.MCU_RtcCal;
    ushort RegLen = 1;
    DeviceData_McuRtcCalib RtcCal = ((Dalretra1Data)Data).McuRtcCalib;
    RtcCal.Stat.SndCount++;
@@ -359,7 +359,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool McuRtcCalib_Write(short NewCal)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] McuRtcCalib(W)\n");
-   ushort RegAddr = 0x418;
+   ushort RegAddr = (ushort)Dalretra_Registers.MCU_RtcCal;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -374,7 +374,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение данных для вкладки BusPower </summary>
   public override bool BusPower_Read()
   {
-   ushort RegAddr = 0x4B0;
+   ushort RegAddr = (ushort)Dalretra_Registers.Bus_Vdd;
    ushort RegLen = 2;
    RtuData_BusPower Bus = ((Dalretra1Data)Data).BusPower;
    Bus.Stat.SndCount++;
@@ -405,7 +405,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    // Layout at 256: setups (2 regs each) at 256, outputs (1 reg) at 264, total times (2 regs) at
    // 268, counts (2 regs) at 276; with 4 channels that is 8+4+8+8 = 28 registers.
-   ushort RegAddr = 256;
+   ushort RegAddr = (ushort)Dalretra_Registers.BoutA_Setup;
    ushort RegLen = 28;
    RtuData_BoutOne[] BO = ((Dalretra1Data)Data).BoutAll;
    // Send counters are bumped before the request so failed attempts also count.
@@ -457,7 +457,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_Setup(W) ID={Channel} NewSetup={NewSetup}\n");
    // Example: channel 3 setup sits at 256 + 2*3 = 262, two registers for the 32-bit value.
-   ushort RegAddr = (ushort)(256 + 2 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_Setup + 2 * Channel);
    ushort RegLen = 2;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -473,7 +473,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_Output(W) ID={Channel} Value={Value}\n");
    // Output registers are one per channel, so channel 2 writes register 266.
-   ushort RegAddr = (ushort)(264 + Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_Output + Channel);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -489,7 +489,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_TotalTime(W) ID={Channel} Value={NewValue}\n");
    // Channel 1 total time is at 268 + 2 = 270.
-   ushort RegAddr = (ushort)(268 + 2 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_OnTotalTime + 2 * Channel);
    ushort RegLen = 2;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -504,7 +504,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool BoutOne_Times_Write(int Channel, uint NewValue)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_Times(W) ID={Channel} Value={NewValue}\n");
-   ushort RegAddr = (ushort)(276 + 2 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_OnTimes + 2 * Channel);
    ushort RegLen = 2;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -521,7 +521,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    // Ext layout at 284: PwmMin at 284, PwmMax at 288, PwmSpeed at 292 (1 reg each), ticks (2 regs)
    // at 296; 4 channels give 4+4+4+8 = 20 registers.
-   ushort RegAddr = 284;
+   ushort RegAddr = (ushort)Dalretra_Registers.BoutA_Min;
    ushort RegLen = 20;
    RtuData_BoutOne[] BO = ((Dalretra1Data)Data).BoutAll;
    for (int i = 0; i < ((Dalretra1Data)Data).Bout_ChannelCount; i++) BO[i].ExtSetup.Stat.SndCount++;
@@ -571,7 +571,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_PwmMax(W) ID={Channel} Value={NewValue}\n");
    // Channel 0 PwmMax is register 288, matching the second block read by BoutAll_ExtSetup_Read.
-   ushort RegAddr = (ushort)(288 + Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_Max + Channel);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -586,7 +586,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool BoutOne_PwmSpeed_Write(int Channel, ushort NewValue)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] BoutOne_PwmSpeed(W) ID={Channel} Value={NewValue}\n");
-   ushort RegAddr = (ushort)(292 + Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.BoutA_Speed + Channel);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -603,7 +603,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    // Fifteen values of two registers each gives 30 registers from 320: one 16-bit volume per
    // channel followed by 64-bit counters of four registers each.
-   ushort RegAddr = 320;
+   ushort RegAddr = (ushort)Dalretra_Registers.Bin0IV;
    ushort RegLen = (ushort)(15 * 2);
    RtuData_BinOne[] BI = ((Dalretra1Data)Data).BinAll;
    for (int i = 0; i < ((Dalretra1Data)Data).Bin_ChannelCount; i++) BI[i].Volume.Stat.SndCount++;
@@ -644,7 +644,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    // 27*2 = 54 registers from 350: filters (1 reg each), then 64-bit Inc and Top values (4 regs
    // each).
-   ushort RegAddr = 350;
+   ushort RegAddr = (ushort)Dalretra_Registers.Bin0Flt;
    ushort RegLen = (ushort)(27 * 2);
    RtuData_BinOne[] BI = ((Dalretra1Data)Data).BinAll;
    for (int i = 0; i < ((Dalretra1Data)Data).Bin_ChannelCount; i++) BI[i].Setup.Stat.SndCount++;
@@ -690,7 +690,7 @@ namespace CommunicLib.Devices.Dalretra1
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] OneBinCnt(W) ID={Channel} Value={NewCnt}\n");
    // Channel 2 counter is at 326 + 8 = 334, four registers for the 64-bit value; Bin_ChannelCount
    // is 6 if this matches the read block at 320, which puts counters at 326.
-   ushort RegAddr = (ushort)(326 + 4 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Bin0Cnt + 4 * Channel);
    ushort RegLen = 4;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -705,7 +705,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool BinOne_Filter_Write(int Channel, ushort NewFilter)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] OneBinFilter(W) ID={Channel} Value={NewFilter}\n");
-   ushort RegAddr = (ushort)(350 + Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Bin0Flt + Channel);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -721,7 +721,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] OneBinInc(W) ID={Channel} Value={NewInc}\n");
    // Inc values start at 356 = 350 + 6 filters, one 64-bit value per channel.
-   ushort RegAddr = (ushort)(356 + 4 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Bin0Inc + 4 * Channel);
    ushort RegLen = 4;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -737,7 +737,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] OneBinTop(W) ID={Channel} Value={NewTop}\n");
    // Top values start at 380 = 356 + 6*4, directly after the Inc block.
-   ushort RegAddr = (ushort)(380 + 4 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Bin0Top + 4 * Channel);
    ushort RegLen = 4;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -752,7 +752,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение параметров опроса датчиков Dallas </summary>
   public override bool DallasSetup_Read()
   {
-   ushort RegAddr = 64;
+   ushort RegAddr = (ushort)Dalretra_Registers.SensMode;
    ushort RegLen = 4;
    RtuData_DallasSetup Das = ((Dalretra1Data)Data).DallasSetup;
    Das.Stat.SndCount++;
@@ -783,7 +783,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool DallasMode_Write(ushort NewSensorMode)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] DallasMode(W) {NewSensorMode}\n");
-   ushort RegAddr = 64;
+   ushort RegAddr = (ushort)Dalretra_Registers.SensMode;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -798,7 +798,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool DallasInterval_Write(ushort NewInterval)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] DallasInterval(W) {NewInterval}\n");
-   ushort RegAddr = 65;
+   ushort RegAddr = (ushort)Dalretra_Registers.SensInterval;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -812,7 +812,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение конфигурации регистров Dallas BAN </summary>
   public override bool DallasConfSN_Read()
   {
-   ushort RegAddr = 80;
+   ushort RegAddr = (ushort)Dalretra_Registers.SensConfigSN0;
    // Each serial number is 64 bits, four registers, so 8 sensors take 32 registers from 80.
    ushort RegLen = (ushort)(4 * ((Dalretra1Data)Data).Dallas_ChannelCount);
    RtuData_DallasSN Conf = ((Dalretra1Data)Data).DallasAllConfSN;
@@ -846,7 +846,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] DallasConfSN(W) #{SensID} SN={HexEncoding.ToString(BitConverter.GetBytes(NewSN))}\n");
    // Sensor 2 serial is written at 80 + 4*2 = 88.
-   ushort RegAddr = (ushort)(80 + 4 * SensID);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.SensConfigSN0 + 4 * SensID);
    ushort RegLen = 4;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -860,7 +860,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение найденных микросхем Dallas </summary>
   public override bool DallasFindSN_Read()
   {
-   ushort RegAddr = 192;
+   ushort RegAddr = (ushort)Dalretra_Registers.SensConfigFind0;
    ushort RegLen = (ushort)(4 * ((Dalretra1Data)Data).Dallas_ChannelCount);
    RtuData_DallasSN Conf = ((Dalretra1Data)Data).DallasAllFindSN;
    Conf.Stat.SndCount++;
@@ -893,7 +893,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение сырых данных температуры микросхем Dallas </summary>
   public override bool DallasMonitor_Read()
   {
-   ushort RegAddr = 128;
+   ushort RegAddr = (ushort)Dalretra_Registers.DallasValue0;
    ushort RegLen = 8;
    RtuData_DallasOneValue[] DAL = ((Dalretra1Data)Data).DallasAllValue;
    DAL[0].Stat.SndCount++;
@@ -927,7 +927,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение настроек опроса Hart </summary>
   public override bool HartSetup_Read()
   {
-   ushort RegAddr = 2048;
+   ushort RegAddr = (ushort)Dalretra_Registers.Hart_Terminal;
    ushort RegLen = 3;
    RtuData_HartSetup Hs = ((Dalretra1Data)Data).HartSetup;
    Hs.Stat.SndCount++;
@@ -957,7 +957,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool HartTerminal_Write(ushort NewTerminal)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device].HartTerminal(W) {NewTerminal}\n");
-   ushort RegAddr = 2048;
+   ushort RegAddr = (ushort)Dalretra_Registers.Hart_Terminal;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -972,7 +972,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool HartMode_Write(RtuData_HartSetup_Modes NewMode)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device].HartMode(W) {NewMode}\n");
-   ushort RegAddr = 2049;
+   ushort RegAddr = (ushort)Dalretra_Registers.Hart_Mode;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -987,7 +987,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool HartInterval_Write(ushort NewInterval)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] HartInterval(W) {NewInterval}\n");
-   ushort RegAddr = 2050;
+   ushort RegAddr = (ushort)Dalretra_Registers.Hart_Interval;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1002,7 +1002,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение состояния модема Hart </summary>
   public override bool HartMonitor_Read()
   {
-   ushort RegAddr = 2056;
+   ushort RegAddr = (ushort)Dalretra_Registers.HR20_Instaled;
    ushort RegLen = 2;
    RtuData_HartMonitor Hm = ((Dalretra1Data)Data).HartMonitor;
    Hm.Stat.SndCount++;
@@ -1031,7 +1031,7 @@ namespace CommunicLib.Devices.Dalretra1
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] HartOneSetup(R) ID={Channel}\n");
    // Each HART channel setup takes two registers from 2080: option, then CommParam at the odd
    // address.
-   ushort RegAddr = (ushort)(2080 + Channel * 2);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Hart_Setup00 + Channel * 2);
    ushort RegLen = 2;
    RtuData_HartOneSetup One = ((Dalretra1Data)Data).HartAll[Channel].Setup;
    One.Stat.SndCount++;
@@ -1060,7 +1060,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool HartOneSetup_Option_Write(int Channel, ushort HartOneSetup)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] HartOneSetup.Option(W) ID={Channel} RAW={HartOneSetup}\n");
-   ushort RegAddr = (ushort)(2080 + Channel * 2);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Hart_Setup00 + Channel * 2);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1075,7 +1075,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool HartOneSetup_CommParam_Write(int Channel, ushort OneCommParam)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] HartOneSetup.CommParam(W) Ch={Channel} CommParam={OneCommParam:X4}\n");
-   ushort RegAddr = (ushort)(2081 + Channel * 2);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Hart_CommParam00 + Channel * 2);
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1091,7 +1091,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    // Each HART monitor block is 0x20 registers apart; 0xB registers cover state (1), three 32-bit
    // counters (6) and two floats (4).
-   ushort RegAddr = (ushort)(2560 + 0x20 * Channel);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Hart_Dev00_State + 0x20 * Channel);
    ushort RegLen = 0xB;
    RtuData_HartOneMonitor One = ((Dalretra1Data)Data).HartAll[Channel].Monitor;
    One.Stat.SndCount++;
@@ -1126,7 +1126,7 @@ namespace CommunicLib.Devices.Dalretra1
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] HartOneStat(W) ID={ID}\n");
    // The offset +1 skips the state register so the write covers the time and two counters, 6
    // registers, in the same order the monitor read uses.
-   ushort RegAddr = (ushort)(2560 + 0x20 * ID + 1);
+   ushort RegAddr = (ushort)((ushort)Dalretra_Registers.Hart_Dev00_State + 0x20 * ID + 1);
    ushort RegLen = 6;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1151,7 +1151,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение настроек модема </summary>
   public override bool EspModemSetup_Read()
   {
-   ushort RegAddr = 3328;
+   ushort RegAddr = (ushort)Dalretra_Registers.Modem_Debug;
    ushort RegLen = 1;
    RtuData_EspModemSetup EM1 = ((Dalretra1Data)Data).EspModemSetup;
    EM1.Stat.SndCount++;
@@ -1177,7 +1177,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool EspModemSetup_Write(ushort NewSetup)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] ModemSetup(W) {NewSetup}\n");
-   ushort RegAddr = 3328;
+   ushort RegAddr = (ushort)Dalretra_Registers.Modem_Debug;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1196,7 +1196,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение состояния отображения </summary>
   public override bool Display_Read()
   {
-   ushort RegAddr = 3456;
+   ushort RegAddr = (ushort)Dalretra_Registers.Display_Options;
    ushort RegLen = 5;
    RtuData_Display Dsp = ((Dalretra1Data)Data).Display;
    Dsp.Stat.SndCount++;
@@ -1228,7 +1228,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool Display_Options_Write(ushort NewOptions)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] Display.Options(W) {NewOptions}\n");
-   ushort RegAddr = 3456;
+   ushort RegAddr = (ushort)Dalretra_Registers.Display_Options;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1247,7 +1247,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool Display_ViewState_Write(ushort ViewState)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] Display.ViewState(W) {ViewState}\n");
-   ushort RegAddr = 3459;
+   ushort RegAddr = (ushort)Dalretra_Registers.Display_ViewState;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1266,7 +1266,7 @@ namespace CommunicLib.Devices.Dalretra1
   public override bool Display_Step_Write(ushort Step)
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] Display.Step(W) {Step}\n");
-   ushort RegAddr = 3460;
+   ushort RegAddr = (ushort)Dalretra_Registers.Display_Step;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1289,7 +1289,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение настроек балласта </summary>
   public virtual bool Ballast_Setup_Read()
   {
-   ushort RegAddr = 3584;
+   ushort RegAddr = (ushort)Dalretra_Registers.Ballast_Value;
    ushort RegLen = 3;
    Dalretra1Data_BallastSetup B = ((Dalretra1Data)Data).Ballast;
    B.Stat.SndCount++;
@@ -1322,7 +1322,7 @@ namespace CommunicLib.Devices.Dalretra1
   /// <summary> Прибор чтение PID регулятора балласта </summary>
   public virtual bool Ballast_PID_Read()
   {
-   ushort RegAddr = 3600;
+   ushort RegAddr = (ushort)Dalretra_Registers.BallastPID_Ts;
    // 30 registers = 60 bytes: one Int32 Ts plus fourteen 32-bit fields after it, 15 values in
    // total.
    ushort RegLen = 30;
@@ -1366,7 +1366,7 @@ namespace CommunicLib.Devices.Dalretra1
   {
    OnLog(FileLog_Levels.Info, $"[Dalretra.Device] Ballast(W) Value={NewValue}\n");
    System.Diagnostics.Stopwatch SW = System.Diagnostics.Stopwatch.StartNew();
-   ushort RegAddr = 3584;
+   ushort RegAddr = (ushort)Dalretra_Registers.Ballast_Value;
    ushort RegLen = 1;
    bool Err = true;
    using (BinaryBuffer RRBin = new BinaryBuffer(2 * RegLen, Conversion.EndianBitConverter.Big))
@@ -1395,7 +1395,7 @@ namespace CommunicLib.Devices.Dalretra1
   public virtual bool InvFan_PID_Read()
   {
    // The fan PID block at 512 has the same 30-register layout as the ballast PID block.
-   ushort RegAddr = 512;
+   ushort RegAddr = (ushort)Dalretra_Registers.FanPID_Ts;
    ushort RegLen = 30;
    Mcu.McuPID.DeviceData_McuPID FPID = ((Dalretra1Data)Data).FanPID;
    FPID.Stat.SndCount++;
