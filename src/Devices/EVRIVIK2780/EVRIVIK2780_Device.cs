@@ -185,7 +185,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public override bool WorkMode_Read()
         {
             // Чтение рабочего режима
-            ushort GroupAddr = 1024;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_MCU_WORKMODE;
             // Register 1024 holds the work mode as one 16-bit word.
             ushort GroupSizeW = 1;
             CommunicLib.Devices.Mcu.McuWorkMode.DeviceData_McuWorkMode McuWMode = ((EVRIVIK2780Data)this.Data).WorkMode;
@@ -225,7 +225,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public override bool McuWorkMode_Write(CommunicLib.Devices.Mcu.McuWorkMode.DeviceData_McuWorkModes NewWorkMode)
         {
             // Запись рабочего режима
-            ushort GroupAddr = 1024;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_MCU_WORKMODE;
             ushort GroupSizeW = 1;
             // isErr starts as true so that a failure before the write still counts as an error.
             bool isErr = true;
@@ -254,7 +254,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public override bool McuCsr_Read()
         {
             // Чтение регистра состояния
-            ushort GroupAddr = 1025;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MBO_REG_MCU_CSR;
             ushort GroupSizeW = 1;
             CommunicLib.Devices.Mcu.McuAvrCsr.DeviceData_McuAvrCsr McuCsr = ((EVRIVIK2780Data)this.Data).McuCsr;
 
@@ -295,7 +295,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public override bool McuCsr_Write(int NewCsr)
         {
             // Запись CSR
-            ushort GroupAddr = 1025;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MBO_REG_MCU_CSR;
             ushort GroupSizeW = 1;
             bool isErr = true;
 
@@ -317,7 +317,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public override bool Version_Read()
         {
             // Чтение версии
-            ushort GroupAddr = 12 + 0;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_FW_MAJOR;
             // The version is three registers starting at address 12.
             ushort GroupSizeW = 3;
             CommunicLib.Devices.Mcu.McuVersion.DeviceData_McuVersion3 McuVer = ((EVRIVIK2780Data)this.Data).McuVersion;
@@ -374,7 +374,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool AinAll_Read()
         {
             // Чтение расчетных входов
-            ushort GroupAddr = 0x0050;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_AIN0_VALUE_HI;
             // 16 registers starting at 0x0050 are read as 8 floats.
             ushort GroupSizeW = 16;
 
@@ -415,7 +415,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool AinRawAll_Read()
         {
             // Чтение непосредственных входов
-            ushort GroupAddr = 0x0200;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_AIN0_RAW_HI;
             ushort GroupSizeW = 16;
 
             // Запрос чтения холдинга
@@ -452,7 +452,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool AinCalibOneRead(int Channel)
         {
             // Чтение параметра калибровки входа
-            ushort GroupAddr = (ushort)(0x0240 + (0x0006 * Channel));
+            ushort GroupAddr = (ushort)((ushort)EVRIVIK2780_Registers.MOB_REG_AIN0_K_HI + (0x0006 * Channel));
             ushort GroupSizeW = 6;
 
             // Запрос чтения холдинга
@@ -488,7 +488,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool BoutAll_Read()
         {
             // Чтение дискретных выходов
-            ushort GroupAddr = 0x0030;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_BOUT;
             ushort GroupSizeW = 1;
             // Read results are stored in the shared Data object and then passed to the event.
             CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_BoutAll BoutAll = ((EVRIVIK2780Data)this.Data).BoutAll;
@@ -524,7 +524,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool BoutAll_Write(short Value)
         {
             // Запись выходов
-            ushort GroupAddr = 0x0030;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_BOUT;
             ushort GroupSizeW = 1;
             bool isErr = true;
 
@@ -562,7 +562,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortAddr_Read()
         {
             // Чтение параметров порта
-            ushort GroupAddr = 0x0001;  // 0x0001
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_ADDR;  // 0x0001
             ushort GroupSizeW = 1;
             CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_PortAddr PortAddr = ((EVRIVIK2780Data)this.Data).PortAddr;
 
@@ -597,7 +597,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortAddr_Write(short NewAddress)
         {
             // Запись 
-            ushort GroupAddr = 0x0001;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_ADDR;
             ushort GroupSizeW = 1;
             bool isErr = true;
             this.OnLog(FileLog_Levels.Debug, string.Format(
@@ -638,7 +638,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortSpeed_Read()
         {
             // Чтение скорости обмена
-            ushort GroupAddr = 0x0002;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SPEEDID;
             ushort GroupSizeW = 1;
             // The speed value is kept as the device's own code, not a baud rate.
             CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_PortSpeed PortSpeed = ((EVRIVIK2780Data)this.Data).PortSpeed;
@@ -672,7 +672,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortSpeed_Write(short NewSpeedID)
         {
             // Запись скорости обмена
-            ushort GroupAddr = 0x0002;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SPEEDID;
             ushort GroupSizeW = 1;
             bool isErr = true;
 
@@ -710,7 +710,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortParity_Read()
         {
             // Чтение четности обмена
-            ushort GroupAddr = 0x0003;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_PARITYID;
             ushort GroupSizeW = 1;
             CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_PortParity PortParity = ((EVRIVIK2780Data)this.Data).PortParity;
 
@@ -743,7 +743,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool PortParity_Write(short NewParity)
         {
             // Запись четности обмена
-            ushort GroupAddr = 0x0003;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_PARITYID;
             ushort GroupSizeW = 1;
             bool isErr = true;
 
@@ -781,7 +781,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool SN_Read()
         {
             // Чтение серийного номера устройства
-            ushort GroupAddr = 0x0013;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SERIALNUM0;
             ushort GroupSizeW = 0x0004;
             CommunicLib.Devices.Mcu.SerialNumber.DeviceData_SerialNumber Sn = ((EVRIVIK2780Data)this.Data).SN;
 
@@ -814,7 +814,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool SN_Write(byte[] SNraw)
         {
             // Запись серийного номера устройства
-            ushort GroupAddr = 0x0013;
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SERIALNUM0;
             ushort GroupSizeW = 0x0004;
             bool isErr = true;
 
@@ -840,7 +840,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         internal bool SensorType_Read()
         {
             // Чтение типа датчика токового входа
-            ushort GroupAddr = 30;  //0x001E
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SENSOR_TYPE;  //0x001E
             ushort GroupSizeW = 1;
             CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_SensorsType SensorType = ((EVRIVIK2780Data)this.Data).SensorType;
 
@@ -872,7 +872,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool SensorType_Write(short NewSensorType)
         {
             // Запись типа датчика
-            ushort GroupAddr = 30;  // 0x001E
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_SENSOR_TYPE;  // 0x001E
             ushort GroupSizeW = 1;
             bool isErr = true;
 
@@ -974,7 +974,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool LedAll_Read()
         {
             // Чтение режимы работы светодиодов
-            ushort GroupAddr = 0x0100;  // 0x0100..0x010D
+            ushort GroupAddr = (ushort)EVRIVIK2780_Registers.MOB_REG_LED_MODE_A;  // 0x0100..0x010D
             ushort GroupSizeW = 14;
 
             // Запрос чтения холдинга
@@ -1011,7 +1011,7 @@ namespace CommunicLib.Devices.EVRIVIK2780
         public bool LedMode_Write(int LedID, CommunicLib.Devices.EVRIVIK2780.Data.EVRIVIK2780Data_LedModes NewMode)
         {
             // Запись режима светодиода
-            ushort GroupAddr = (ushort)(0x100 + LedID);
+            ushort GroupAddr = (ushort)((ushort)EVRIVIK2780_Registers.MOB_REG_LED_MODE_A + LedID);
             ushort GroupSizeW = 1;
 
             bool isErr = true;
