@@ -113,7 +113,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
 
     internal bool Monitor_Read()
         {
-            const UInt16 StartAddr = 0x21;
+            const UInt16 StartAddr = (UInt16)EVRIVIK2201_Registers.InputExt;
             const UInt16 RegsCount = 0x01;
 
             EVRIVIK2201Data_Monitor Monitor = ((EVRIVIK2201Data)Data).Monitor;
@@ -147,7 +147,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
 
         internal bool CommAddr_Read()
         {
-            const UInt16 StartAddr = 1;
+            const UInt16 StartAddr = (UInt16)EVRIVIK2201_Registers.CommAddr;
             const UInt16 RegsCount = 1;
 
             EVRIVIK2201Data_Addr CommAddr_Data = ((EVRIVIK2201Data)Data).Addr;
@@ -179,7 +179,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
         /// </summary>
         internal bool CommAddr_Write(byte NewCommAddr)
         {
-            const UInt16 StartAddr = 0x0001;
+            const UInt16 StartAddr = (UInt16)EVRIVIK2201_Registers.CommAddr;
             const UInt16 RegsCount = 0x0001;
 
             Boolean res = true;
@@ -215,7 +215,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
         /// </summary>
         internal bool SN_Read()
         {
-            const UInt16 StartAddr = 19;
+            const UInt16 StartAddr = (UInt16)EVRIVIK2201_Registers.SN;
             const UInt16 RegsCount = 8;
 
             var SN = ((EVRIVIK2201Data)Data).SN;
@@ -245,7 +245,7 @@ namespace CommunicLib.Devices.EVRIVIK2201
 
         internal bool SN_Write(Byte[] SNraw)
         {
-            const UInt16 StartAddr = 19;
+            const UInt16 StartAddr = (UInt16)EVRIVIK2201_Registers.SN;
             const UInt16 RegsCount = 0x08;
 
             Boolean res = true;
