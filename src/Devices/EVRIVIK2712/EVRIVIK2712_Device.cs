@@ -48,7 +48,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
         #region Method
         internal bool Monitor_Read()
         {
-            const ushort Addr = 0x20;
+            const ushort Addr = (ushort)EVRIVIK2712_Registers.Measure_Primary;
             // Two 16-bit registers give 4 bytes, which hold one 32-bit float.
             const ushort NrOfRegisters = 0x02;
 
@@ -76,7 +76,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
 
         internal bool Addrees_Read()
         {
-            const ushort Addr = 0x01;
+            const ushort Addr = (ushort)EVRIVIK2712_Registers.Address;
             const ushort NrOfRegisters = 0x01;
 
             var PortAddr = ((EVRIVIK2712Data)Data).PortAddr;
@@ -105,7 +105,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
         /// </summary>
         internal bool Address_Write(short NewAddress)
         {
-            const ushort Addr = 0x01;
+            const ushort Addr = (ushort)EVRIVIK2712_Registers.Address;
             const ushort NrOfRegisters = 0x01;
 
             var result = true;
@@ -143,7 +143,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
 
         internal bool WorkModeWrite(EVRIVIK2712Data_WorkModes NewWorkMode)
         {
-            const ushort Addr = 0x0400;
+            const ushort Addr = (ushort)EVRIVIK2712_Registers.MOB_REG_MCU_WORKMODE;
             const ushort NrOfRegisters = 0x0001;
 
             var result = true;
@@ -179,7 +179,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
 
         internal bool TestDisplay_Write()
         {
-            const ushort Addr = 0x0402;
+            const ushort Addr = (ushort)EVRIVIK2712_Registers.Disp_Test;
             const ushort NrOfRegisters = 0x0003;
 
             var result = true;
