@@ -102,7 +102,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool CommAddr_Read()
         {
           // A. Parameters
-            ushort registerAddress = 1;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommAddr;
             ushort registerQuantity = 1;
             EVRIVIK3105Data_CommAddr commAddr = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).PortCommAddr;
 
@@ -125,7 +125,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool CommAddr_Write(ushort NewAddr)
         {
           // A. Parameters
-            ushort registerAddress = 1;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommAddr;
             ushort registerQuantity = 1;
             bool success = true;
 
@@ -146,7 +146,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool CommSpeed_Read()
         {
           // A. Parameters
-            ushort registerAddress = 16;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommSpeedID;
             ushort registerQuantity = 1;
             EVRIVIK3105Data_PortCommSpeed commSpeed = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).PortCommSpeed;
 
@@ -170,7 +170,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool CommSpeed_Write(SerialPortConn_Speeds SpeedID)
         {
           // A. Parameters
-            ushort registerAddress = 16;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommSpeedID;
             ushort registerQuantity = 1;
             bool success = true;
 
@@ -193,7 +193,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool McuVersion_Read()
         {
           // A. Parameters
-            ushort registerAddress = 2;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.VersionFW;
             ushort registerQuantity = 1;
             DeviceData_McuVersion3 versionFW = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).McuVersion;
 
@@ -219,7 +219,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
         internal bool MCU_Reset()
         {
           // A. Parameters
-            ushort registerAddress = 254;
+            ushort registerAddress = (ushort)EVRIVIK3105_Registers.Reset;
             ushort registerQuantity = 1;
             bool success = true;
 
