@@ -66,7 +66,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
         /// Read Communication address
         /// </summary>
         internal bool CommAddr_Read() {
-            ushort   Addr = 1;
+            ushort   Addr = (ushort)EVRIVIK3106_Registers.CommAddr;
             ushort   Quantity = 1;
             EVRIVIK3106Data_SetupComm LCommAddr = ((EVRIVIK3106Data)Data).SetupComm;
 
@@ -94,7 +94,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
         /// Write Communication address
         /// </summary>
         internal bool CommAddr_Write(ushort NewAddr) {
-            ushort Addr = 1;
+            ushort Addr = (ushort)EVRIVIK3106_Registers.CommAddr;
             ushort Quantity = 1;
             bool Res = true;
 
@@ -114,7 +114,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
         /// </summary>
         internal bool CommSpeed_Read() {
             // Holding register 16 holds the speed, and CommSpeed_Write writes the same register.
-            ushort   Addr = 16;
+            ushort   Addr = (ushort)EVRIVIK3106_Registers.CommSpeedID;
             ushort   Quantity = 1;
             EVRIVIK3106Data_SetupCommParam LCommSpeed = ((EVRIVIK3106Data)Data).SetupCommParam;
 
@@ -136,7 +136,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
         /// Communication Speed
         /// </summary>
         internal bool CommSpeed_Write(SerialPortConn_Speeds SpeedID) {
-            ushort Addr = 16;
+            ushort Addr = (ushort)EVRIVIK3106_Registers.CommSpeedID;
             ushort Quantity = 1;
             bool Res = true;
 
@@ -155,7 +155,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
 #region Mcu Version
 
         internal bool McuVersion_Read() {
-            ushort   Addr = 2;
+            ushort   Addr = (ushort)EVRIVIK3106_Registers.VersionFW;
             ushort   Quantity = 1;
             DeviceData_McuVersion3 LVersion = ((EVRIVIK3106Data)Data).McuVersion;
             // Uses the device-specific ReadUser41Register function, not a standard
@@ -183,7 +183,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
 #region Reset
         internal bool MCU_Reset() {
             // The reset command is 0xFFFF written to register 254.
-            ushort Addr = 254;
+            ushort Addr = (ushort)EVRIVIK3106_Registers.Reset;
             ushort Quantity = 1;
             bool Res = true;
             using (BinaryBuffer LBuf = new BinaryBuffer(2 * Quantity, EndianBitConverter.Big)) {
