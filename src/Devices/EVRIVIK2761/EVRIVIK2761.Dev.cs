@@ -75,7 +75,7 @@ namespace CommunicLib.Devices.EVRIVIK2761
 
     internal bool ConfigAddr_Read()
     {
-      const UInt16 Addr = 1;
+      const UInt16 Addr = (UInt16)EVRIVIK2761_Registers.CommAddr;
       const UInt16 Count = 1;
 
       var Data = ((EVRIVIK2761Data)this.Data).ConfigAddr;
@@ -107,7 +107,7 @@ namespace CommunicLib.Devices.EVRIVIK2761
     }
     internal bool Master_Read()
     {
-      const UInt16 Addr = 2;
+      const UInt16 Addr = (UInt16)EVRIVIK2761_Registers.ValuePrimary;
       // Three signed big-endian registers starting at 2, read from bytes 3, 5 and 7.
       const UInt16 Count = 3;
 
