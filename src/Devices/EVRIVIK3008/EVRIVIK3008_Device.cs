@@ -59,7 +59,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
 
         internal bool StateRead()
         {
-            ushort EP = 0x0007;
+            ushort EP = (ushort)EVRIVIK3008_Registers.State1;
             // Three registers hold the 5 bytes parsed below (1 status byte plus a 4-byte counter)
             // starting at offset 3.
             ushort EN = 0x0003;
@@ -114,7 +114,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
 
         internal bool BaseRead()
         {
-            ushort EP = 0x0009;
+            ushort EP = (ushort)EVRIVIK3008_Registers.Base;
             ushort EN = 0x0007;
             bool RV = true;
             EVRIVIK3008Data_Base Data = ((EVRIVIK3008Data)this.Data).Base;
@@ -257,7 +257,7 @@ namespace CommunicLib.Devices.EVRIVIK3008
 
         internal bool PulsingWrite(ushort NewPulsing)
         {
-            ushort EP = 0x0014;
+            ushort EP = (ushort)EVRIVIK3008_Registers.Pulsing;
             ushort EN = 0x0001;
             bool RV=true;
 
