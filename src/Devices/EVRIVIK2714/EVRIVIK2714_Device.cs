@@ -58,7 +58,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         {
             // Three registers from address 8 hold address, baud rate code and hardware
             // configuration, in that order.
-            ushort StartAddress = 8, Count = 3;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.Addr, Count = 3;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_ConfigBasic dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).ConfigBasic;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -96,7 +96,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         {
             // Five registers from address 11 are read into the T1 settings, in the order the
             // fields are assigned below.
-            ushort StartAddress = 11, Count = 5;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.ConfigT1, Count = 5;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_ConfigT1 dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).ConfigT1;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -127,7 +127,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         public bool ConfigH2_Read()
         {
             // Two registers from address 16 hold the H2 settings.
-            ushort StartAddress = 16, Count = 2;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.ConfigH2, Count = 2;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_ConfigH2 dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).ConfigH2;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -186,7 +186,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         }
         public bool CalibUser_Read()
         {
-            ushort StartAddress = 40, Count = 48;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.CalibUser_CRC, Count = 48;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_Calib dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).CalibUser;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -228,7 +228,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         }
         public bool CalibManufacturer_Read()
         {
-            ushort StartAddress = 104, Count = 48;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.CalibManufaturer_CRC, Count = 48;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_Calib dataCfg = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).CalibManufaturer;
 
             ((CommunicLib.Protocols.Modbus.ModbusRtuMaster.ModbusRtuMaster)this.ProtMaster).CommTimeout = 4000;
@@ -265,7 +265,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
 
         public bool CalibUser_Write(DateTime DT, float KT1, float QT1)
         {
-            ushort StartAddress = 40, Count = 15;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.CalibUser_CRC, Count = 15;
             bool TransErr = true;
             using (var bData = new MiscLib.BinaryBuffer.BinaryBuffer(2 * Count, MiscLib.Conversion.EndianBitConverter.Big))
             {
@@ -308,7 +308,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
 
             // Four registers from address 0 give eight bytes: T1, H2, T2 and the error byte pair,
             // each stored as a high byte and a low byte.
-            ushort StartAddress = 0, Count = 4;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.Temp1, Count = 4;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_Monitor dataMntr = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).Monitor;
             CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data_Calib dataCalib = ((CommunicLib.Devices.EVRIVIK2714.Data.EVRIVIK2714Data)this.Data).CalibUser;
 
@@ -427,7 +427,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
         {
             // Register 8 is the same register that ConfigBase_Read decodes as Addr. The request is
             // still sent to the current CommAddr.
-            ushort StartAddress = 8, Count = 1;
+            ushort StartAddress = (ushort)EVRIVIK2714_Registers.Addr, Count = 1;
             bool TransErr = true;
             using (var bData = new MiscLib.BinaryBuffer.BinaryBuffer(2 * Count, MiscLib.Conversion.EndianBitConverter.Big))
             {
