@@ -111,7 +111,7 @@ namespace CommunicLib.Devices.EVRIVIK2712
             var result = true;
 
             // 2 bytes for one register, big-endian like the reads.
-            using (var buf = new BinaryBuffer((int)(2 * NrOfRegisters), EndianBitConverter.Big))
+            using (var buf = new BinaryBuffer(2 * NrOfRegisters, EndianBitConverter.Big))
             {
                 buf.SetInt16(0, NewAddress);
 
