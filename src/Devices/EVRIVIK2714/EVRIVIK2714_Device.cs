@@ -343,7 +343,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
                         // 3200, and 3200/128 = 25.0.
                         short T1_raw = (short)(dataMntr.T1a * 256 + dataMntr.T1b);
                         T1_raw <<= 3;
-                        dataMntr.T1 = (float)(((float)T1_raw) / 128f);
+                        dataMntr.T1 = ((float)T1_raw) / 128f;
                         dataMntr.T1C = 0;
 
                         // The low two bits are not part of the 14-bit temperature, so they are
@@ -380,7 +380,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
                     default:
                         short T1__raw = (short)(dataMntr.T1a * 256 + dataMntr.T1b);
                         T1__raw <<= 3;
-                        dataMntr.T1 = (float)(((float)T1__raw) / 128f);
+                        dataMntr.T1 = ((float)T1__raw) / 128f;
                         dataMntr.T1C = 0;
                         dataMntr.T1C = dataMntr.T1 * dataCalib.KT1 + dataCalib.QT1;
 
