@@ -60,7 +60,7 @@ namespace CommunicLib.Devices.EVRIVIK3008.Controls
 
         public override bool Buttons
         {
-            get { return ((bool)base.Buttons); }
+            get { return base.Buttons; }
             set
             {
                 base.Buttons = value;
