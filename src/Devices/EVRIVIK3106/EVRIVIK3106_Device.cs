@@ -167,7 +167,7 @@ namespace CommunicLib.Devices.EVRIVIK3106 {
                 const int offset = 3;   // this offset in the buffer is discovered during debugging of EVRIVIK3106
 				    // Reads four bytes from offset 3 as one big-endian value, so bytes 03 00 01 02
 				    // become 0x03000102.
-				    LVersion.RAW =  (uint)LBuf.GetUInt32(offset, EndianBitConverter.Big); // Bytes 0 - 3
+				    LVersion.RAW =  LBuf.GetUInt32(offset, EndianBitConverter.Big); // Bytes 0 - 3
                 LVersion.GroupStateNow(DeviceDataGroupStates.Readed);
                 OnLog(MiscLib.FileLogs.FileLog_Levels.Info, string.Format("[EVRIVIK3106] McuVersion(R) V{0}\n", LVersion));
             }
