@@ -168,8 +168,7 @@ namespace CommunicLib.Devices.EVRIVIK2780.Controls
             }
             // The {0:d} format appends the numeric value, so the label reads the text form
             // followed by something like " (2)".
-            string S = RunMode.ToString() + string.Format(" ({0:d})", RunMode.RunMode);
-            lbl_RunMode.Text = S;
+            lbl_RunMode.Text = RunMode.ToString() + string.Format(" ({0:d})", RunMode.RunMode);
         }
 
         public EVRIVIK2780_MonitorControl() :
