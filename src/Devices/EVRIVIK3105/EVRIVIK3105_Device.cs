@@ -106,8 +106,8 @@ namespace CommunicLib.Devices.EVRIVIK3105
             ushort registerQuantity = 1;
             EVRIVIK3105Data_CommAddr commAddr = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).PortCommAddr;
 
-            bool success = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, registerAddress, registerQuantity);
-            if (!success)
+            bool isErr = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, registerAddress, registerQuantity);
+            if (!isErr)
             {
                 BinaryBuffer dataBuffer = (ProtMaster as ModbusRtuMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Misc, string.Format("[EVRIVIK3105] CommAddr(R) Dump:{0}\n", dataBuffer));
@@ -117,7 +117,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 OnPortCommAddr(commAddr);
             }
 
-            return success;
+            return isErr;
         }
         /// <summary>
         /// Writes the address into holding register 1, the register CommAddr_Read reads.
@@ -127,7 +127,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
           // A. Parameters
             ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommAddr;
             ushort registerQuantity = 1;
-            bool success = true;
+            bool isErr = true;
 
             using (BinaryBuffer dataBuffer = new BinaryBuffer(2 * registerQuantity, EndianBitConverter.Big))
             {
@@ -135,10 +135,10 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 dataBuffer.SetUInt16(0, NewAddr);
 
               // C. Write
-                success = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer);
+                isErr = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer);
             }
 
-            return success;
+            return isErr;
         }
         /// <summary>
         /// Reads one holding register at address 16, the same register CommSpeed_Write sets.
@@ -150,8 +150,8 @@ namespace CommunicLib.Devices.EVRIVIK3105
             ushort registerQuantity = 1;
             EVRIVIK3105Data_PortCommSpeed commSpeed = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).PortCommSpeed;
 
-            bool success = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, registerAddress, registerQuantity);
-            if (!success)
+            bool isErr = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, registerAddress, registerQuantity);
+            if (!isErr)
             {
                 BinaryBuffer dataBuffer = (ProtMaster as ModbusRtuMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Misc, string.Format("[EVRIVIK3105] CommSpeed(R) Dump:{0}\n", dataBuffer));
@@ -161,7 +161,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 OnPortCommSpeed(commSpeed);
             }
 
-            return success;
+            return isErr;
         }
         /// <summary>
         /// Writes the enum's numeric value into holding register 16. The new speed only works once
@@ -172,7 +172,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
           // A. Parameters
             ushort registerAddress = (ushort)EVRIVIK3105_Registers.CommSpeedID;
             ushort registerQuantity = 1;
-            bool success = true;
+            bool isErr = true;
 
             // Two bytes per register, big-endian, as Modbus sends register words high byte first.
             // One register gives a 2-byte buffer.
@@ -182,10 +182,10 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 dataBuffer.SetUInt16(0, (UInt16)SpeedID);
 
               // C. Write
-                success = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer);
+                isErr = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer);
             }
 
-            return success;
+            return isErr;
         }
         /// <summary>
         /// Reads at address 2 with function ReadUser41Register.
@@ -197,8 +197,8 @@ namespace CommunicLib.Devices.EVRIVIK3105
             ushort registerQuantity = 1;
             DeviceData_McuVersion3 versionFW = ((CommunicLib.Devices.EVRIVIK3105.Data.EVRIVIK3105Data)Data).McuVersion;
 
-            bool success = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadUser41Register, registerAddress, registerQuantity);
-            if (!success)
+            bool isErr = (ProtMaster as ModbusRtuMaster).RegisterRead(CommAddr, Modbus_Functions.ReadUser41Register, registerAddress, registerQuantity);
+            if (!isErr)
             {
                 BinaryBuffer dataBuffer = (ProtMaster as ModbusRtuMaster).RegisterReadData(EndianBitConverter.Big);
                 OnLog(FileLog_Levels.Misc, string.Format("[EVRIVIK3105] VersionFW(R) Dump:{0}\n", dataBuffer));
@@ -211,7 +211,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
             // Raised on every call, whatever the read returned.
             OnMcuVersion(versionFW);
 
-            return success;
+            return isErr;
         }
         /// <summary>
         /// Writes 0xFFFF into holding register 254.
@@ -221,7 +221,7 @@ namespace CommunicLib.Devices.EVRIVIK3105
           // A. Parameters
             ushort registerAddress = (ushort)EVRIVIK3105_Registers.Reset;
             ushort registerQuantity = 1;
-            bool success = true;
+            bool isErr = true;
 
             using (BinaryBuffer dataBuffer = new BinaryBuffer(2 * registerQuantity, EndianBitConverter.Big))
             {
@@ -229,10 +229,10 @@ namespace CommunicLib.Devices.EVRIVIK3105
                 dataBuffer.SetUInt16(0, (ushort)0xFFFF);
 
               // C. Write
-                success = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer );
+                isErr = (ProtMaster as ModbusRtuMaster).RegisterWrite(CommAddr, Modbus_Functions.WriteMultipleHoldingRegisters, registerAddress, registerQuantity, dataBuffer );
             }
 
-            return success;
+            return isErr;
         }
       #endregion
 
