@@ -125,7 +125,7 @@ namespace CommunicLib.Devices.EVRIVIK2201.Controls
             EVRIVIK2201.Monitor_Read();
         }
         #endregion
-        #region Tls_Conator 버튼 클릭
+        #region Tls_Monitor 버튼 클릭
         private void Tsb_MonitorRead_Click(object sender, EventArgs e)
         {
             // The manual read runs off the UI thread so the panel stays responsive while waiting
