@@ -95,7 +95,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public override bool McuWorkMode_Write(DeviceData_McuWorkModes NewWorkMode)
             {
-            ushort Address = 1024;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_MCU_WORKMODE;
             ushort Registers = 1;
             bool Ret = true;
 
@@ -105,7 +105,7 @@ namespace CommunicLib.Devices.PDbox
                 bb.SetUInt16(0, (ushort)NewWorkMode);
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(
                     CommAddr,
-                    (Modbus_Functions)(byte)16,
+                    Modbus_Functions.WriteMultipleHoldingRegisters,
                    Address, Registers, bb);
                 }
 
@@ -133,7 +133,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public override bool McuCsr_Read()
             {
-            ushort Address = 1025;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_MCU_CSR;
             ushort Registers = 1;
 
             DeviceData_McuAvrCsr CSR = ((PDboxData)Data).McuCsr;
@@ -182,7 +182,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public override bool McuCsr_Write(int NewCsr)
             {
-            ushort Address = 1025;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_MCU_CSR;
             ushort Registers = 1;
             bool Ret = true;
 
@@ -192,7 +192,7 @@ namespace CommunicLib.Devices.PDbox
                 bb.SetUInt16(0, (ushort)NewCsr);
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterWrite(
                     CommAddr,
-                    (Modbus_Functions)(byte)16,
+                    Modbus_Functions.WriteMultipleHoldingRegisters,
                    Address, Registers, bb);
                 }
 
@@ -217,7 +217,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public override bool Version_Read()
             {
-            ushort Address = 12;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_FW_MAJOR;
             ushort Registers = 3;
 
             DeviceData_McuVersion3 Ver = ((PDboxData)Data).McuVersion;
@@ -289,7 +289,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool Bout_Setup_Enable_Write(byte Enabled)
             {
-            ushort Address = 56;
+            ushort Address = (ushort)PDbox_Registers.BoutEnabled;
             ushort Registers = 1;
             bool Ret = true;
 
@@ -300,7 +300,7 @@ namespace CommunicLib.Devices.PDbox
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                             CommAddr,
-                            (Modbus_Functions)(byte)16,
+                            Modbus_Functions.WriteMultipleHoldingRegisters,
                             Address, Registers, bb);
                 }
 
@@ -324,7 +324,7 @@ namespace CommunicLib.Devices.PDbox
         public bool BoutOne_Output_Write(int Channel, ushort Value)
             {
             ushort RegAddress
-              = (ushort)((ushort)512 + (ushort)((1 << 4) * Channel));
+              = (ushort)((ushort)PDbox_Registers.MOB_REG_BOUT0_OUTPUT + (ushort)((1 << 4) * Channel));
             ushort Registers = 1;
             bool Result = true;
 
@@ -336,7 +336,7 @@ namespace CommunicLib.Devices.PDbox
                 Result = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   RegAddress, Registers, bb);
                 }
 
@@ -361,7 +361,7 @@ namespace CommunicLib.Devices.PDbox
         public bool BoutOne_Setup_Read(int Channel)
             {
             ushort Address
-              = (ushort)((ushort)512 + (ushort)((1 << 4) * Channel));
+              = (ushort)((ushort)PDbox_Registers.MOB_REG_BOUT0_OUTPUT + (ushort)((1 << 4) * Channel));
             ushort Registers = 8;
 
             // Channel also indexes BoutsSetup, so an out-of-range channel throws here, before any
@@ -433,7 +433,7 @@ namespace CommunicLib.Devices.PDbox
           uint Count, uint TickOn, uint TickOff)
             {
             ushort RegAddress
-              = (ushort)((ushort)513 + (ushort)((1 << 4) * Channel));
+              = (ushort)((ushort)PDbox_Registers.MOB_REG_BOUT0_MODE + (ushort)((1 << 4) * Channel));
             ushort Registers = 7;
             bool Result = true;
 
@@ -454,7 +454,7 @@ namespace CommunicLib.Devices.PDbox
                 Result = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   RegAddress, Registers, bb);
                 }
 
@@ -510,7 +510,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool PwmSetupRead()
             {
-            ushort Address = 256;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_PWM_ENABLED;
             ushort Registers = 3;
             PDboxData_PwmAllSetup PwmAllSetup
               = ((PDboxData)Data).PwmAllSetup;
@@ -562,7 +562,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool PwmSetupWrite(PDboxData_PwmAllSetup PwmSetup)
             {
-            ushort Address = 256;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_PWM_ENABLED;
             ushort Registers = 3;
 
             bool Ret = true;
@@ -582,7 +582,7 @@ namespace CommunicLib.Devices.PDbox
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   Address, Registers, bb);
                 }
             // This branch order is swapped from the other methods, but the meaning is the same:
@@ -607,7 +607,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool PwmFreqMultWrite(ushort Freq, ushort Mult)
             {
-            ushort Address = 257;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_PWM_FREQ;
             ushort Registers = 2;
 
             bool Result = true;
@@ -624,7 +624,7 @@ namespace CommunicLib.Devices.PDbox
                 Result = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                       RegisterWrite(
                       CommAddr,
-                      (Modbus_Functions)(byte)16,
+                      Modbus_Functions.WriteMultipleHoldingRegisters,
                       Address, Registers, bb);
 
                 }
@@ -648,7 +648,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool PwmAllValueRead()
             {
-            ushort Address = 32;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_PWM_VALUE0;
             ushort Registers = 8;
             PDboxData_PwmOneOutput[] PwmOutputs
               = ((PDboxData)Data).PwmOutputs;
@@ -706,7 +706,7 @@ namespace CommunicLib.Devices.PDbox
             OnLog(FileLog_Levels.Detail,
               String.Format("[PDbox] PwmOneValue(W) Ch={0} Value={1}\n",
                             Channel, NewValue));
-            ushort Address = (ushort)(32 + Channel);
+            ushort Address = (ushort)((ushort)PDbox_Registers.MOB_REG_PWM_VALUE0 + Channel);
             ushort Registers = 1;
 
             bool Result = true;
@@ -720,7 +720,7 @@ namespace CommunicLib.Devices.PDbox
                 Result = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                 RegisterWrite(
                 CommAddr,
-                (Modbus_Functions)(byte)16,
+                Modbus_Functions.WriteMultipleHoldingRegisters,
                 Address, Registers, bb);
                 }
             if (Result == false)
@@ -757,7 +757,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool SmallMuxAll_Read()
             {
-            ushort Address = 64;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_SMUX0;
             ushort Registers = 8;
             PDboxData_SmallMuxAll SmallMux = ((PDboxData)Data).SmallMuxAll;
             bool Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).RegisterRead(
@@ -808,7 +808,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool SmallMuxAll_Write(byte MuxMask)
             {
-            ushort Address = 64;
+            ushort Address = (ushort)PDbox_Registers.MOB_REG_SMUX0;
             ushort Registers = 8;
             bool Ret = true;
 
@@ -826,7 +826,7 @@ namespace CommunicLib.Devices.PDbox
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   Address, Registers, bb);
                 }
             if (Ret == false)
@@ -849,7 +849,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool SmallMuxOneWrite(int Channel, byte NewValue)
             {
-            ushort Address = (ushort)(64 + Channel);
+            ushort Address = (ushort)((ushort)PDbox_Registers.MOB_REG_SMUX0 + Channel);
             ushort Registers = 1;
             bool Ret = true;
 
@@ -862,7 +862,7 @@ namespace CommunicLib.Devices.PDbox
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   Address, Registers, bb);
                 }
             if (Ret == false)
@@ -886,7 +886,7 @@ namespace CommunicLib.Devices.PDbox
         /// </summary>
         public bool BigMux_Write(byte channel)
             {
-            ushort Address = 72;
+            ushort Address = (ushort)PDbox_Registers.BigMux;
             ushort Registers = 1;
             bool Ret = true;
 
@@ -899,7 +899,7 @@ namespace CommunicLib.Devices.PDbox
                 Ret = ((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).
                   RegisterWrite(
                   CommAddr,
-                  (Modbus_Functions)(byte)16,
+                  Modbus_Functions.WriteMultipleHoldingRegisters,
                   Address, Registers, bb);
                 }
             if (Ret == false)
