@@ -30,7 +30,7 @@ namespace CommunicLib.Devices.DoorBell
         public override bool McuStmApp_Read()
         {
             // Přečtení informací o Mcu
-            ushort _ADR = 1024;
+            ushort _ADR = (ushort)DoorBell_Registers.MCU_WorkMode;
             ushort _LEN = 10;
 
             CommunicLib.Devices.Mcu.McuStmApp.DeviceData_McuStmAppInfo _Data = ((DoorBellData)Data).McuStmApp;
@@ -117,7 +117,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] WorkMode(W) {NewWorkMode}\n");
 
             // Zápis do jednoho registru
-            ushort _ADR = 1024;
+            ushort _ADR = (ushort)DoorBell_Registers.MCU_WorkMode;
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -154,7 +154,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] McuCsr(W)\n");
 
             // Zápis do jednoho registru
-            ushort _ADR = 1026;
+            ushort _ADR = (ushort)DoorBell_Registers.MCU_SR;
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -192,7 +192,7 @@ namespace CommunicLib.Devices.DoorBell
         public override bool McuRtt_Read()
         {
             // Přečtení Real Time Tick
-            ushort _ADR = 0;
+            ushort _ADR = (ushort)DoorBell_Registers.DateTime;
             ushort _LEN = 2;
 
             CommunicLib.Devices.Mcu.McuRtt.DeviceData_McuRtt _Data = ((DoorBellData)(this.Data)).McuRtt;
@@ -241,7 +241,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] McuRtt(W) {DTS:yyyy-MM-dd HH:mm:ss}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = 0;
+            ushort _ADR = (ushort)DoorBell_Registers.DateTime;
             ushort _LEN = 2;
 
             bool _Error = true;
@@ -279,7 +279,7 @@ namespace CommunicLib.Devices.DoorBell
         public override bool McuRtcCalib_Read()
         {
             // Přečtení kalibrace
-            ushort _ADR = 1048;
+            ushort _ADR = (ushort)DoorBell_Registers.MCU_RtcCal;
             ushort _LEN = 1;
 
             CommunicLib.Devices.Mcu.McuRttCal.DeviceData_McuRtcCalib _Data = ((DoorBellData)(this.Data)).McuRtcCalib;
@@ -326,7 +326,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] McuRtcCalib(W)\n");
 
             // Zápis do jednoho obyčejného holding registru
-            ushort _ADR = 1048;
+            ushort _ADR = (ushort)DoorBell_Registers.MCU_RtcCal;
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -367,7 +367,7 @@ namespace CommunicLib.Devices.DoorBell
             // Dotaz na Setup (32b), Output (16b), OnTotalTime (32b), OnTimes (32b), 28 registrů
 
             // /// Start read, adresa a délka
-            ushort _ADR = 256;
+            ushort _ADR = (ushort)DoorBell_Registers.BoutA_Setup;
             // 28 registers = 4 × Setup (2 regs) + 4 × Output (1 reg) + 4 × OnTotalTime (2 regs) +
             // 4 × OnTimes (2 regs), i.e. 8 + 4 + 8 + 8, which assumes four channels.
             ushort _LEN = 28;
@@ -465,7 +465,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell].BoutSetup(W) ID={BoutID} NewSetup={NewSetup}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(256 + 0x02 * BoutID);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.BoutA_Setup + 0x02 * BoutID);
             ushort _LEN = 2;
 
             bool _Error = true;
@@ -504,7 +504,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] BoutOne_Output(W) ID={Channel} Value={Value}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(256 + 0x08 + Channel);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.BoutA_Output + Channel);
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -543,7 +543,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] BoutOne_TotalTime(W) ID={Channel} Value={NewValue}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(256 + 0x0C + (2 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.BoutA_OnTotalTime + (2 * Channel));
             ushort _LEN = 2;
 
             bool _Error = true;
@@ -582,7 +582,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] BoutOne_Times(W) ID={BoutID} Value={NewValue}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(256 + 0x14 + (2 * BoutID));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.BoutA_OnTimes + (2 * BoutID));
             ushort _LEN = 2;
 
             bool _Error = true;
@@ -620,7 +620,7 @@ namespace CommunicLib.Devices.DoorBell
             // Dotaz na PwmMin, PwmMax, PwmSpeed (16b) a PwmOutTick (32b), 20 registrů
 
             // /// Start read, adresa a délka
-            ushort _ADR = 284;
+            ushort _ADR = (ushort)DoorBell_Registers.BoutA_Min;
             // 20 registers = 4 × PwmMin + 4 × PwmMax + 4 × PwmSpeed (one reg each) + 4 ×
             // PwmOutTick (two regs each); 284 is right after the 28-register block at 256.
             ushort _LEN = 20;
@@ -714,7 +714,7 @@ namespace CommunicLib.Devices.DoorBell
             // Dotaz na AutoMode (16b), 4 registry
 
             // /// Start read, adresa a délka
-            ushort _ADR = 304;
+            ushort _ADR = (ushort)DoorBell_Registers.BoutA_AutoMode;
             // One AutoMode register per channel at 304, right after the extended setup block that
             // ends at 303.
             ushort _LEN = 4;
@@ -791,7 +791,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, $"[DoorBell] BoutOne_AutoMode(W) CH={Channel} Value={NewMode}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(304 + Channel);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.BoutA_AutoMode + Channel);
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -831,7 +831,7 @@ namespace CommunicLib.Devices.DoorBell
             // Dotaz na Input Value (16b) a Cnt (64b) všech kanálů, 30 registrů
 
             // /// Start read, adresa a délka
-            ushort _ADR = 320;
+            ushort _ADR = (ushort)DoorBell_Registers.Bin0IV;
             // 30 registers = 4 inputs at one register each (4) + 4 counters at four registers each
             // (16) would give 20, so the length here also covers registers beyond the fields
             // decoded below; only Bin_ChannelCount inputs and counters are parsed.
@@ -916,7 +916,7 @@ namespace CommunicLib.Devices.DoorBell
             // Dotaz na Filter (16b), Inc (64b) a Top (64b) všech kanálů, 54 registrů
 
             // /// Start read, adresa a délka
-            ushort _ADR = 350;
+            ushort _ADR = (ushort)DoorBell_Registers.Bin0Flt;
             // 54 registers are requested from 350; the decode reads Filter (one reg), Inc (four
             // regs) and Top (four regs) for each of Bin_ChannelCount channels, in field-major
             // order.
@@ -1008,7 +1008,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] OneBinCnt(W) ID={BinID} Value={NewCnt}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(320 + 0x06 + 0x04 * BinID);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.Bin0Cnt + 0x04 * BinID);
             ushort _LEN = 4;
 
             bool _Error = true;
@@ -1049,7 +1049,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] OneBinFilter(W) ID={BinID} Value={NewFilter}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(350 + 0x00 + BinID);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.Bin0Flt + BinID);
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1091,7 +1091,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] OneBinInc(W) ID={BinID} Value={NewInc}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(350 + 0x06 + (0x04 * BinID));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.Bin0Inc + (0x04 * BinID));
             ushort _LEN = 4;
 
             bool _Error = true;
@@ -1133,7 +1133,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] OneBinTop(W) ID={BinID} Value={NewTop}\n");
 
             // Start write, adresa a délka
-            ushort _ADR = (ushort)(350 + 0x1E + (0x04 * BinID));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.Bin0Top + (0x04 * BinID));
             ushort _LEN = 4;
 
             bool _Error = true;
@@ -1191,7 +1191,7 @@ namespace CommunicLib.Devices.DoorBell
         public bool Master_Read()
         {
             // Přečtení Real Time a Master
-            ushort _ADR = 0;
+            ushort _ADR = (ushort)DoorBell_Registers.DateTime;
             // Three registers: the 32-bit tick at 0–1 and MasterState at 2, so this one request
             // refreshes both McuRtt and Master.
             ushort _LEN = 3;
@@ -1270,7 +1270,7 @@ namespace CommunicLib.Devices.DoorBell
         /// <returns>True chyba</returns>
         internal bool BellSetup_Read()
         {
-            const ushort _ADR = 3200;
+            const ushort _ADR = (ushort)DoorBell_Registers.MBS_REG_MP3_CMDPACK;
             // Four registers at 3200: the 32-bit command pack in the first two and the volume in
             // the third.
             const ushort _LEN = 4;
@@ -1346,7 +1346,7 @@ namespace CommunicLib.Devices.DoorBell
             // Each bell channel owns a 32-register block starting at 2080, so channel 2 starts at
             // 2080 + 64 = 2144; the read covers only its first 7 registers: TrackID, RepeatCnt,
             // BoutID, BoutBaseMode, BoutChangeMode (one register each) and BoutTick (two).
-            ushort _ADR = (ushort)(2080 + Channel * 32);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_TRACKID + Channel * 32);
             ushort _LEN = 7;
 
             // Channel indexes BellChannels directly, so it must be a valid index into that array;
@@ -1418,7 +1418,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] Mp3CmdPack(W) CmdPack={CmdPack:X}\n");
 
             // Zápis do dvou registrů
-            ushort _ADR = 3200;
+            ushort _ADR = (ushort)DoorBell_Registers.MBS_REG_MP3_CMDPACK;
             ushort _LEN = 2;
 
             bool _Error = true;
@@ -1474,7 +1474,7 @@ namespace CommunicLib.Devices.DoorBell
 
             // Offset 0 inside the 32-register channel block holds TrackID, the same register
             // BellChannelSetup_Read decodes first.
-            ushort _ADR = (ushort)(2080 + 32 * Channel);
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_TRACKID + 32 * Channel);
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1511,7 +1511,7 @@ namespace CommunicLib.Devices.DoorBell
 
             // Offset 1 in the channel block is RepeatCnt, matching the second field decoded by
             // BellChannelSetup_Read.
-            ushort _ADR = (ushort)(2080 + 1 + (32 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_REPEATCNT + (32 * Channel));
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1547,7 +1547,7 @@ namespace CommunicLib.Devices.DoorBell
 
             // Offset 2 in the channel block is BoutID, matching the third field decoded by
             // BellChannelSetup_Read.
-            ushort _ADR = (ushort)(2080 + 2 + (32 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_BOUTID + (32 * Channel));
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1581,7 +1581,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] BoutBaseMode(W) BoutBaseMode={BoutBaseMode}\n");
 
             // Offset 3 in the channel block is BoutBaseMode.
-            ushort _ADR = (ushort)(2080 + 3 + (32 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_BOUTBASEMODE + (32 * Channel));
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1617,7 +1617,7 @@ namespace CommunicLib.Devices.DoorBell
             OnLog(MiscLib.FileLogs.FileLog_Levels.Info, $"[DoorBell] BoutChangeMode(W) BoutChangeMode={BoutChangeMode}\n");
 
             // Offset 4 in the channel block is BoutChangeMode.
-            ushort _ADR = (ushort)(2080 + 4 + (32 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_BOUTCHANGEMODE + (32 * Channel));
             ushort _LEN = 1;
 
             bool _Error = true;
@@ -1654,7 +1654,7 @@ namespace CommunicLib.Devices.DoorBell
 
             // Offsets 5 and 6 in the channel block hold the 32-bit BoutTick, so this write spans
             // two registers; channel 1 lands at 2080 + 5 + 32 = 2117.
-            ushort _ADR = (ushort)(2080 + 5 + (32 * Channel));
+            ushort _ADR = (ushort)((ushort)DoorBell_Registers.MBS_REG_BELLA_BOUTTICK + (32 * Channel));
             ushort _LEN = 2;
 
             bool _Error = true;
