@@ -127,7 +127,7 @@ namespace CommunicLib.Devices.DoorLight
         {
             // One request covers registers 0-12: 0-1 date-time code, 2 mode, 3-6 outputs, 7-12
             // inputs, 13 registers in all.
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)DoorLight_Registers.DateTime;
             ushort RegCount = 13;
 
             // Pracovní Payload pro pole s daty
@@ -217,7 +217,7 @@ namespace CommunicLib.Devices.DoorLight
         internal bool DateTime_Read()
         {
             // Registers 0-1 only, the same date-time code Monitor_Read takes.
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)DoorLight_Registers.DateTime;
             ushort RegCount = 2;
 
             DeviceData_McuRtt McuRtt = ((DoorLight_Data)Data).McuRtt;
@@ -248,7 +248,7 @@ namespace CommunicLib.Devices.DoorLight
         //----- Device DateTime Write -----
         internal bool DateTime_Write(DateTime DT)
         {
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)DoorLight_Registers.DateTime;
             ushort RegCount = 2;
             bool DataError = true;
 
@@ -269,7 +269,7 @@ namespace CommunicLib.Devices.DoorLight
         internal bool Mode_Read()
         {
             // Two registers are requested, but only the first, register 2, is decoded as the mode.
-            ushort RegAddr = 2;
+            ushort RegAddr = (ushort)DoorLight_Registers.Mode;
             ushort RegCount = 2;
 
             DoorLightData_Mode Mode = ((DoorLight_Data)Data).Mode;
@@ -298,7 +298,7 @@ namespace CommunicLib.Devices.DoorLight
         internal bool Mode_Write(DL_Register_Mode NewMode)
         {
             // Only register 2 is written; the enum value goes out as one 16-bit word.
-            ushort RegAddr = 2;
+            ushort RegAddr = (ushort)DoorLight_Registers.Mode;
             ushort RegCount = 1;
             bool DataError = true;
 
@@ -316,7 +316,7 @@ namespace CommunicLib.Devices.DoorLight
         {
             // Channel 0 maps to register 3 and channel 3 to register 6, the same registers
             // Monitor_Read decodes as outputs.
-            ushort RegAddr = (ushort)(3 + (ushort)Channel);
+            ushort RegAddr = (ushort)((ushort)DoorLight_Registers.Output0 + (ushort)Channel);
             ushort RegCount = 1;
             bool DataError = true;
 
@@ -333,7 +333,7 @@ namespace CommunicLib.Devices.DoorLight
         internal bool Counters_Read()
         {
             // Registers 32-43: six 32-bit counters, two registers each, 24 bytes.
-            ushort RegAddr = 32;
+            ushort RegAddr = (ushort)DoorLight_Registers.Counter0;
             ushort RegCount = 12;
 
             DoorLightData_Counter[] Counters = ((DoorLight_Data)Data).Counters;
@@ -382,7 +382,7 @@ namespace CommunicLib.Devices.DoorLight
         {
             // Version, CSR and supply voltage sit at registers 0x0400, 0x0401 and 0x0402, one
             // register each.
-            ushort RegAddr = 0x0400;
+            ushort RegAddr = (ushort)DoorLight_Registers.Version;
             ushort RegCount = 1;
 
             // Pracovní Payload pro pole s daty
@@ -412,7 +412,7 @@ namespace CommunicLib.Devices.DoorLight
         //----- Device McuCsr_Read    -----
         public override bool McuCsr_Read()
         {
-            ushort RegAddr = 0x0401;
+            ushort RegAddr = (ushort)DoorLight_Registers.MCUSR;
             ushort RegCount = 1;
 
             // Pracovní Payload pro pole s daty
@@ -444,7 +444,7 @@ namespace CommunicLib.Devices.DoorLight
         //----- McuCsr Write	    -----
         public override bool McuCsr_Write(int RegValue)
         {
-            ushort RegAddr = 0x0401;
+            ushort RegAddr = (ushort)DoorLight_Registers.MCUSR;
             ushort RegCount = 1;
             bool DataError = true;
 
@@ -461,7 +461,7 @@ namespace CommunicLib.Devices.DoorLight
         //----- Device McuVcc_Read    -----
         internal bool McuVcc_Read()
         {
-            ushort RegAddr = 0x0402;
+            ushort RegAddr = (ushort)DoorLight_Registers.Vcc;
             ushort RegCount = 1;
 
             // Pracovní Payload pro pole s daty
