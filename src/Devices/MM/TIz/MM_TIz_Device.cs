@@ -84,7 +84,7 @@ namespace CommunicLib.Devices.MM.TIz
     /// </summary>
     internal bool     Config_Read()
     {
-      const ushort  RegiterAddr = 0x300;
+      const ushort  RegiterAddr = (ushort)MM_TIz_Registers.Addr;
       const ushort  RegiterCount = 0x0f;
 
 
@@ -154,7 +154,7 @@ namespace CommunicLib.Devices.MM.TIz
     /// </summary>
     internal bool     Config_Addr_Write(byte  NewAddr )
     {
-      const ushort  RegiterAddr = 0x300;
+      const ushort  RegiterAddr = (ushort)MM_TIz_Registers.Addr;
       const ushort  RegiterCount = 0x01;
 
 
@@ -211,7 +211,7 @@ namespace CommunicLib.Devices.MM.TIz
 
 
 
-    const ushort  Mon_TemperatureRegiterAddr = 0x408;
+    const ushort  Mon_TemperatureRegiterAddr = (ushort)MM_TIz_Registers.MeasureValue;
     const ushort  Mon_TemperatureRegiterCount = 0x02;
     internal bool     Monitor_Read()
     {

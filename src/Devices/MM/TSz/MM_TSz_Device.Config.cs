@@ -24,7 +24,7 @@ namespace CommunicLib.Devices.MM.TSz
 		internal bool Config_Read()
 		{
 			// This reads 12 registers starting at 0, but only registers 0, 1 and 2 are decoded.
-			UInt16 startAddr = 0x0000;
+			UInt16 startAddr = (UInt16)MM_TSz_Registers.Addr;
 			UInt16 numOfRegs = 12;
 			// The cast requires Data to still hold an MM_TSzData.
 			var cfg = ((MM_TSzData)Data).Config;
@@ -66,7 +66,7 @@ namespace CommunicLib.Devices.MM.TSz
 		{
 			// This writes the new address into register 0 at the current CommAddr. CommAddr itself
 			// is not changed here.
-			UInt16 startAddr = 0x0000;
+			UInt16 startAddr = (UInt16)MM_TSz_Registers.Addr;
 			UInt16 value = NewAddr;
 
 			((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).CommTimeout = 2000;
@@ -85,7 +85,7 @@ namespace CommunicLib.Devices.MM.TSz
 		public bool Config_Save2UserArea_Write()
 		{
 			// This writes 0 into register 0x000F.
-			UInt16 startAddr = 0x000F;
+			UInt16 startAddr = (UInt16)MM_TSz_Registers.Save2UserArea;
 			UInt16 value = 0;
 
 			((ModbusRtuMaster.ModbusRtuMaster)ProtMaster).CommTimeout = 2000;

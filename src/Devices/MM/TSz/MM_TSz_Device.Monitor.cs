@@ -24,7 +24,7 @@ namespace CommunicLib.Devices.MM.TSz
 		internal bool Monitor_Read()
 		{
 			// Registers 22 and 23 give 4 data bytes, which hold one 32-bit float.
-			UInt16 startAddr = 22;
+			UInt16 startAddr = (UInt16)MM_TSz_Registers.MeasureValue;
 			UInt16 numOfRegs = 2;
 			var mon = ((MM_TSzData)Data).Monitor;
 
