@@ -163,7 +163,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool DeviceInfo_Read()
 		{
-			ushort iAdr = 35000;
+			ushort iAdr = (ushort)GoodweET_Registers.ModbusProtocolVersion;
 			ushort iSize = 33;
 			bool Result;
 			GoodweETData_DeviceInfo DI = ((GoodweETData)Data).DeviceInfo;
@@ -237,7 +237,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool Panels_Read()
 		{
-			ushort iAdr = 35100;
+			ushort iAdr = (ushort)GoodweET_Registers.RTC_Yrs_Mon;
 			ushort iSize = 21;
 			bool Result;
 			DeviceData_McuRtt McuRtt = ((GoodweETData)Data).McuRtt;
@@ -325,7 +325,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool InverterGrid_Read()
 		{
-			ushort iAdr = 35121;
+			ushort iAdr = (ushort)GoodweET_Registers.GridR_Voltage;
 			ushort iSize = 25;
 			bool Result;
 			GoodweETData_InverterGrid Grid = ((GoodweETData)Data).InverterGrid;
@@ -403,7 +403,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool Loads_Read()
 		{
-			ushort iAdr = 35164;
+			ushort iAdr = (ushort)GoodweET_Registers.Load_R_Power;
 			ushort iSize = 10;
 			bool Result;
 			GoodweETData_Loads Loads = ((GoodweETData)Data).Loads;
@@ -452,7 +452,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool Temperatures_Read()
 		{
-			ushort iAdr = 35174;
+			ushort iAdr = (ushort)GoodweET_Registers.AirTemperature;
 			ushort iSize = 3;
 			bool Result;
 			GoodweETData_Temperatures Temps = ((GoodweETData)Data).Temperatures;
@@ -496,7 +496,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		public virtual bool Meter_Read()
 		{
-			ushort iAdr = 36000;
+			ushort iAdr = (ushort)GoodweET_Registers.ComMode;
 			ushort iSize = 48;
 			bool Result;
 			GoodweETData_Meter Meter = ((GoodweETData)Data).Meter;
@@ -592,7 +592,7 @@ namespace CommunicLib.Devices.GoodweET
 		/// </summary>
 		private bool WorkEnergy_Read()
 		{
-			ushort iAdr = 35185;
+			ushort iAdr = (ushort)GoodweET_Registers.WarningCode;
 			ushort iSize = 29;
 			bool Result;
 			GoodweETData_WorkEnergy Energy = ((GoodweETData)Data).Energy;
