@@ -85,7 +85,7 @@ namespace CommunicLib.Devices.DPS
    {
       DPS_Data_Master Regs = ((DpsData)this.Data).Master;
       
-      ushort regaddr = 0;
+      ushort regaddr = (ushort)DPSdeviceRegisters.U_SET;
       ushort count   = 13;
       
       // Counted before the request, so failed reads are counted too.
@@ -153,7 +153,7 @@ namespace CommunicLib.Devices.DPS
    /// </summary>
    internal bool Uset_Write(int MiliVoltage)
    {
-      ushort regaddr  = 0;
+      ushort regaddr  = (ushort)DPSdeviceRegisters.U_SET;
       ushort regcount = 1;
 
       bool Result = true;
@@ -170,7 +170,7 @@ namespace CommunicLib.Devices.DPS
    /// </summary>
    internal bool Iset_Write(int Current)
    {
-      ushort regaddr  = 1;
+      ushort regaddr  = (ushort)DPSdeviceRegisters.I_SET;
       ushort regcount = 1;
 
       bool Result = true;
@@ -186,7 +186,7 @@ namespace CommunicLib.Devices.DPS
    /// </summary>
    internal bool OutOnOff_Write(int OnOff)
    {
-      ushort regaddr  = 9;
+      ushort regaddr  = (ushort)DPSdeviceRegisters.ONOFF;
       ushort regcount = 1;
 
 
