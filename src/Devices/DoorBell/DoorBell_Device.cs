@@ -1369,7 +1369,7 @@ namespace CommunicLib.Devices.DoorBell
                     int o = 3;
 
                     // Device Track ID
-                    _Data.TrackID = (ushort)_binarybuffer.GetUInt16(o, MiscLib.Conversion.EndianBitConverter.Big);
+                    _Data.TrackID = _binarybuffer.GetUInt16(o, MiscLib.Conversion.EndianBitConverter.Big);
                     o += 2;
 
                     // Device Track Repeat

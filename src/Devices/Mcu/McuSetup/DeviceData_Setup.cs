@@ -47,7 +47,7 @@ namespace CommunicLib.Devices.Mcu.McuSetup
             // RAW is divided by Scale at run time, so the text follows the boxed type: a short RAW
             // of 250 with Scale 10 gives integer division and "25", while a float RAW gives "25".
             // A zero Scale on an integer RAW throws.
-            return ((RAW == null) ? "NULL" : (((dynamic)RAW) / Scale).ToString());
+            return ((RAW == null) ? "NULL" : (RAW / Scale).ToString());
         }
 
         public override string ToString()
@@ -57,22 +57,22 @@ namespace CommunicLib.Devices.Mcu.McuSetup
             {
                 case DeviceData_SetupTypes.Int16:
                     // The X format gives hex only when RAW is boxed as an integer type.
-                    ret += string.Format(" Int16 RAW={0:X}", ((dynamic)RAW));
+                    ret += string.Format(" Int16 RAW={0:X}", RAW);
                     break;
 
                 case DeviceData_SetupTypes.Int32:
-                    ret += string.Format(" Int32 RAW={0:X}", ((dynamic)RAW));
+                    ret += string.Format(" Int32 RAW={0:X}", RAW);
                     break;
 
                 case DeviceData_SetupTypes.Single:
-                    ret += string.Format(" Single RAW={0:F}", ((dynamic)RAW));
+                    ret += string.Format(" Single RAW={0:F}", RAW);
                     break;
 
                 case DeviceData_SetupTypes.Enum:
-                    ret += string.Format(" Enum RAW={0:D}", ((dynamic)RAW));
+                    ret += string.Format(" Enum RAW={0:D}", RAW);
                     break;
                 case DeviceData_SetupTypes.Analog:
-                    ret += string.Format(" Analog RAW={0:D}", ((dynamic)RAW));
+                    ret += string.Format(" Analog RAW={0:D}", RAW);
                     break;
                 default:
                     ret += " RAW=???";
@@ -81,7 +81,7 @@ namespace CommunicLib.Devices.Mcu.McuSetup
             // The lambda compares each short Value with RAW through dynamic binding, so RAW must
             // be a numeric type comparable to short; a null RAW matches nothing and no caption is
             // added.
-            DeviceData_EnumPair try_find = Pairs?.Find(X => X.Value == ((dynamic)RAW));
+            DeviceData_EnumPair try_find = Pairs?.Find(X => X.Value == RAW);
             if (try_find != null)
             {
                 ret += " " + try_find.Display;
