@@ -9,7 +9,7 @@ using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
-using static CommunicLib.Tests.Issue7.Issue7Line;
+using static CommunicLib.Tests.Issue7.RtuDeviceLine;
 
 namespace CommunicLib.Tests.Issue7
 {

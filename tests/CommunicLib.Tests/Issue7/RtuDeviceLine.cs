@@ -5,7 +5,7 @@ using CommunicLib.Tests.Core;
 namespace CommunicLib.Tests.Issue7
 {
     /// <summary>Puts an RTU device (Modbus and XMODEM masters) on one TcpClientConn to a stand-in.</summary>
-    static class Issue7Line
+    static class RtuDeviceLine
     {
         public static T Open<T>(T Device, int Port, byte Addr = 5) where T : RTU_Device
         {
