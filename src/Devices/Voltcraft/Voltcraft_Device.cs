@@ -181,8 +181,7 @@ namespace CommunicLib.Devices.Voltcraft
 		public bool CommandOutput(bool Out)
 		{
 			// Sends "OUTPUT 1" to switch on and "OUTPUT 0" to switch off.
-			string OO = Out ? "1" : "0";
-			bool Res = ((ScpiMaster)ProtMaster).Send("OUTPUT " + OO);
+			bool Res = ((ScpiMaster)ProtMaster).Send("OUTPUT " + (Out ? "1" : "0"));
 
 			return Res;
 		}
