@@ -118,7 +118,7 @@ namespace CommunicLib.Devices.StairLight
         /// </summary>
         public override bool McuStmApp_Read()
         {
-            ushort _RegAddr = 0x0400;
+            ushort _RegAddr = (ushort)StairLight_Registers.MCU_WorkMode;
             ushort _Count = 10;
             DeviceData_McuStmAppInfo StmApp = (Data as StairLightData).McuStmApp;
 
@@ -215,7 +215,7 @@ namespace CommunicLib.Devices.StairLight
         {
             OnLog(FileLog_Levels.Info, $"[StairLight] WorkMode(W) {NewWorkMode}\n");
 
-            ushort _RegAddr = 0x0400;
+            ushort _RegAddr = (ushort)StairLight_Registers.MCU_WorkMode;
             ushort _Count = 1;
 
             bool _Res = true;
@@ -254,7 +254,7 @@ namespace CommunicLib.Devices.StairLight
 
             // Register 0x0402 is the third word of the status block; McuStmApp_Read decodes it as
             // McuSR.
-            ushort _RegAddr = 0x0402;
+            ushort _RegAddr = (ushort)StairLight_Registers.MCU_SR;
             ushort _Count = 1;
 
             bool _Res = true;
@@ -288,7 +288,7 @@ namespace CommunicLib.Devices.StairLight
         /// </summary>
         public override bool McuRtt_Read()
         {
-            ushort _RegAddr = 0x0000;
+            ushort _RegAddr = (ushort)StairLight_Registers.DateTime;
             ushort _Count = 2;
             DeviceData_McuRtt Rtt = (Data as StairLightData).McuRtt;
 
@@ -331,7 +331,7 @@ namespace CommunicLib.Devices.StairLight
         {
             OnLog(FileLog_Levels.Info, $"[StairLight] McuRtt(W) {DTS:yyyy-MM-dd HH:mm:ss}\n");
 
-            ushort _RegAddr = 0x0000;
+            ushort _RegAddr = (ushort)StairLight_Registers.DateTime;
             ushort _Count = 2;
 
             bool _Res = true;
@@ -445,7 +445,7 @@ namespace CommunicLib.Devices.StairLight
         /// </summary>
         internal bool Light_Read()
         {
-            ushort _RegAddr = 0x0E10;
+            ushort _RegAddr = (ushort)StairLight_Registers.MBS_REG_LGT_MODE;
             ushort _Count = 6;
             StairLightData_Light LightData = (Data as StairLightData).Light;
             LightData.Stat.SndCount++;
@@ -496,7 +496,7 @@ namespace CommunicLib.Devices.StairLight
         {
             OnLog(FileLog_Levels.Info, $"[StairLight] LightMode(W) {Mode}\n");
 
-            ushort _RegAddr = 0x0E10;
+            ushort _RegAddr = (ushort)StairLight_Registers.MBS_REG_LGT_MODE;
             ushort _Count = 1;
 
             bool _Res = true;
@@ -524,7 +524,7 @@ namespace CommunicLib.Devices.StairLight
         {
             OnLog(FileLog_Levels.Info, $"[StairLight] StepTick(W) {StepTick}\n");
 
-            ushort _RegAddr = 0x0E12;
+            ushort _RegAddr = (ushort)StairLight_Registers.MBS_REG_LGT_STEPTICK;
             ushort _Count = 1;
 
             bool _Res = true;
@@ -556,7 +556,7 @@ namespace CommunicLib.Devices.StairLight
         {
             OnLog(FileLog_Levels.Info, $"[StairLight] LightRGB(W) {RGB:X4}\n");
 
-            ushort _RegAddr = 0x0E13;
+            ushort _RegAddr = (ushort)StairLight_Registers.MBS_REG_LGT_RGB;
             ushort _Count = 2;
 
             bool _Res = true;
@@ -586,7 +586,7 @@ namespace CommunicLib.Devices.StairLight
 
             // The LED count sits between the mode register (0x0E10) and the step tick register
             // (0x0E12).
-            ushort _RegAddr = 0x0E11;
+            ushort _RegAddr = (ushort)StairLight_Registers.MBS_REG_LGT_LEDCOUNT;
             ushort _Count = 1;
 
             bool _Res = true;
