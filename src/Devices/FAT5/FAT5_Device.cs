@@ -96,7 +96,7 @@ namespace CommunicLib.Devices.FAT5
             // The return convention matches RegisterWrite and RegisterRead: false means the
             // exchange succeeded and true means it failed. The callers of these methods get the
             // same convention.
-            ushort RegAddr = 1024;
+            ushort RegAddr = (ushort)FAT5_Registers.MCU_WorkMode;
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2 * RegCount, EndianBitConverter.Big))
@@ -122,7 +122,7 @@ namespace CommunicLib.Devices.FAT5
         {
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, "[FAT5] McuCsr(W)\n");
 
-            ushort RegAddr = 1024 + 2;
+            ushort RegAddr = (ushort)FAT5_Registers.MCU_SR;
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -149,7 +149,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool McuStmApp_Read()
         {
-            ushort RegAddr = 1024;
+            ushort RegAddr = (ushort)FAT5_Registers.MCU_WorkMode;
             ushort RegCount = 10;
 
             DeviceData_McuStmAppInfo Info = ((FAT5Data)Data).McuStmApp;
@@ -208,7 +208,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool McuRtt_Read()
         {
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)FAT5_Registers.DateTime;
             ushort RegCount = 2;
 
             var MCURTT = ((FAT5Data)Data).McuRtt;
@@ -248,7 +248,7 @@ namespace CommunicLib.Devices.FAT5
         {
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[FAT5Device] McuRtt(W) {0:yyyy-MM-dd HH:mm:ss}\n", DTS));
 
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)FAT5_Registers.DateTime;
             ushort RegCount = 2;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(4, EndianBitConverter.Big))
@@ -271,7 +271,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool McuRtcCalib_Read()
         {
-            ushort RegAddr = 1024 + 24;
+            ushort RegAddr = (ushort)FAT5_Registers.MCU_RtcCal;
             ushort RegCount = 1;
 
             DeviceData_McuRtcCalib MCURTT = ((FAT5Data)Data).McuRtcCalib;
@@ -310,7 +310,7 @@ namespace CommunicLib.Devices.FAT5
         {
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, "[DoorBell] McuRtcCalib(W)\n");
 
-            ushort RegAddr = 1024 + 24;
+            ushort RegAddr = (ushort)FAT5_Registers.MCU_RtcCal;
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -332,7 +332,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool BusPower_Read()
         {
-            ushort RegAddr = 1200;
+            ushort RegAddr = (ushort)FAT5_Registers.Bus_Vdd;
             ushort RegCount = 2;
 
             RtuData_BusPower Info = ((FAT5Data)Data).BusPower;
@@ -380,7 +380,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool BoutAll_Data_Read()
         {
-            ushort RegAddr = 256;
+            ushort RegAddr = (ushort)FAT5_Registers.BoutA_Setup;
             ushort RegCount = 28;
 
             var BOUTS = ((FAT5Data)Data).BoutAll;
@@ -450,7 +450,7 @@ namespace CommunicLib.Devices.FAT5
         {
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[{0}] BoutOne_Setup(W) ID={1} NewSetup={2}\n", DeviceName, BoutID, NewSetup));
 
-            ushort RegAddr = (ushort)(256 + (2 * BoutID));
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_Setup + (2 * BoutID));
             ushort RegCount = 2;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(4, EndianBitConverter.Big))
@@ -473,7 +473,7 @@ namespace CommunicLib.Devices.FAT5
 
             // Outputs start 8 registers after the setups, one register per channel. Channel 1 is
             // 265.
-            ushort RegAddr = (ushort)(256 + 8 + Channel);
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_Output + Channel);
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -495,7 +495,7 @@ namespace CommunicLib.Devices.FAT5
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[FAT5] BoutOneTotalTime(W) ID={0} Value={1}\n", Channel, NewValue));
 
             // Total times start at 268, two registers per channel. Channel 3 is 274..275.
-            ushort RegAddr = (ushort)(256 + 12 + (2 * Channel));
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_OnTotalTime + (2 * Channel));
             ushort RegCount = 2;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(4, EndianBitConverter.Big))
@@ -525,7 +525,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool BoutAll_ExtSetup_Read()
         {
-            ushort RegAddr = 284;
+            ushort RegAddr = (ushort)FAT5_Registers.BoutA_Min;
             ushort RegCount = 20;
 
             var BOUTS = ((FAT5Data)Data).BoutAll;
@@ -590,7 +590,7 @@ namespace CommunicLib.Devices.FAT5
 
             // PwmMin for channel n is 284 + n. Channel 0 is the first register of the ExtSetup
             // block.
-            ushort RegAddr = (ushort)(284 + Channel);
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_Min + Channel);
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -612,7 +612,7 @@ namespace CommunicLib.Devices.FAT5
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[{0}] BoutOne_PwmMax(W) ID={1} Value={2}\n", DeviceName, Channel, NewValue));
 
             // PwmMax base 288 = 284 + 4, right after the four PwmMin registers.
-            ushort RegAddr = (ushort)(288 + Channel);
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_Max + Channel);
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -634,7 +634,7 @@ namespace CommunicLib.Devices.FAT5
             OnLog(MiscLib.FileLogs.FileLog_Levels.Debug, string.Format("[{0}] BoutOne_PwmSpeed(W) ID={1} Value={2}\n", DeviceName, Channel, NewValue));
 
             // PwmSpeed base 292 = 288 + 4.
-            ushort RegAddr = (ushort)(292 + Channel);
+            ushort RegAddr = (ushort)((ushort)FAT5_Registers.BoutA_Speed + Channel);
             ushort RegCount = 1;
             bool ret = true;
             using (BinaryBuffer TX = new BinaryBuffer(2, EndianBitConverter.Big))
@@ -661,7 +661,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         public override bool BoutAll_AutoSetup_Read()
         {
-            ushort RegAddr = 304;
+            ushort RegAddr = (ushort)FAT5_Registers.BoutA_AutoMode;
             ushort RegCount = 4;
 
             var BOUTS = ((FAT5Data)Data).BoutAll;
@@ -733,7 +733,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         internal new bool AinAll_Read()
         {
-            ushort RegAddr = 1400;
+            ushort RegAddr = (ushort)FAT5_Registers.Ain0;
             ushort RegCount = 6;
 
             var AinAll = ((FAT5Data)Data).AinAll;
@@ -786,7 +786,7 @@ namespace CommunicLib.Devices.FAT5
         /// </summary>
         internal new bool Master_Read()
         {
-            ushort RegAddr = 0;
+            ushort RegAddr = (ushort)FAT5_Registers.DateTime;
             ushort RegCount = 6;
 
             var MCURTT = ((FAT5Data)Data).McuRtt;

@@ -60,7 +60,7 @@ namespace CommunicLib.Devices.FAT5.Data
             // Setup panel rows follow this list order. Each Enum value is the raw register value
             // for its caption, and the values need not be contiguous: B writes 72.
             ListSetup = new List<DeviceData_Setup>();
-            ListSetup.Add(new DeviceData_Setup() { Caption = "Solar Tracker - Mode", RegStart = 128, RegType = DeviceData_SetupTypes.Enum,
+            ListSetup.Add(new DeviceData_Setup() { Caption = "Solar Tracker - Mode", RegStart = (ushort)FAT5_Registers.SolarTracker, RegType = DeviceData_SetupTypes.Enum,
                 Pairs = new List<DeviceData_EnumPair>() { new DeviceData_EnumPair() { Caption = "Off", Value= 0 }, new DeviceData_EnumPair() { Caption = "On", Value = 1 } } });
             ListSetup.Add(new DeviceData_Setup() { Caption = "Setup - Some integer", RegStart = 129, RegType = DeviceData_SetupTypes.Enum,
                 Pairs = new List<DeviceData_EnumPair>() { new DeviceData_EnumPair() { Caption = "A", Value = 0 }, new DeviceData_EnumPair() { Caption = "B", Value = 72 }} });
