@@ -157,7 +157,7 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// case.
 		/// </summary>
 		public Boolean Config_Read() {
-			ushort Address = 100;
+			ushort Address = (ushort)FenvedorIO6RTD_Registers4.SensorType;
 			ushort Count = 3;
 
 			FenvedorIO6RTD_Data_Config InData = ((FenvedorIO6RTD_Data)Data).Config;
@@ -212,7 +212,7 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// </summary>
 		public bool SensorType_Write(FenvedorIO6RTD_SensorTypes NewType) {
 			OnLog(FileLog_Levels.Debug, $"[FenvedorIO6RTD] SensorType(W) {NewType}\n");
-			ushort Address = 100;
+			ushort Address = (ushort)FenvedorIO6RTD_Registers4.SensorType;
 			ushort Count = 1;
 
 			Boolean Risposta = true;
@@ -240,7 +240,7 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// </summary>
 		public bool LineFreq_Write(FenvedorIO6RTD_LineFreqs NewLineFreq) {
 			OnLog(FileLog_Levels.Debug, $"[FenvedorIO6RTD] LineFreq(W) {NewLineFreq}\n");
-			ushort Address = 101;
+			ushort Address = (ushort)FenvedorIO6RTD_Registers4.LineFreq;
 			ushort Count = 1;
 
 			Boolean Risposta = true;
@@ -267,7 +267,7 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// </summary>
 		public bool UnitType_Write(FenvedorIO6RTD_UnitTypes NewUnitType) {
 			OnLog(FileLog_Levels.Debug, $"[FenvedorIO6RTD] UnitType(W) {NewUnitType}\n");
-			ushort Address = 102;
+			ushort Address = (ushort)FenvedorIO6RTD_Registers4.UnitType;
 			ushort Count = 1;
 
 			Boolean Risposta = true;
@@ -296,7 +296,7 @@ namespace CommunicLib.Devices.FenvedorAIN6RTD {
 		/// group state. Event_Data_Master always fires.
 		/// </summary>
 		public void Master_Read() {
-			ushort Address = 0;
+			ushort Address = (ushort)FenvedorIO6RTD_Registers3.Version;
 			ushort Count = 9;
 
 			FenvedorIO6RTD_Data_Master InData = ((FenvedorIO6RTD_Data)Data).Master;
