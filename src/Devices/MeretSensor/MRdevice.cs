@@ -129,7 +129,7 @@ namespace CommunicLib.Devices.MeretSensor
             bool Err=false;
             // Reading 4 registers from 0x0009 returns 8 data bytes, which hold two 4-byte floats:
             // pressure first, then temperature.
-            ushort RegAddr=0x0009;  // PressLive
+            ushort RegAddr=(ushort)MRdeviceRegisters.PrimaryValue;  // PressLive
             ushort RegCount=4;      // 8 bytes - float PressLive(1,2) and float TempLive(3,4)
 
             MeretData_Measure M = ((MeretSensor.Data.MeretData)Data).Measure;
@@ -177,7 +177,7 @@ namespace CommunicLib.Devices.MeretSensor
         internal bool DeviceTypeRead()
         {
             bool Err;
-            ushort RegAddr=0x0;
+            ushort RegAddr=(ushort)MRdeviceRegisters.DeviceType;
             ushort RegCount=0;
 
             MeretData_Type M = ((MeretSensor.Data.MeretData)Data).DeviceType;
@@ -231,7 +231,7 @@ namespace CommunicLib.Devices.MeretSensor
         internal bool DeviceSnRead()
         {
             bool Err;
-            ushort RegAddr=0x0010;
+            ushort RegAddr=(ushort)MRdeviceRegisters.Sn;
             ushort RegCount=0x0014;
 
             MeretData_Sn M = ((MeretSensor.Data.MeretData)Data).DeviceSn;
@@ -289,7 +289,7 @@ namespace CommunicLib.Devices.MeretSensor
         internal bool AddrRead()
         {
             bool Err;
-            ushort RegAddr=0x0008;
+            ushort RegAddr=(ushort)MRdeviceRegisters.CommAddr;
             ushort RegCount=0x0001;
 
             MeretData_ConfigAddr CA = ((MeretSensor.Data.MeretData)Data).ConfigAddr;
@@ -331,7 +331,7 @@ namespace CommunicLib.Devices.MeretSensor
         /// <returns></returns>
         internal bool AddrWrite(byte NewAddr)
         {
-            ushort RegAddr=0x0008;
+            ushort RegAddr=(ushort)MRdeviceRegisters.CommAddr;
             ushort RegCount=0x0001;
 
             // The register is written to the node at the current CommAddr. CommAddr is not updated
