@@ -126,7 +126,7 @@ namespace CommunicLib.Devices.INCO
             internal bool Led_Write(UInt16 RegValue)
             {
                 
-                ushort regaddr = 0xB;
+                ushort regaddr = (ushort)INCO_Registers.Led;
                 ushort regcount = 0x1;
                 bool Result = true;
                 using (BinaryBuffer RegBytes = new BinaryBuffer(2*regcount, EndianBitConverter.Big)){
