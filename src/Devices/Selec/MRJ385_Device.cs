@@ -38,7 +38,7 @@ namespace CommunicLib.Devices.Selec
         protected virtual void OnDataMaster(MRJ385_Data_Master DataMaster) { Event_Data_Master?.Invoke(DataMaster); }
         public void Master_Read()
         {
-            ushort ReadStart = 0;
+            ushort ReadStart = (ushort)MRJ385_Registers.VoltageV1N;
             ushort ReadQty = 64;
             // Values are overwritten in place; after a failed read the previous values stay and
             // only the group state marks them NotReaded.
