@@ -70,7 +70,7 @@ namespace CommunicLib.Devices.PPUclient
     /// </summary>
     public bool Version_Read()
     {
-      ushort addr = 2;
+      ushort addr = (ushort) PPUclient_Registers.Version;
       ushort num = 1;
       PPUclient_Data_Version version = ((PPUclient_Data) this.Data).Version;
       ++version.Stat.SndCount;
@@ -123,7 +123,7 @@ namespace CommunicLib.Devices.PPUclient
     /// </summary>
     internal bool Current_Read(int Channel)
     {
-      ushort addr = (ushort) (256 * Channel + 8);
+      ushort addr = (ushort) (256 * Channel + (int) PPUclient_Registers.Current);
       ushort num = 1;
       PPUclient_Data_Current current = ((PPUclient_Data) this.Data).Current;
       ++current.Stat.SndCount;
