@@ -51,7 +51,7 @@ namespace CommunicLib.Devices.PPUclient
         CommTimeout = 3800,
         RetryCount = 1
       };
-      this.Data = (DeviceData_Base) new PPUclient_Data();
+      this.Data = new PPUclient_Data();
     }
 
     public event Delegate_PPUclient_Data_Version Event_Version;
@@ -80,14 +80,14 @@ namespace CommunicLib.Devices.PPUclient
       if (!flag)
       {
         BinaryBuffer binaryBuffer = ((ModbusRtuMaster) this.ProtMaster).RegisterReadData(EndianBitConverter.Big);
-        this.OnLog(FileLog_Levels.Device, string.Format("[PPUclient] Version(R) Dump:{0}\n", (object) binaryBuffer));
+        this.OnLog(FileLog_Levels.Device, string.Format("[PPUclient] Version(R) Dump:{0}\n", binaryBuffer));
         // Payload starts after address, function and byte-count bytes.
         int Index = 3;
         // A 6-byte reply carries a one-byte version, a 7-byte reply a 16-bit one; any other size
         // counts as failure.
         if (binaryBuffer.Size == 6L)
         {
-          version.Version = (ushort) binaryBuffer.GetByte((long) Index);
+          version.Version = binaryBuffer.GetByte((long) Index);
           version.GroupStateNow(DeviceDataGroupStates.Readed);
         }
         else if (binaryBuffer.Size == 7L)
@@ -134,9 +134,9 @@ namespace CommunicLib.Devices.PPUclient
         // Fields are little-endian here, unlike the big-endian version reply.
         using (BinaryBuffer brd = ((ModbusRtuMaster) this.ProtMaster).RegisterReadData(EndianBitConverter.Little))
         {
-          this.OnLog(FileLog_Levels.Devic2, string.Format("[PPUclient] Current(R) Dump:{0}\n", (object) brd));
+          this.OnLog(FileLog_Levels.Devic2, string.Format("[PPUclient] Current(R) Dump:{0}\n", brd));
           // 59 bytes = 3 header + 54 data bytes + 2 CRC; only this exact size is parsed.
-          if ((long) brd.Size == 59L)
+          if (brd.Size == 59L)
           {
             int Index = 3;
             current.Version = brd.GetByte((long) Index);
@@ -175,8 +175,8 @@ namespace CommunicLib.Devices.PPUclient
             // State is set Readed only after every field was filled, so listeners never see a
             // partial block as valid.
             current.GroupStateNow(DeviceDataGroupStates.Readed);
-            this.OnLog(FileLog_Levels.Devic3, string.Format("[PPUclient] Current(R) V={0} RtuDT={1:s} PrpDT={2:s}\n", (object) current.Version, (object) current.A_RTU_DT, (object) current.A_PRP_DT));
-            this.OnLog(FileLog_Levels.Devic3, string.Format("[PPUclient] Current(R) P={0} T={1} Vb={2}/{3} Valid={4}\n", (object) current.A_P, (object) current.A_T, (object) current.A_Vbhi, (object) current.A_Vblo, (object) current.A_Valid));
+            this.OnLog(FileLog_Levels.Devic3, string.Format("[PPUclient] Current(R) V={0} RtuDT={1:s} PrpDT={2:s}\n", current.Version, current.A_RTU_DT, current.A_PRP_DT));
+            this.OnLog(FileLog_Levels.Devic3, string.Format("[PPUclient] Current(R) P={0} T={1} Vb={2}/{3} Valid={4}\n", current.A_P, current.A_T, current.A_Vbhi, current.A_Vblo, current.A_Valid));
           }
           else
           {
