@@ -71,13 +71,13 @@ namespace CommunicLib.Devices.PPUclient
     public bool Version_Read()
     {
       ushort addr = (ushort) PPUclient_Registers.Version;
-      ushort num = 1;
+      ushort count = 1;
       PPUclient_Data_Version version = ((PPUclient_Data) this.Data).Version;
       ++version.Stat.SndCount;
       ((ModbusRtuMaster) this.ProtMaster).ResponsePacketSizeCheck = false;
       // RegisterRead returns false on success, hence the inverted test below.
-      bool flag = ((ModbusRtuMaster) this.ProtMaster).RegisterRead(this.CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, addr, num);
-      if (!flag)
+      bool err = ((ModbusRtuMaster) this.ProtMaster).RegisterRead(this.CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, addr, count);
+      if (!err)
       {
         BinaryBuffer binaryBuffer = ((ModbusRtuMaster) this.ProtMaster).RegisterReadData(EndianBitConverter.Big);
         this.OnLog(FileLog_Levels.Device, string.Format("[PPUclient] Version(R) Dump:{0}\n", binaryBuffer));
@@ -97,14 +97,14 @@ namespace CommunicLib.Devices.PPUclient
         }
         else
         {
-          flag = true;
+          err = true;
           version.GroupStateNow(DeviceDataGroupStates.NotReaded);
         }
       }
       else
         version.GroupStateNow(DeviceDataGroupStates.NotReaded);
       this.OnVersion(version);
-      return flag;
+      return err;
     }
 
     public event Delegate_PPUclient_Data_Current Event_Current;
@@ -124,11 +124,11 @@ namespace CommunicLib.Devices.PPUclient
     internal bool Current_Read(int Channel)
     {
       ushort addr = (ushort) (256 * Channel + (int) PPUclient_Registers.Current);
-      ushort num = 1;
+      ushort count = 1;
       PPUclient_Data_Current current = ((PPUclient_Data) this.Data).Current;
       ++current.Stat.SndCount;
       ((ModbusRtuMaster) this.ProtMaster).ResponsePacketSizeCheck = false;
-      bool rd = ((ModbusRtuMaster) this.ProtMaster).RegisterRead(this.CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, addr, num);
+      bool rd = ((ModbusRtuMaster) this.ProtMaster).RegisterRead(this.CommAddr, Modbus_Functions.ReadMultipleHoldingRegisters, addr, count);
       if (!rd)
       {
         // Fields are little-endian here, unlike the big-endian version reply.
