@@ -75,10 +75,10 @@ namespace CommunicLib.Devices.StairLight.Controls
             CommEnd(Btn_RgbWrite);
         }
 
-        void LedCountWrite(UInt16 Pwm)
+        void LedCountWrite(UInt16 LedCount)
         {
             CommStart(Btn_LedCountWrite);
-            StairLight.LightCount_Write(Pwm);
+            StairLight.LightCount_Write(LedCount);
             CommEnd(Btn_LedCountWrite);
         }
 
@@ -140,8 +140,8 @@ namespace CommunicLib.Devices.StairLight.Controls
 
         private void Btn_LedCountWrite_Click(object sender, EventArgs e)
         {
-            UInt16  Pwm = (UInt16)Trb_LedCountValue.Value;
-            Task.Run(() => LedCountWrite(Pwm));
+            UInt16  LedCount = (UInt16)Trb_LedCountValue.Value;
+            Task.Run(() => LedCountWrite(LedCount));
         }
 
 
