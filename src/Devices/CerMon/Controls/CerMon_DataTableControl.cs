@@ -247,8 +247,8 @@ namespace CommunicLib.Devices.CerMon.Controls {
               // MarginBounds.Width / iTotalWidth. Example: a 100 px column of a 1000 px grid on a
               // 650 px margin gets floor(65) = 65. It relies on iTotalWidth being set in
               // BeginPrint.
-              iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width /
-                           (double)iTotalWidth * (double)iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth))));
+              iTmpWidth = (int)(Math.Floor((double)GridCol.Width /
+                           (double)iTotalWidth * (double)iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth)));
               // Header height is measured per column but overwritten each time, so the last
               // column's value is used for every header cell on every page.
               iHeaderHeight = (int)(e.Graphics.MeasureString(GridCol.HeaderText,
