@@ -40,18 +40,14 @@ namespace CommunicLib.Devices.Eag3
         #region ======= Methods =======
         internal bool MonitorRead()
         {
-            bool IsOk = (ProtMaster as Eag3Master).Read();
-
-            return IsOk;
+            return (ProtMaster as Eag3Master).Read();
         }
         /// <summary>
         /// NewTemp goes to the master unchanged, with no range check here.
         /// </summary>
         internal bool TempWrite(int NewTemp)
         {
-            bool IsOk = (ProtMaster as Eag3Master).TempWrite(NewTemp);
-
-            return IsOk;
+            return (ProtMaster as Eag3Master).TempWrite(NewTemp);
         }
         #endregion
     }
