@@ -41,7 +41,7 @@ namespace CommunicLib.Devices.BaseData
         /// </summary>
         public TimeSpan GroupReadAge
         {
-            get { TimeSpan ret = DateTime.Now - GroupReadDT; return ret; }
+            get { return DateTime.Now - GroupReadDT; }
         }
         /// <summary>
         /// Communication statistics for group read

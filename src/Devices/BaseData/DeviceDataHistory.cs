@@ -70,7 +70,7 @@ namespace CommunicLib.Devices.BaseData
             get
             {
                 if (ValueHist != null && ValueHist.Count > 0)
-                { double ret = ValueHist.Max(); return ret; }
+                { return ValueHist.Max(); }
                 else return double.NaN;
             }
         }
@@ -82,7 +82,7 @@ namespace CommunicLib.Devices.BaseData
             get
             {
                 if (ValueHist != null && ValueHist.Count > 0)
-                { double ret = ValueHist.Min(); return ret; }
+                { return ValueHist.Min(); }
                 else return double.NaN;
             }
         }
