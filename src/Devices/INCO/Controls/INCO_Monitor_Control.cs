@@ -89,8 +89,7 @@ namespace CommunicLib.Devices.INCO.Controls {
       /// </summary>
       private void Handler_Monitor(Data.IncoData_Monitor Data){
          if (this.InvokeRequired) {
-             Delegate_IncoData_Monitor CallBack = new Delegate_IncoData_Monitor(Handler_Monitor);
-             this.BeginInvoke(CallBack, new object[] { Data });
+             this.BeginInvoke(new Delegate_IncoData_Monitor(Handler_Monitor), new object[] { Data });
             }
          else{
           
