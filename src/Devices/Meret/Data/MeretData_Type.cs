@@ -75,8 +75,7 @@ namespace CommunicLib.Devices.Meret.Data
             get
             {
                 // Always °C, whatever the type string or read state.
-                string us = "°C";
-                return us;
+                return "°C";
             }
         }
         /// <summary>
