@@ -2,7 +2,7 @@ using CommunicLib.Devices.RTU;
 using CommunicLib.Protocols.Modbus;
 using CommunicLib.Tests.Core;
 
-namespace CommunicLib.Tests.Issue7
+namespace CommunicLib.Tests.Devices
 {
     /// <summary>Puts an RTU device (Modbus and XMODEM masters) on one TcpClientConn to a stand-in.</summary>
     static class RtuDeviceLine

@@ -8,7 +8,7 @@ using CommunicLib.Tests.Core;
 using StandIns;
 using Xunit;
 
-namespace CommunicLib.Tests.Issue7
+namespace CommunicLib.Tests.Devices
 {
     public class MRJ385Tests : IDisposable
     {

@@ -5,7 +5,7 @@ using MiscLib.Components.StatusStripItems;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
 
-namespace CommunicLib.Tests.Issue7
+namespace CommunicLib.Tests.Devices
 {
     public class SmallScreensTests
     {

@@ -13,7 +13,7 @@ using StandIns;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
 
-namespace CommunicLib.Tests.Issue7
+namespace CommunicLib.Tests.Devices
 {
     /// <summary>The product-monitor device serving on UDP 11011 and a monitor receiving on 11022, on 127.0.0.1.
     /// One pair for all the tests.</summary>

@@ -9,9 +9,9 @@ using MiscLib.DataValue.Controls;
 using StandIns;
 using Xunit;
 using static CommunicLib.Tests.Core.Lines;
-using static CommunicLib.Tests.Issue7.RtuDeviceLine;
+using static CommunicLib.Tests.Devices.RtuDeviceLine;
 
-namespace CommunicLib.Tests.Issue7
+namespace CommunicLib.Tests.Devices
 {
     public class PDboxTests
     {
