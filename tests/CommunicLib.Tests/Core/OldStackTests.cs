@@ -37,25 +37,8 @@ namespace CommunicLib.Tests.Core
                     Assert.False(device.MBmaster.RegisterWrite(2, ModbusFunctions.WriteMultipleRegister, 6, 1, new byte[] { 0x12, 0x34 }));
                     Assert.Equal(0x1234, slave.Holding[6]);
                     Assert.True(device.MBmaster.RegisterRead(3, ModbusFunctions.ReadHoldingRegister, 5, 1));
-                }
-                finally { device.ConnectionClose(); device.Dispose(); }
-            }
-        }
 
-        [Fact]
-        public void ModbusSerialMasterDeviceReadsAgainAfterItIsClosedAndOpened()
-        {
-            using (var slave = new ModbusSlaveStandIn { Address = 2 })
-            using (var pty = new PtyBridge(slave.Port))
-            {
-                slave.Holding[5] = 0x0A0B;
-                var device = new ModbusSerialMasterDevice();
-                device.CommSetup(0, 0, 0, 800, 800);
-                Assert.False(device.ConnectionOpen(pty.Path, 9600, 8, Parity.None, StopBits.One));
-                Pump(device.SConn);
-                try
-                {
-                    Assert.False(device.MBmaster.RegisterRead(2, ModbusFunctions.ReadHoldingRegister, 5, 1));
+                    // Closed and opened again, the device still reads.
                     device.ConnectionClose();
                     device.Dispose();
                     Assert.False(device.ConnectionOpen(pty.Path, 9600, 8, Parity.None, StopBits.One));
