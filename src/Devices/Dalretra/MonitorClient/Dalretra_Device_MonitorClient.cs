@@ -19,10 +19,8 @@ using CommunicLib.Devices.Dalretra.Data;
 using CommunicLib.Protocols;
 using MiscLib.FileLogs;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
@@ -67,35 +65,6 @@ namespace CommunicLib.Devices.Dalretra.MonitorClient
             Event_Remote_Prot_Info?.Invoke(ProtInfo);
         }
 
-        /// <summary>
-        /// Povolene typy pri deserializacii packetu.
-        /// </summary>
-        private sealed class PacketBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type T = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
-                if (T == null || !IsAllowed(T))
-                    throw new SerializationException(string.Format("Type not allowed: {0}", typeName));
-                return T;
-            }
-
-            static bool IsAllowed(Type T)
-            {
-                if (T.IsArray) return IsAllowed(T.GetElementType());
-                if (T.IsGenericType)
-                {
-                    Type G = T.GetGenericTypeDefinition();
-                    if (G != typeof(List<>) && G != typeof(Nullable<>)) return false;
-                    foreach (Type A in T.GetGenericArguments())
-                        if (!IsAllowed(A)) return false;
-                    return true;
-                }
-                if (T.IsPrimitive || T.IsEnum || T == typeof(string) || T == typeof(decimal) || T == typeof(DateTime) || T == typeof(TimeSpan) || T == typeof(Guid)) return true;
-                return T.Assembly == typeof(Dalretra_Device_MonitorClient).Assembly;
-            }
-        }
-
         #endregion
 
         /// <summary>
@@ -121,7 +90,7 @@ namespace CommunicLib.Devices.Dalretra.MonitorClient
                     try
                     {
                         BinaryFormatter BF = new BinaryFormatter();
-                        BF.Binder = new PacketBinder();
+                        BF.Binder = new DataRcvBinder();
                         object Obj = BF.Deserialize(MS);
 
                         // Lineconnection

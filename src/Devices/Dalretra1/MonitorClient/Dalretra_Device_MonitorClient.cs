@@ -3,8 +3,6 @@ using CommunicLib.Connections;
 using CommunicLib.Protocols;
 using System;
 using System.Net;
-using System.Linq;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -72,28 +70,6 @@ namespace CommunicLib.Devices.Dalretra1.MonitorClient
         private void OnDevProtInfo(Protocol_Info ProtInfo)
         {
             Event_Remote_Prot_Info?.Invoke(ProtInfo);
-        }
-
-        /// <summary>
-        /// Ограничение типов при десериализации принятых данных
-        /// </summary>
-        private sealed class DataRcvBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type T = Type.GetType($"{typeName}, {assemblyName}", false);
-                if (T == null || !IsAllowedType(T)) throw new SerializationException($"Type {typeName} is not allowed");
-                return T;
-            }
-
-            private static bool IsAllowedType(Type T)
-            {
-                if (T.IsArray) return IsAllowedType(T.GetElementType());
-                if (T.IsPrimitive || T.IsEnum || T == typeof(string) || T == typeof(decimal) || T == typeof(DateTime) || T == typeof(TimeSpan) || T == typeof(Guid)) return true;
-                if (T.IsGenericType && (T.Namespace == "System.Collections.Generic" || T.GetGenericTypeDefinition() == typeof(Nullable<>)))
-                    return T.GetGenericArguments().All(IsAllowedType);
-                return T.Assembly == typeof(Dalretra_Device_MonitorClient).Assembly || T.Assembly == typeof(LineConnection_Info).Assembly;
-            }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using MiscLib;
@@ -55,29 +54,6 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
             OnLog(FileLog_Levels.MESSAGE, String.Format("[Dalretra.Device.PMC] Starting on Port={0} ...\n", NewRcvPort));
         }
         //==============================================================================================================
-        private sealed class MonitorDataBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type T = Type.GetType(typeName + ", " + assemblyName);
-                if (T == null || !IsAllowed(T)) throw new SerializationException("Type not allowed: " + typeName);
-                return T;
-            }
-
-            private static bool IsAllowed(Type T)
-            {
-                if (T.IsArray) return IsAllowed(T.GetElementType());
-                if (T.IsGenericType)
-                {
-                    foreach (Type A in T.GetGenericArguments()) if (!IsAllowed(A)) return false;
-                    return T.Namespace == "System.Collections.Generic" || T.GetGenericTypeDefinition() == typeof(Nullable<>);
-                }
-                if (T.IsPrimitive || T.IsEnum || T == typeof(string) || T == typeof(decimal) || T == typeof(DateTime) || T == typeof(TimeSpan) || T == typeof(DateTimeOffset) || T == typeof(Guid)) return true;
-                string NS = T.Namespace ?? "";
-                return NS.StartsWith("CommunicLib") || NS.StartsWith("MiscLib");
-            }
-        }
-        //==============================================================================================================
         public override bool DataRcv(IPEndPoint EP, byte[] Data)
         {
             bool RedirectYes = base.DataRcv(EP, Data);
@@ -88,7 +64,7 @@ namespace CommunicLib.Devices.Dalretra3.MonitorClient
                     try
                     {
                         BinaryFormatter BF = new BinaryFormatter();
-                        BF.Binder = new MonitorDataBinder();
+                        BF.Binder = new DataRcvBinder();
                         object RR = BF.Deserialize(MS);
 
                         if (RR.GetType() == typeof(LineConnection_Info))

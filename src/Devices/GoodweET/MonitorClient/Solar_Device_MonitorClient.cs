@@ -6,7 +6,6 @@ using CommunicLib.Protocols;
 using MiscLib.FileLogs;
 using System;
 using System.Net;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace CommunicLib.Devices.GoodweET.MonitorClient
@@ -31,38 +30,6 @@ namespace CommunicLib.Devices.GoodweET.MonitorClient
 
 
 
-
-		private static readonly Type[] RcvTypes =
-		{
-			typeof (LineConnection_Info), typeof (LineConnection_TxRxCount), typeof (Protocol_Info),
-			typeof (DeviceData_McuRtt), typeof (GoodweETData_DeviceInfo), typeof (GoodweETData_Panels),
-			typeof (GoodweETData_InverterGrid), typeof (GoodweETData_Loads), typeof (GoodweETData_Meter),
-			typeof (GoodweETData_Temperatures), typeof (GoodweETData_WorkEnergy),
-			typeof (GoodweETData_InverterComputed), typeof (GoodweETData_Ballast)
-		};
-
-		private sealed class DataRcvBinder : SerializationBinder
-		{
-			public override Type BindToType (string assemblyName, string typeName)
-			{
-				Type T = Type.GetType (typeName + ", " + assemblyName, false);
-				if (T != null && IsAllowed (T))
-					return T;
-				throw new SerializationException (string.Format ("Type not allowed: {0}", typeName));
-			}
-
-			private static bool IsAllowed (Type T)
-			{
-				if (T.IsArray)
-					return IsAllowed (T.GetElementType ());
-				if (T.IsPrimitive || T.IsEnum || T == typeof (string) || T == typeof (decimal) ||
-					T == typeof (DateTime) || T == typeof (TimeSpan) || T == typeof (Guid))
-					return true;
-				if (T.IsGenericType && T.GetGenericTypeDefinition () == typeof (System.Collections.Generic.List<>))
-					return Array.TrueForAll (T.GetGenericArguments (), IsAllowed);
-				return Array.Exists (RcvTypes, R => R.Assembly == T.Assembly);
-			}
-		}
 
 		public override bool DataRcv (IPEndPoint EP, byte[] Data)
 		{

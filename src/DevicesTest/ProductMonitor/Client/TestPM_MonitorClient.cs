@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Collections.Generic;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using CommunicLib.BaseMonitor.Client;
 using CommunicLib.Devices.Mcu.McuSetup;
@@ -16,43 +14,6 @@ namespace CommunicLib.DevicesTest.ProductMonitor.Client
         {
 
         public TestPM_Device Device { get; internal set; }
-
-        private sealed class TestPM_Binder : SerializationBinder
-            {
-            public override Type BindToType(string assemblyName, string typeName)
-                {
-                Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
-                if (type == null || !IsAllowed(type))
-                    {
-                    throw new SerializationException(string.Format("Type not allowed: {0}", typeName));
-                    }
-                return type;
-                }
-
-            private static bool IsAllowed(Type type)
-                {
-                if (type.IsArray)
-                    {
-                    return IsAllowed(type.GetElementType());
-                    }
-                if (type.IsGenericType)
-                    {
-                    foreach (Type arg in type.GetGenericArguments())
-                        {
-                        if (!IsAllowed(arg))
-                            {
-                            return false;
-                            }
-                        }
-                    Type def = type.GetGenericTypeDefinition();
-                    return def == typeof(List<>) || def == typeof(Nullable<>);
-                    }
-                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
-                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid)
-                    || type.Assembly == typeof(TestPM_Data_Master).Assembly
-                    || type.Assembly == typeof(DeviceData_Setup).Assembly;
-                }
-            }
 
         /// <summary>
         /// DataRcv From Monitor Server
@@ -70,7 +31,7 @@ namespace CommunicLib.DevicesTest.ProductMonitor.Client
                     try
                         {
                         BinaryFormatter binaryFormatter = new BinaryFormatter();
-                        binaryFormatter.Binder = new TestPM_Binder();
+                        binaryFormatter.Binder = new DataRcvBinder();
                         object obj = binaryFormatter.Deserialize(stream);
                         if (obj.GetType() == typeof(TestPM_Data_Master))
                             {
