@@ -35,6 +35,14 @@ namespace CommunicLib.Tests.Core
                     Assert.False(master.RegisterWrite(7, Modbus_Functions.WriteMultipleHoldingRegisters, 100, 2, values));
                     Assert.Equal(new ushort[] { 0x1357, 0x2468 }, slave.Holding.Skip(100).Take(2));
 
+                    // A read past the last register gets an exception reply: the read ends at once as an error.
+                    Modbus_CommunicationResult last = Modbus_CommunicationResult.OK;
+                    master.Event_Result += (cr, d) => last = cr;
+                    var sw = System.Diagnostics.Stopwatch.StartNew();
+                    Assert.True(master.RegisterRead(7, Modbus_Functions.ReadMultipleHoldingRegisters, 65535, 2));
+                    Assert.True(sw.ElapsedMilliseconds < 800, $"took {sw.ElapsedMilliseconds} ms");
+                    Assert.Equal(Modbus_CommunicationResult.Exception, last);
+
                     // With the line closed nothing is sent, and the write reports an error.
                     master.LConn.ConnectionClose();
                     Assert.True(master.RegisterWrite(7, Modbus_Functions.WriteMultipleHoldingRegisters, 100, 2, values));

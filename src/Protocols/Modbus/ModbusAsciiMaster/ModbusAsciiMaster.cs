@@ -326,6 +326,15 @@ namespace CommunicLib.Protocols.Modbus.ModbusAsciiMaster
                                 OnResult(Modbus_CommunicationResult.OK, RcvBuffer.GetRAW());
                             }
                             break;
+                        case Modbus_Functions.ExceptionReadMultipleHoldingRegisters:
+                        case Modbus_Functions.ExceptionWriteMultipleRegister:
+                            Read_Data.Clear();
+                            Read_Data.SetRAW(ModbusAscii.Convert2Binary(RcvData));
+                            Comm_Error = true;
+                            Comm_Begin = false;
+                            OnException(Function, Comm_RegStart, Comm_RegCount, Read_Data);
+                            OnResult(Modbus_CommunicationResult.Exception, null);
+                            break;
                         default:
                             OnException(Function, Comm_RegStart, Comm_RegCount, Read_Data);
                             OnResult(Modbus_CommunicationResult.OK, RcvBuffer.GetRAW());
