@@ -120,7 +120,7 @@ namespace CommunicLib.Connections.SerialPortConnection
             "19200",
             "28800",
             "38400",
-            "115000"});
+            "115200"});
             this.Cmb_BaudRate.Location = new System.Drawing.Point(86, 35);
             this.Cmb_BaudRate.Name = "Cmb_BaudRate";
             this.Cmb_BaudRate.Size = new System.Drawing.Size(69, 21);

@@ -25,6 +25,9 @@ namespace CommunicLib.Tests.Core
             using (var pty = new PtyBridge(psu.Port))
             using (var dlg = new SerialConnFormOptions())
             {
+                var baud = Lines.Find<ComboBox>(dlg, "Cmb_BaudRate");
+                baud.SelectedIndex = baud.Items.Count - 1;
+                Assert.Equal(115200, dlg.BaudRate);
                 dlg.BaudRate = 9600; dlg.DataBits = 8; dlg.PortParity = Parity.None; dlg.StopBits = StopBits.One;
                 dlg.Show();
                 dlg.AcceptButton.PerformClick();
