@@ -117,7 +117,7 @@ namespace CommunicLib.Connections.UdpClientConnection
             bool Ret = false;
             try
             {
-                _ = Udp_Client.Send(SndData, SndData.Length, SendEP);
+                _ = Udp_Client.Client.SendTo(SndData, SendEP ?? ConnSetup.EP);
                 OnTxBytes(SndData);
                 TXB += (ulong)SndData.Length;
                 OnTxRxCount(TXB, RXB);

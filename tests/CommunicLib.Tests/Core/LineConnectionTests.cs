@@ -136,6 +136,15 @@ namespace CommunicLib.Tests.Core
             Assert.Equal(new byte[] { 3, 2, 1 }, cliRx);
             Assert.Equal(new byte[] { 1, 2, 3 }, srvRx.Single().Item2);
             Assert.Equal(3UL, server.TXB);
+
+            using (var other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                other.Client.ReceiveTimeout = 4000;
+                client.SendEP = (IPEndPoint)other.Client.LocalEndPoint;
+                Assert.False(client.Send(new byte[] { 4, 5 }));
+                var from = new IPEndPoint(IPAddress.Any, 0);
+                Assert.Equal(new byte[] { 4, 5 }, other.Receive(ref from));
+            }
             client.ConnectionClose();
             server.ConnectionClose();
         }
