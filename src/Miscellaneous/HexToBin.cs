@@ -115,6 +115,7 @@ namespace CommunicLib.Miscellaneous
                 }
 
                 // Padding to 128 bytes; an image already on a boundary gets none.
+                binStream.Position = binStream.Length;
                 while ((binStream.Length % 128) != 0)
                 {
                     binStream.WriteByte(0xFF);

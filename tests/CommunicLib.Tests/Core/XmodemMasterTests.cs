@@ -23,10 +23,13 @@ namespace CommunicLib.Tests.Core
             byte[] hex = Enumerable.Range(0, 128).Select(i => (byte)i).ToArray();
             File.WriteAllText(Path.Combine(dir, "fw.hex"), string.Concat(Enumerable.Range(0, 8).Select(r =>
                 $":1000{r * 16:X2}00{BitConverter.ToString(hex, r * 16, 16).Replace("-", "")}{0x78 - 16 * r:X2}\r\n")) + ":00000001FF\r\n");
+            // The same first two records, the higher address first (records may come in any order).
+            File.WriteAllText(Path.Combine(dir, "back.hex"), ":10001000101112131415161718191A1B1C1D1E1F68\r\n:10000000000102030405060708090A0B0C0D0E0F78\r\n:00000001FF\r\n");
 
             // The type is chosen on the form; the receiver is told the same kind.
             foreach (var (file, image, type, kind, block) in new[] { ("fw.bin", bin, XmodemTypes.XModem_CRC, "crc", 128),
-                ("fw.hex", hex, XmodemTypes.XModem, "xmodem", 128), ("fw.bin", bin, XmodemTypes.XModem_1K, "1k", 1024) })
+                ("fw.hex", hex, XmodemTypes.XModem, "xmodem", 128), ("fw.bin", bin, XmodemTypes.XModem_1K, "1k", 1024),
+                ("back.hex", hex.Take(32).ToArray(), XmodemTypes.XModem_CRC, "crc", 128) })
             {
                 string outPath = Path.Combine(dir, file + kind);
                 using (var receiver = new XmodemReceiverStandIn(outPath) { Kind = kind })
