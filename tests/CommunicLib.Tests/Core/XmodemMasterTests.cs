@@ -56,5 +56,22 @@ namespace CommunicLib.Tests.Core
             }
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void ProtStartWithAnOffsetSendsTheImageFromThatOffset()
+        {
+            string path = Path.GetTempFileName();
+            byte[] bin = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(path, bin);
+            using (var receiver = new XmodemReceiverStandIn(null))
+            {
+                var master = new XmodemMaster { LConn = Lines.Tcp(receiver.Port), FilePathName = path };
+                Assert.False(master.ProtStart(128));
+                Assert.True(Lines.WaitFor(() => receiver.Done.WaitOne(0), 10000));
+                Assert.Equal(bin.Skip(128), receiver.Image.ToArray().Take(172));
+                master.LConn.ConnectionClose();
+            }
+            File.Delete(path);
+        }
     }
 }

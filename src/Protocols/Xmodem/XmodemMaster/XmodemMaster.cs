@@ -183,7 +183,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
         {
             // Nothing is sent here; the transfer begins when the receiver sends 'C' (NAK for XModem).
             Begin = false;
-            ActualPosition = BinaryOffset;
+            ActualPosition = StartPosition = BinaryOffset;
             BufferPos = 0;
             ErrorCount = 0;
 
@@ -240,13 +240,13 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
                             OnLog(FileLog_Levels.Debug, String.Format("[XMODEM] Ready, Begin={0}\n", Begin));
                             Statistics.Rcv++;
                             this.OnProtStat();
-                            // Only the first 'C' (XModem: NAK) starts the transfer at packet 1, offset 0. Later
-                            // ones count as errors, and after more than 10 Begin is cleared so the
-                            // next 'C' restarts from the beginning.
+                            // Only the first 'C' (XModem: NAK) starts the transfer at packet 1, at the offset given
+                            // to ProtStart. Later ones count as errors, and after more than 10 Begin is cleared so
+                            // the next 'C' restarts from that offset.
                             if (Begin == false)
                             {
                                 Begin = true;
-                                ActualPosition = 0;
+                                ActualPosition = StartPosition;
                                 ActualID = 0x01;
                                 Send(1);
                             }
@@ -387,6 +387,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
         private byte ActualID = 0x01;
         private Int32 ErrorCount = 0;
         private Int32 ActualPosition;
+        private Int32 StartPosition;
 
         #endregion
     }
