@@ -157,6 +157,28 @@ namespace CommunicLib.Tests.EvrivikA
         }
 
         [Fact]
+        public void EVRIVIK2714_CalibWriteButtonSkipsEmptyOrNonNumericConstant()
+        {
+            using (var Slave = new ModbusSlaveStandIn())
+            using (var Dev = Open(new EVRIVIK2714_Device(), Slave.Port))
+            using (var Ctl = new EVRIVIK2714_Calib_Control())
+            {
+                Ctl.EVRIVIK2714 = Dev;
+                Find(Ctl, "Txb_User_KT1").Text = "";
+                Find(Ctl, "Txb_User_QT1").Text = 1.5f.ToString();
+                Click(Ctl, "Btn_UserCalib_Write_Click");
+                Find(Ctl, "Txb_User_KT1").Text = 1.5f.ToString();
+                Find(Ctl, "Txb_User_QT1").Text = "x";
+                Click(Ctl, "Btn_UserCalib_Write_Click");
+                Assert.Empty(Slave.Requests);
+                Find(Ctl, "Txb_User_QT1").Text = (-2f).ToString();
+                Click(Ctl, "Btn_UserCalib_Write_Click");
+                Assert.Equal(1.5f, GetFloat(Slave.Holding, 43));
+                Assert.Equal(-2f, GetFloat(Slave.Holding, 45));
+            }
+        }
+
+        [Fact]
         public void EVRIVIK2714_MainControlShowsMonitorRow()
         {
             using (var Slave = new ModbusSlaveStandIn())

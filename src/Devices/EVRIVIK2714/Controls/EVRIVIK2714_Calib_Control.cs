@@ -143,10 +143,11 @@ namespace CommunicLib.Devices.EVRIVIK2714.Controls
         }
         private void Btn_UserCalib_Write_Click(object sender, EventArgs e)
         {
-            // Convert.ToSingle parses with the current culture, the same one the read handler
-            // formats with. Non-numeric text throws FormatException.
-            float KT1 = Convert.ToSingle(Txb_User_KT1.Text);
-            float QT1 = Convert.ToSingle(Txb_User_QT1.Text);
+            // float.TryParse parses with the current culture, the same one the read handler
+            // formats with. Empty or non-numeric text is ignored, and nothing is written.
+            float KT1, QT1;
+            if (!float.TryParse(Txb_User_KT1.Text, out KT1)) return;
+            if (!float.TryParse(Txb_User_QT1.Text, out QT1)) return;
 
             // DateTime.Now is local time and becomes the update timestamp sent with the constants.
             if (EVRIVIK2714.CalibUser_Write(DateTime.Now, KT1, QT1))
