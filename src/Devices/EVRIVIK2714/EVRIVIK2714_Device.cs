@@ -240,7 +240,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
 
                 // This block is read from register 104 with the same layout as the user block, so
                 // the parsing below mirrors CalibUser_Read field for field.
-                dataCfg.CRCc = CommunicLib.Protocols.Modbus.ModbusUtility.CalculateCrc(bData.GetRAW(), 7, 20);
+                dataCfg.CRCc = CommunicLib.Protocols.Modbus.ModbusUtility.CalculateCrc(bData.GetRAW(), 7, 22);
                 int pos = 3;
                 dataCfg.CRCr = bData.GetUInt16(pos, MiscLib.Conversion.EndianBitConverter.Big); pos += 2;
                 pos += 2;
@@ -344,7 +344,7 @@ namespace CommunicLib.Devices.EVRIVIK2714
                         short T1_raw = (short)(dataMntr.T1a * 256 + dataMntr.T1b);
                         T1_raw <<= 3;
                         dataMntr.T1 = ((float)T1_raw) / 128f;
-                        dataMntr.T1C = 0;
+                        dataMntr.T1C = dataMntr.T1 * dataCalib.KT1 + dataCalib.QT1;
 
                         // The low two bits are not part of the 14-bit temperature, so they are
                         // shifted out. The factor equals 165/16384, which spans 165 degrees

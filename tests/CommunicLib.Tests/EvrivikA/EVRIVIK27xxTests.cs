@@ -109,6 +109,8 @@ namespace CommunicLib.Tests.EvrivikA
                 Slave.Holding[22] = 0x4000;
                 SetFloat(Slave.Holding, 52, 2f);
                 SetFloat(Slave.Holding, 54, 1f);
+                SetFloat(Slave.Holding, 60, 3f);    // user T1K
+                SetFloat(Slave.Holding, 62, -1f);   // user T1Q
                 Assert.False(Dev.Config2_Read());
                 Assert.Equal(", HYT271", ((EVRIVIK2714Data)Dev.Data).Config.SensorTypeH2);
                 Assert.False(Dev.CalibUser_Read());
@@ -117,6 +119,7 @@ namespace CommunicLib.Tests.EvrivikA
                 Assert.Equal(50.0f, M.H2, 2);
                 Assert.Equal(0.01007080078125 * 6000 - 40, M.T2, 3);
                 Assert.Equal(2 * M.T2 + 1, M.T2C, 3);
+                Assert.Equal(3 * M.T1 - 1, M.T1C, 3);
             }
         }
 
@@ -131,11 +134,15 @@ namespace CommunicLib.Tests.EvrivikA
                 SetFloat(Slave.Holding, 104 + 4, 0.5f);   // T3K
                 SetFloat(Slave.Holding, 104 + 12, 4f);    // T2K
                 SetFloat(Slave.Holding, 104 + 20, 1.5f);  // T1K
+                var Block = new byte[22];   // the CRC covers the 22 bytes after the CRC and reserved words
+                for (int i = 0; i < 11; i++) { Block[2 * i] = (byte)(Slave.Holding[106 + i] >> 8); Block[2 * i + 1] = (byte)Slave.Holding[106 + i]; }
+                Slave.Holding[104] = ModbusUtility.CalculateCrc(Block, 0, 22);
                 Assert.False(Dev.ConfigBase_Read());
                 var Data = (EVRIVIK2714Data)Dev.Data;
                 Assert.Equal(19200, Data.ConfigBasic.Baudrate);
                 Assert.False(Dev.CalibManufacturer_Read());
                 Assert.Equal(new[] { 0.5f, 4f, 1.5f }, new[] { Data.CalibManufaturer.KT3, Data.CalibManufaturer.KT2, Data.CalibManufaturer.KT1 });
+                Assert.Equal(Data.CalibManufaturer.CRCr, Data.CalibManufaturer.CRCc);
             }
         }
 
