@@ -148,6 +148,8 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.True(WaitFor(() => Rtt.McuRtt != null && Rtt.McuRtt.DTC == 820000000u));
                     Click(Mcu, "McuVersionView_LoaderClick");
                     Assert.True(WaitFor(() => Slave.Holding[1024] == 0));
+                    // The master refuses a request while the write still waits for its reply.
+                    Assert.True(WaitFor(() => !Field<bool>(Dev.ProtMaster, "Comm_Begin")));
 
                     Click(Leds, "Tsb_AllRead_Click");
                     Assert.True(WaitFor(() => Field<TextBox>(Field<EVRIVIK2770_LedOneControl>(Leds, "LedC"), "Txb_Mode").Text == "10"));
@@ -189,6 +191,8 @@ namespace CommunicLib.Tests.EvrivikB
                     Assert.True(SpinWait.SpinUntil(Dev.XMmaster.LConn.ConnectionIsOpen, 3000));
                     Assert.True(WaitFor(() => Loader.Done.WaitOne(0), 15000));
                     Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
+                    // The device is closed only once the update has started its master again.
+                    Assert.True(WaitFor(() => Field<bool>(Dev.ProtMaster, "CommThreadRunEnabled"), 8000));
                 }
                 finally { Dev.ConnectionClose(); File.Delete(Fw); }
             }

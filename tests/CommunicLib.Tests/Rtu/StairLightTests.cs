@@ -102,6 +102,8 @@ namespace CommunicLib.Tests.Rtu
                 Dev.XMmaster.LConn = LoaderLine;
                 Assert.True(Lines.WaitFor(() => Loader.Done.WaitOne(0), 15000));
                 Assert.Equal(Image, Loader.Image.ToArray().Take(300).ToArray());
+                // The device is closed only once the update has started its master again.
+                Assert.True(Lines.WaitFor(() => Lines.Field<bool>(Dev.ProtMaster, "CommThreadRunEnabled"), 8000));
                 LoaderLine.ConnectionClose();
             }
             File.Delete(Fw);
