@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using CommunicLib.Devices.BaseData;
@@ -129,7 +128,7 @@ namespace CommunicLib.Tests.Devices
             {
                 var H = Cnt.Handle; H = Led.Handle; H = Txt.Handle;
                 // The screens start with Automatic on; its reads would move the values on while the test waits for them.
-                foreach (Control C in new Control[] { Cnt, Led, Txt }) foreach (var B in Find<ToolStrip>(C, C == Txt ? "ToolStripText2" : "Tls_Example").Items.OfType<global::MiscLib.Components.ToolStripItems.ToolStripTimerButton>()) B.Checked = false;
+                foreach (Control C in new Control[] { Cnt, Led, Txt }) Field<ToolStripButton>(C, "Tstb_Automatic").Checked = false;
                 Cnt.TestPM = P.Mon; Led.TestPM = P.Mon; Txt.TestPM = P.Mon;
                 var D = (TestPM_Data)P.Dev.Data;
                 Click(Txt, "ToolStripText2", "Tsb_Restart");
